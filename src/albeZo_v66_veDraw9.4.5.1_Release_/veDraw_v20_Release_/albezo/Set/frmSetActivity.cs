@@ -1,0 +1,323 @@
+namespace albezo
+{
+    using System;
+    using System.Data;
+    using System.Text;
+    using System.Web;
+    using System.Windows.Forms;
+    using albezo;
+    using albezo.Code;
+    using WeifenLuo.WinFormsUI.Docking;
+
+    public partial class frmSetActivity : DockContentEx
+    {
+        private static string SqlValue(string value)
+        {
+            if (value == null)
+            {
+                return null;
+            }
+            return value.Replace("'", "''").Replace("\"", "\"\"");
+        }
+
+        private void infoMove(ListBox _lbxinfo, string _info, string _infoparent, string _info_Guid, string moveType, int moveStepNum)
+        {
+            if (_info_Guid == "")
+            {
+                MessageBox.Show(LangHelper.GetValue(this.Langt, "请选择一个选项"));
+            }
+            else if (_info_Guid != "")
+            {
+                string str = "";
+                string str2 = "";
+                int num = 0;
+                this.sbSQL = new StringBuilder(@"select * from tbSetLottery_" + _info + @" order by " + _info + @"_name");
+                if (!string.IsNullOrEmpty(_infoparent))
+                {
+                    this.sbSQL.Append(@", " + _infoparent + @"_Guid");
+                }
+                this.sbSQL.Append(@" where " + _info + @" where " + _info + @"_Guid=""" + SqlValue(_info_Guid) + @"""");
+                DataTable table = this.MyHelper.ExecuteDataTable(this.sbSQL.ToString());
+                if (table.Rows.Count == 1)
+                {
+                    if (!string.IsNullOrEmpty(_infoparent))
+                    {
+                        str2 = table.Rows[0][_infoparent + @"_Guid"].ToString();
+                    }
+                    num = int.Parse(table.Rows[0][_info + @"_number"].ToString());
+                    str = table.Rows[0][_info + @"_name"].ToString();
+                }
+                else
+                {
+                    MessageBox.Show(LangHelper.GetValue(this.Langt, "没有找到选择的信息"));
+                    return;
+                }
+                int num2 = 0;
+                int num3 = 1;
+                this.sbSQL = new StringBuilder(@"select * from tbSetLottery_" + _info + @" with (nolock) where " + _info + @" " + _info + @" ");
+                if (!string.IsNullOrEmpty(_infoparent))
+                {
+                    this.sbSQL.Append(@" " + _infoparent + @"_Guid=""" + SqlValue(str2) + @"""");
+                }
+                this.sbSQL.Append("  " + _info + @"_visible=1");
+                table = this.MyHelper.ExecuteDataTable(this.sbSQL.ToString());
+                num3 = table.Rows.Count;
+                string[] strArray = new string[num3];
+                int[] numArray = new int[num3];
+                if (table.Rows.Count > 0)
+                {
+                    for (int i = 0; i < table.Rows.Count; i++)
+                    {
+                        strArray[i] = table.Rows[i][_info + @"_Guid"].ToString();
+                        numArray[i] = int.Parse(table.Rows[i][_info + @"_number"].ToString());
+                        if (_info_Guid == strArray[i])
+                        {
+                            num2 = i;
+                        }
+                    }
+                }
+                int num5 = numArray[0];
+                int num6 = numArray[num3 - 1];
+                string str4 = strArray[0];
+                if ((num5 == num) && (num6 == num))
+                {
+                    MessageBox.Show(LangHelper.GetValue(this.Langt, "当前只有唯一一个项目，不需要排序"));
+                }
+                else
+                {
+                    if (moveType == @"up")
+                    {
+                        if ((num5 == num) && (num6 != num))
+                        {
+                            MessageBox.Show(LangHelper.GetValue(this.Langt, "当前是最小数字的项目，不能再向上移动"));
+                            return;
+                        }
+                    }
+                    if (moveType == @"down")
+                    {
+                        if ((num5 != num) && (num6 == num))
+                        {
+                            MessageBox.Show(LangHelper.GetValue(this.Langt, "当前是最大数字的项目，不能再向下移动"));
+                            return;
+                        }
+                    }
+                    if ((moveType == @"up") && (moveStepNum == 0))
+                    {
+                        this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + _info + @" where ");
+                        if (!string.IsNullOrEmpty(_infoparent))
+                        {
+                            this.sbSQL.Append(@" " + _infoparent + @"_Guid=""" + SqlValue(str2) + @"""");
+                        }
+                        this.sbSQL.Append(@" " + _info + @"_number=" + num.ToString() + @" " + _info + @"_number=" + num5.ToString());
+                        this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
+                        this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + _info + @"_number+" + (num5 - num).ToString() + @" where " + _info + @"_Guid=""" + SqlValue(_info_Guid) + @"""");
+                        this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
+                        _lbxinfo.Items.Remove(str);
+                        _lbxinfo.Items.Insert(0, str);
+                        _lbxinfo.SelectedItem = str;
+                        try
+                        {
+                            frmLottery owner = (frmLottery) this.Owner;
+                            owner.toLotteryMode();
+                        }
+                        catch
+                        {
+                        }
+                        MessageBox.Show(LangHelper.GetValue(this.Langt, "设置成功"));
+                    }
+                    else if ((moveType == @"down") && (moveStepNum == 0))
+                    {
+                        this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + _info + @" where ");
+                        if (!string.IsNullOrEmpty(_infoparent))
+                        {
+                            this.sbSQL.Append(@" " + _infoparent + @"_Guid=""" + SqlValue(str2) + @"""");
+                        }
+                        this.sbSQL.Append(@" " + _info + @"_number=" + num.ToString() + @" " + _info + @"_number=" + num6.ToString());
+                        this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
+                        this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + _info + @"_number-" + (num - num6).ToString() + @" where " + _info + @"_Guid=""" + SqlValue(_info_Guid) + @"""");
+                        this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
+                        _lbxinfo.Items.Remove(str);
+                        _lbxinfo.Items.Insert(num5 - 1, str);
+                        _lbxinfo.SelectedItem = str;
+                        try
+                        {
+                            frmLottery lottery2 = (frmLottery) this.Owner;
+                            lottery2.toLotteryMode();
+                        }
+                        catch
+                        {
+                        }
+                        MessageBox.Show(LangHelper.GetValue(this.Langt, "设置成功"));
+                    }
+                    else if ((moveType == @"up") && (moveStepNum > 0))
+                    {
+                        if ((num + moveStepNum) > num3)
+                        {
+                            MessageBox.Show(LangHelper.GetValue(this.Langt, "移动的位置超出总数范围"));
+                        }
+                        else
+                        {
+                            this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + _info + @" where ");
+                            if (!string.IsNullOrEmpty(_infoparent))
+                            {
+                                this.sbSQL.Append(@" " + _infoparent + @"_Guid=""" + SqlValue(str2) + @"""");
+                            }
+                            this.sbSQL.Append(@" " + _info + @"_number=" + num.ToString() + @" " + _info + @"_number=" + (num + moveStepNum).ToString());
+                            this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
+                            this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + _info + @"_number+" + moveStepNum.ToString() + @" where " + _info + @"_Guid=""" + SqlValue(_info_Guid) + @"""");
+                            this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
+                            _lbxinfo.Items.Remove(str);
+                            _lbxinfo.Items.Insert(num2 - moveStepNum, str);
+                            _lbxinfo.SelectedItem = str;
+                            try
+                            {
+                                frmLottery lottery3 = (frmLottery) this.Owner;
+                                lottery3.toLotteryMode();
+                            }
+                            catch
+                            {
+                            }
+                            MessageBox.Show(string.Format(LangHelper.GetValue(this.Langt, "上调{0}次数成功"), moveStepNum));
+                        }
+                    }
+                    else if ((moveType == @"down") && (moveStepNum > 0))
+                    {
+                        if ((num - moveStepNum) <= 0)
+                        {
+                            MessageBox.Show(LangHelper.GetValue(this.Langt, "移动的位置超出总数范围"));
+                        }
+                        else
+                        {
+                            this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + _info + @" where ");
+                            if (!string.IsNullOrEmpty(_infoparent))
+                            {
+                                this.sbSQL.Append(@" " + _infoparent + @"_Guid=""" + SqlValue(str2) + @"""");
+                            }
+                            this.sbSQL.Append(@" " + _info + @"_number=" + num.ToString() + @" " + _info + @"_number=" + (num - moveStepNum).ToString());
+                            this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
+                            this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + _info + @"_number-" + moveStepNum.ToString() + @" where " + _info + @"_Guid=""" + SqlValue(_info_Guid) + @"""");
+                            this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
+                            _lbxinfo.Items.Remove(str);
+                            _lbxinfo.Items.Insert(num2 + moveStepNum, str);
+                            _lbxinfo.SelectedItem = str;
+                            try
+                            {
+                                frmLottery lottery4 = (frmLottery) this.Owner;
+                                lottery4.toLotteryMode();
+                            }
+                            catch
+                            {
+                            }
+                            MessageBox.Show(string.Format(LangHelper.GetValue(this.Langt, "下调{0}次数成功"), moveStepNum));
+                        }
+                    }
+                }
+            }
+        }
+
+        private void btnactivity_BackgroundImageOpen_Click(object sender, EventArgs e)
+        {
+            albezo.Code.units.BrowerOpenFile(LangHelper.GetValue(this.Langt, "请选择一个图像文件(*.gif;*.jpg;*.bmp;*.png)"), @"gif|*.gif|jpg|*.jpg|bmp|*.bmp|png|*.png", this.txtactivity_BackgroundImage);
+        }
+
+        private void btnactivityDownOne_Click(object sender, EventArgs e)
+        {
+            string text = this.txtactivity_Guid.Text.ToString();
+            this.infoMove(this.lbxActivity, @"activity", "", text, @"down", 1);
+        }
+
+        private void btnactivityToEnd_Click(object sender, EventArgs e)
+        {
+            string text = this.txtactivity_Guid.Text.ToString();
+            this.infoMove(this.lbxActivity, @"activity", "", text, @"down", 0);
+        }
+
+        private void btnactivityToFirst_Click(object sender, EventArgs e)
+        {
+            string text = this.txtactivity_Guid.Text.ToString();
+            this.infoMove(this.lbxActivity, @"activity", "", text, @"up", 0);
+        }
+
+        private void btnactivityUpOne_Click(object sender, EventArgs e)
+        {
+            string text = this.txtactivity_Guid.Text.ToString();
+            this.infoMove(this.lbxActivity, @"activity", "", text, @"up", 1);
+        }
+
+        private void btnitemDownOne_Click(object sender, EventArgs e)
+        {
+            string text = this.txtitem_Guid.Text.ToString();
+            this.infoMove(this.lbxItem, @"item", @"program", text, @"down", 1);
+        }
+
+        private void btnitemToEnd_Click(object sender, EventArgs e)
+        {
+            string text = this.txtitem_Guid.Text.ToString();
+            this.infoMove(this.lbxItem, @"item", @"program", text, @"down", 0);
+        }
+
+        private void btnitemUpOne_Click(object sender, EventArgs e)
+        {
+            string text = this.txtitem_Guid.Text.ToString();
+            this.infoMove(this.lbxItem, @"item", @"program", text, @"up", 1);
+        }
+
+        private void btnprizeDownOne_Click(object sender, EventArgs e)
+        {
+            string text = this.txtprize_Guid.Text.ToString();
+            this.infoMove(this.lbxPrize, @"prize", @"item", text, @"down", 1);
+        }
+
+        private void btnprizeToEnd_Click(object sender, EventArgs e)
+        {
+            string text = this.txtprize_Guid.Text.ToString();
+            this.infoMove(this.lbxPrize, @"prize", @"item", text, @"down", 0);
+        }
+
+        private void btnprizeToFirst_Click(object sender, EventArgs e)
+        {
+            string text = this.txtprize_Guid.Text.ToString();
+            this.infoMove(this.lbxPrize, @"prize", @"item", text, @"up", 0);
+        }
+
+        private void btnprizeUpOne_Click(object sender, EventArgs e)
+        {
+            string text = this.txtprize_Guid.Text.ToString();
+            this.infoMove(this.lbxPrize, @"prize", @"item", text, @"up", 1);
+        }
+
+        private void btnprogram_BackgroundImageOpen_Click(object sender, EventArgs e)
+        {
+            albezo.Code.units.BrowerOpenFile(LangHelper.GetValue(this.Langt, "请选择一个图像文件(*.gif;*.jpg;*.bmp;*.png)"), @"gif|*.gif|jpg|*.jpg|bmp|*.bmp|png|*.png", this.txtprogram_BackgroundImage);
+        }
+
+        private void btnprogram_CongratulationsImageOpen_Click(object sender, EventArgs e)
+        {
+            albezo.Code.units.BrowerOpenFile(LangHelper.GetValue(this.Langt, "请选择一个图像文件(*.gif;*.jpg;*.bmp;*.png)"), @"gif|*.gif|jpg|*.jpg|bmp|*.bmp|png|*.png", this.txtprogram_CongratulationsImage);
+        }
+
+        private void btnprogramDownOne_Click(object sender, EventArgs e)
+        {
+            string text = this.txtprogram_Guid.Text.ToString();
+            this.infoMove(this.lbxProgram, @"program", @"activity", text, @"down", 1);
+        }
+
+        private void btnprogramToEnd_Click(object sender, EventArgs e)
+        {
+            string text = this.txtprogram_Guid.Text.ToString();
+            this.infoMove(this.lbxProgram, @"program", @"activity", text, @"down", 0);
+        }
+
+        private void btnprogramToFirst_Click(object sender, EventArgs e)
+        {
+            string text = this.txtprogram_Guid.Text.ToString();
+            this.infoMove(this.lbxProgram, @"program", @"activity", text, @"up", 0);
+        }
+
+        private void btnprogramUpOne_Click(object sender, EventArgs e)
+        {
+            string text = this.txtprogram_Guid.Text.ToString();
+            this.infoMove(this.lbxProgram, @"program", @"activity", text, @"up", 1);
+        }
+    }
+}

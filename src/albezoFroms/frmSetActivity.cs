@@ -1,0 +1,58 @@
+using System;
+using System.Text;
+using System.Data;
+using System.Windows.Forms;
+using Ini;
+using System.Net.Mail;
+using System.Net.NetworkInformation;
+using WeifenLuo.WinFormsUI.Docking;
+
+namespace albezo
+{
+    public partial class frmSetActivity : DockContentEx
+    {
+        #region CheckRange 区间及格式检查
+        /// <summary>
+        /// program_Mainpart 中主件的序列数要大于或者等于对应物料group_object_MainPart中关联的配置数量，即group_Object_Qty；
+        /// </summary>
+        /// <returns></returns>
+        private bool program_MainpartCheck()
+        {
+            try
+            {
+                string Group_Object = "";
+                string MaterialNo = "";
+                try
+                {
+                    DataRowView drw = (DataRowView)cmbprogram_Mainpart.SelectedItem;
+                    Group_Object = drw["GroupNo"].ToString();
+                    MaterialNo = drw["MaterialNo"].ToString();
+                }
+                catch { }
+                string safeGroup_Object = Group_Object.Replace("'", "''");
+                sbSQL = new StringBuilder("\r\n                DECLARE @Group_Object VARCHAR(30)--      --物料组\r\n\t\t\tSELECT @Group_Object = '" + safeGroup_Object + "'\r\n                SELECT count(*) as Count FROM program_Mainpart ca(nolock) WHERE Group_Object = @Group_Object\r\n                --" + safeGroup_Object);
+                int i_count = MyHelper.ExecuteDataTable(sbSQL.ToString()).Rows.Count;
+                sbSQL = new StringBuilder(@"
+                SELECT QTY as group_Object_Qty
+                FROM group_object_MainPart gm  (nolock) 
+                LEFT JOIN group_Object_Detail go (nolock) On gm.GroupNo = go.GroupNo");
+                int group_Object_Qty = int.Parse(MyHelper.ExecuteDataTable(sbSQL.ToString()).Rows[0][0].ToString());
+                if ((i_count < group_Object_Qty))
+                {
+                    MessageBox.Show(string.Format(albezo.Code.LangHelper.GetValue(this.Langt, "13564"), MaterialNo, MaterialNo), albezo.Code.LangHelper.GetValue(this.Langt, "13609"));
+                    return false;
+                }
+                else
+                {
+                    return true;
+                }
+            }
+            catch
+            {
+                MessageBox.Show(albezo.Code.LangHelper.GetValue(this.Langt, "13656"), albezo.Code.LangHelper.GetValue(this.Langt, "13698"));
+                return false;
+            }
+        }
+        #endregion
+    }
+}

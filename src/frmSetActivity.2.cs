@@ -1,0 +1,348 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Text;
+using System.Windows.Forms;
+
+
+namespace albezo
+{
+    public partial class frmSetActivity : WeifenLuo.WinFormsUI.Docking.DockContentEx
+    {
+        private void btnprizeImport_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                string[] SysColumn = new string[]
+                {
+                    albezo.Code.LangHelper.GetValue(Langt, "用户名"),
+                    albezo.Code.LangHelper.GetValue(Langt, "彩种规则名"),
+                    albezo.Code.LangHelper.GetValue(Langt, "活动期号"),
+                    albezo.Code.LangHelper.GetValue(Langt, "活动期奖项名"),
+                    albezo.Code.LangHelper.GetValue(Langt, "平级金额"),
+                    albezo.Code.LangHelper.GetValue(Langt, "同级个数"),
+                    albezo.Code.LangHelper.GetValue(Langt, "活动ID")
+                };
+                frmImportInfo importinfo = new frmImportInfo();
+                importinfo.SysColumn = SysColumn;
+                importinfo.TemplateName = albezo.Code.LangHelper.GetValue(Langt, "奖金设定导入模板");
+                importinfo.IsMustFixColumnNum = true;
+
+                System.Data.DataTable dtImport = importinfo.ShowImport();
+                if (dtImport == null)
+                {
+                    return;
+                }
+                string errMsg = "";
+                int okNum = 0;
+                int errNum = 0;
+                for (int i = 0; i < dtImport.Rows.Count; i++)
+                {
+                    string userName = albezo.Code.units.SafeSqlLiteral(dtImport.Rows[i][albezo.Code.LangHelper.GetValue(Langt, "用户名")].ToString());
+                    string lotteryruleid = albezo.Code.units.SafeSqlLiteral(dtImport.Rows[i][albezo.Code.LangHelper.GetValue(Langt, "彩种规则名")].ToString());
+                    string number = albezo.Code.units.SafeSqlLiteral(dtImport.Rows[i][albezo.Code.LangHelper.GetValue(Langt, "活动期号")].ToString());
+                    string award = albezo.Code.units.SafeSqlLiteral(dtImport.Rows[i][albezo.Code.LangHelper.GetValue(Langt, "活动期奖项名")].ToString());
+                    string id = albezo.Code.units.SafeSqlLiteral(dtImport.Rows[i][albezo.Code.LangHelper.GetValue(Langt, "活动ID")].ToString());
+
+                    sbSQL = new StringBuilder();
+                    sbSQL.Append(@"select ");
+
+                    sbSQL.Append(@"ID ");
+
+                    sbSQL.Append(@"from ");
+
+                    sbSQL.Append(@"tbUser " + "  ");
+                    sbSQL.Append(@"where UserName='" + userName + "' ");
+
+                    System.Data.DataTable dt1 = MyHelper.ExecuteDataTable(sbSQL.ToString());
+                    if (dt1.Rows.Count == 0)
+                    {
+                        errNum++;
+                        errMsg = errMsg + albezo.Code.LangHelper.GetValue(Langt, "第") + (i + 1).ToString() + albezo.Code.LangHelper.GetValue(Langt, "行,用户名") + userName + albezo.Code.LangHelper.GetValue(Langt, "不存在,跳过\n");
+                        continue;
+                    }
+                    sbSQL = new StringBuilder();
+                    sbSQL.Append(@"select ");
+
+                    sbSQL.Append(@"ID ");
+
+                    sbSQL.Append(@"from ");
+
+                    sbSQL.Append(@"tbLotteryRule " + "  ");
+                    sbSQL.Append(@"where RuleName='" + lotteryruleid + "' ");
+
+                    dt1 = MyHelper.ExecuteDataTable(sbSQL.ToString());
+                    if (dt1.Rows.Count == 0)
+                    {
+
+                        errNum++;
+                        errMsg = errMsg + albezo.Code.LangHelper.GetValue(Langt, "第") + (i + 1).ToString() + albezo.Code.LangHelper.GetValue(Langt, "行,彩种规则名") + lotteryruleid + albezo.Code.LangHelper.GetValue(Langt, "不存在,跳过\n");
+                        continue;
+                    }
+                    sbSQL = new StringBuilder();
+                    sbSQL.Append(@"select ");
+                    sbSQL.Append(@"tbActivity.ID ");
+                    sbSQL.Append(@"from ");
+                    sbSQL.Append(@"tbActivity " + "  ");
+
+                    sbSQL.Append(@"left outer join tbLotteryRule on");
+                    sbSQL.Append(@"  tbLotteryRule.ID=tbActivity.lotteryruleID");
+                    sbSQL.Append(@" left outer join tbXML on tbXML.ActivityID=tbActivity.ID");
+                    sbSQL.Append(@" left outer join tbUser on tbUser.ID=tbXML.UserID");
+
+                    sbSQL.Append(@" where tbUser.UserName='" + userName + "' ");
+                    sbSQL.Append(@" and tbLotteryRule.RuleName='" + lotteryruleid + "' ");
+
+                    dt1 = MyHelper.ExecuteDataTable(sbSQL.ToString());
+                    if (dt1.Rows.Count == 0)
+                    {
+                        errNum++;
+                        errMsg = errMsg + albezo.Code.LangHelper.GetValue(Langt, "第") + (i + 1).ToString() + albezo.Code.LangHelper.GetValue(Langt, "行,彩种规则名") + lotteryruleid + albezo.Code.LangHelper.GetValue(Langt, "和活动期号") + userName + albezo.Code.LangHelper.GetValue(Langt, "不存在,跳过\n");
+                        continue;
+                    }
+                    sbSQL = new StringBuilder();
+                    sbSQL.Append(@"select ");
+
+                    sbSQL.Append(@"ID ");
+
+                    sbSQL.Append(@"from ");
+
+                    sbSQL.Append(@"tbActivity " + "  ");
+                    sbSQL.Append(@"where Number='" + number + "' ");
+
+                    dt1 = MyHelper.ExecuteDataTable(sbSQL.ToString());
+                    if (dt1.Rows.Count == 0)
+                    {
+                        errNum++;
+                        errMsg = errMsg + albezo.Code.LangHelper.GetValue(Langt, "第") + (i + 1).ToString() + albezo.Code.LangHelper.GetValue(Langt, "行,活动期号") + number + albezo.Code.LangHelper.GetValue(Langt, "不存在,跳过\n");
+                        continue;
+                    }
+                    int Count = 0;
+                    int maxIndex = 0;
+                    string xmlid = "";
+                    sbSQL = new StringBuilder();
+                    sbSQL.Append(@"select ");
+                    sbSQL.Append(@"tbXML.ID ");
+                    sbSQL.Append(@",tbXML.StraightMoney ");
+                    sbSQL.Append(@",tbXML.GroupMoney ");
+                    sbSQL.Append(@"from ");
+                    sbSQL.Append(@"tbLotteryActivityPrize" + "  ");
+                    sbSQL.Append(@"left outer join tbActivity on");
+                    sbSQL.Append(@" tblotteryactivityprize.ActivityID =tbActivity.ID");
+                    sbSQL.Append(@" left outer join tbXML on tbXML.ActivityID=tbLotteryActivityPrize.ActivityID and tbXML.AwardID=tbLotteryActivityPrize.LotteryRuleAwardID");
+                    sbSQL.Append(@" left outer join tbUser on");
+                    sbSQL.Append(@" tbUser.ID =tbXML.UserID");
+                    sbSQL.Append(@" left outer join tbLotteryrule on");
+                    sbSQL.Append(@" tbLotteryrule.ID =tbActivity.LotteryRuleID");
+                    sbSQL.Append(@" where tbXML.ParentID=0 and tbUser.UserName='" + userName + "' ");
+                    sbSQL.Append(@" and tbLotteryrule.RuleName='" + lotteryruleid + "' ");
+                    sbSQL.Append(@" and tbActivity.Number='" + number + "' ");
+
+                    dt1 = MyHelper.ExecuteDataTable(sbSQL.ToString());
+                    if (dt1.Rows.Count == 0)
+                    {
+                        errNum++;
+                        errMsg = errMsg + albezo.Code.LangHelper.GetValue(Langt, "第") + (i + 1).ToString() + albezo.Code.LangHelper.GetValue(Langt, "行,活动期号") + number + albezo.Code.LangHelper.GetValue(Langt, ",彩种规则名") + lotteryruleid + albezo.Code.LangHelper.GetValue(Langt, ",用户名") + userName + albezo.Code.LangHelper.GetValue(Langt, "不存在,跳过\n");
+                        continue;
+                    }
+                    if (dt1.Rows.Count > 0)
+                    {
+                        int.TryParse(dt1.Rows[0]["StraightMoney"].ToString(), out Count);
+                        int.TryParse(dt1.Rows[0]["GroupMoney"].ToString(), out maxIndex);
+                        xmlid = dt1.Rows[0]["ID"].ToString();
+                    }
+
+
+                    if (award.Length == 0)
+                    {
+
+                        errNum++;
+                        errMsg = errMsg + albezo.Code.LangHelper.GetValue(Langt, "第") + (i + 1).ToString() + albezo.Code.LangHelper.GetValue(Langt, "行,单位奖金为空,跳过");
+                        continue;
+                    }
+                    sbSQL = new StringBuilder();
+                    sbSQL.Append(@"select ");
+                    sbSQL.Append(@"tbChild.ID ");
+                    sbSQL.Append(@"from ");
+                    sbSQL.Append(@"tbLotteryActivityPrize" + "  ");
+                    sbSQL.Append(@"left outer join tbActivity on");
+                    sbSQL.Append(@" tblotteryactivityprize.ActivityID =tbActivity.ID");
+                    sbSQL.Append(@" left outer join tbXML on tbXML.ActivityID=tbLotteryActivityPrize.ActivityID and tbXML.AwardID=tbLotteryActivityPrize.LotteryRuleAwardID");
+                    sbSQL.Append(@" left outer join tbUser on");
+                    sbSQL.Append(@" tbUser.ID =tbXML.UserID");
+                    sbSQL.Append(@" left outer join tbLotteryrule on");
+                    sbSQL.Append(@" tbLotteryrule.ID =tbActivity.LotteryRuleID");
+                    sbSQL.Append(@" left outer join tbXML as tbChild on tbChild.ParentID=tbXML.ID");
+                    sbSQL.Append(@" where tbXML.ParentID=0 and tbUser.UserName='" + userName + "' ");
+                    sbSQL.Append(@" and tbLotteryrule.RuleName='" + lotteryruleid + "' ");
+                    sbSQL.Append(@" and tbActivity.Number='" + number + "' ");
+                    sbSQL.Append(@" and tbChild.Project='" + award + "' ");
+
+                    dt1 = MyHelper.ExecuteDataTable(sbSQL.ToString());
+                    if (dt1.Rows.Count == 1)
+                    {
+                        errNum++;
+                        errMsg = errMsg + albezo.Code.LangHelper.GetValue(Langt, "第") + (i + 1).ToString() + albezo.Code.LangHelper.GetValue(Langt, "行,单位奖金") + award + albezo.Code.LangHelper.GetValue(Langt, "已存在,跳过") ;
+                        continue;
+                    }
+                    int Straight = 0;
+                    int.TryParse(dtImport.Rows[i][albezo.Code.LangHelper.GetValue(Langt, "平级金额")].ToString(), out Straight);
+                    if (Straight <= 0)
+                    {
+                        errNum++;
+                        errMsg = errMsg + albezo.Code.LangHelper.GetValue(Langt, "第") + (i + 1).ToString() + albezo.Code.LangHelper.GetValue(Langt, "行,金额小于1,跳过");
+                        continue;
+                    }
+                    int Max = 0;
+                    int.TryParse(dtImport.Rows[i][albezo.Code.LangHelper.GetValue(Langt, "同级个数")].ToString(), out Max);
+                    if (Max <= 0)
+                    {
+                        errNum++;
+                        errMsg = errMsg + albezo.Code.LangHelper.GetValue(Langt, "第") + (i + 1).ToString() + albezo.Code.LangHelper.GetValue(Langt, "行,等级小于0,跳过");
+                        continue;
+                    }
+                    if (Max > Straight)
+                    {
+                        errNum++;
+                        errMsg = errMsg + albezo.Code.LangHelper.GetValue(Langt, "第") + (i + 1).ToString() + albezo.Code.LangHelper.GetValue(Langt, "行,同级个数乘以平级金额大于中奖金额,跳过");
+                        continue;
+                    }
+                    int perLevel = Straight / Max;
+                    int remainder = Straight % Max;
+                    if (remainder > 0)
+                    {
+                        errNum++;
+                        errMsg = errMsg + albezo.Code.LangHelper.GetValue(Langt, "第") + (i + 1).ToString() + albezo.Code.LangHelper.GetValue(Langt, "行,奖项的平级金额乘以同级个数不等于中奖金额,跳过") ;
+                        continue;
+                    }
+                    if (maxIndex > 0 && perLevel > 0)
+                    {
+                        int times = perLevel / maxIndex;
+                        int rest = perLevel % maxIndex;
+                        if (times == 0 || rest > 0)
+                        {
+                            errNum++;
+                            errMsg = errMsg + albezo.Code.LangHelper.GetValue(Langt, "第") + (i + 1).ToString() + albezo.Code.LangHelper.GetValue(Langt, "行,平级金额与中奖等级不匹配,跳过");
+                            continue;
+                        }
+                    }
+
+                    sbSQL =new System.Text.StringBuilder(@"select COUNT(*) as AwardLevel from tbxml where ParentID='" + xmlid + "' ");
+                    DataTable dt3 = MyHelper.ExecuteDataTable(sbSQL.ToString());
+
+                    int icount = 1;
+                    if (dt3.Rows.Count == 1)
+                    {
+                        try
+                        {
+                            icount = int.Parse( dt3.Rows[0]["AwardLevel"].ToString())+1;                           
+                        }catch
+                        {
+                            icount = 1;
+                        }
+                    }
+                    
+                    string guid = albezo.Code.units.GetNewGuid();
+                    sbSQL = new System.Text.StringBuilder(@"insert into tbXML ");
+                    sbSQL.Append(@"(ID,ParentID ");
+                    sbSQL.Append(@",Project ");
+                    sbSQL.Append(@",StraightMoney ");
+                    sbSQL.Append(@",GroupMoney ");
+                    sbSQL.Append(@",ActivityID ");
+                    sbSQL.Append(@",XMLCount ");
+                    sbSQL.Append(@")"); 
+                       
+
+                    sbSQL.Append(@" values('" + guid + "','" + xmlid + "','" + award + "'");
+                    sbSQL.Append(@",'" + Straight.ToString() + "','" + Max.ToString() + "','" + id + "'," + icount.ToString() + ")");
+                    if (MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0)
+                    {
+
+                        lbxPrize.Items.Insert(0, award);
+                        lbxPrize.SelectedItem = award== null ? "" : award;
+                        try
+                        {
+                            albezo.frmLottery f = (albezo.frmLottery)this.Owner;
+                            f.item_SelectedIndexChanged();
+                        }
+                        catch
+                        {
+
+                        }
+                        okNum++;
+                    }
+                    else
+                    {
+                        errNum++;
+                        errMsg = errMsg + albezo.Code.LangHelper.GetValue(Langt, "第") + (i + 1).ToString() + albezo.Code.LangHelper.GetValue(Langt, "行,保存失败,跳过");
+                    }
+
+                }
+                MessageBox.Show(string.Format(albezo.Code.LangHelper.GetValue(Langt, "成功更新{0}条,错误{1}条"), okNum, errMsg));
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+        private void btnprizeExport_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                StringBuilder sbSQL = new StringBuilder();
+                sbSQL.Append(@"select ");
+                sbSQL.Append(@"tbUser.Username as '" + albezo.Code.LangHelper.GetValue(Langt, "用户名") + "' ");
+
+                sbSQL.Append(@",tbLotteryrule.RuleName as '" + albezo.Code.LangHelper.GetValue(Langt, "彩种规则名") + "' ");
+                sbSQL.Append(@", tbActivity.Number as '" + albezo.Code.LangHelper.GetValue(Langt, "活动期号") + "' ");
+                sbSQL.Append(@",tbLotteryActivityPrize.ID as '" + albezo.Code.LangHelper.GetValue(Langt, "活动期奖项ID") + "' ");
+                sbSQL.Append(@", tbXML.GroupMoney as '" + albezo.Code.LangHelper.GetValue(Langt, "单位奖金") + "' ");
+                sbSQL.Append(@", tbLotteryActivityPrize.AwardName as '" + albezo.Code.LangHelper.GetValue(Langt, "奖项名称") + "' ");
+
+
+                sbSQL.Append(@", tbLotteryActivityPrize.AwardText as '" + albezo.Code.LangHelper.GetValue(Langt, "活动期奖项名") + "' ");
+                sbSQL.Append(@", tbXML.StraightMoney as '" + albezo.Code.LangHelper.GetValue(Langt, "平级金额") + "' ");
+                sbSQL.Append(@", tbXML.XMLCount as '" + albezo.Code.LangHelper.GetValue(Langt, "同级个数") + "' ");
+
+                sbSQL.Append(@",tbLotteryActivityPrize.ActivityID as '" + albezo.Code.LangHelper.GetValue(Langt, "活动ID") + "' "); 
+
+
+                sbSQL.Append(@"from ");
+                sbSQL.Append(@"tbLotteryActivityPrize" + "  ");
+                sbSQL.Append(@"left outer join tbActivity on");
+                sbSQL.Append(@" tblotteryactivityprize.ActivityID =tbActivity.ID");
+
+                sbSQL.Append(@" left outer join tbXML on tbXML.ActivityID=tbLotteryActivityPrize.ActivityID and tbXML.AwardID=tbLotteryActivityPrize.LotteryRuleAwardID");
+                sbSQL.Append(@" left outer join tbUser on");
+                sbSQL.Append(@" tbUser.ID =tbXML.UserID");
+                sbSQL.Append(@" left outer join tbLotteryrule on");
+                sbSQL.Append(@" tbLotteryrule.ID =tbActivity.LotteryRuleID");
+
+                sbSQL.Append(@" where 1=1 ");
+                sbSQL.Append(@"and tbXML.ParentID=0 ");
+
+                
+               
+                DataTable dt = MyHelper.ExecuteDataTable(sbSQL.ToString());
+
+                if (dt.Rows.Count == 0)
+                {
+                    MessageBox.Show(albezo.Code.LangHelper.GetValue(Langt, "该活动没有开奖金设定，无需导出"));
+                    return;
+                }
+                List<int> noColumnNames = new List<int>();
+                string sheetName = albezo.Code.LangHelper.GetValue(Langt, "奖金设定导出记录") + System.DateTime.Now.ToString("yyyyMMdd");
+                string topTitle = albezo.Code.LangHelper.GetValue(Langt, "奖金设定导出记录");
+                string sumColumnNames = topTitle;
+
+                albezo.Code.ExcelNPOIHelper.ExportExcel(dt, sheetName, "", topTitle, 10000, noColumnNames);
+
+            }
+            catch (Exception x)
+            {
+                MessageBox.Show(x.Message);
+            }
+        }
+
+    }
+}
