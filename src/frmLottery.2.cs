@@ -4,7 +4,6 @@ using AForge.Video;
 using AForge.Video.DirectShow;
 
 using NPOI.SS.UserModel;
-using SQLDATACONN;
 
 namespace albezo
 {

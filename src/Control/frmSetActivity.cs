@@ -5,8 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using albezo.Code;
-using albezo.Control.BusinessLogic;
-using albezo.Control.TxtEditor;
 
 namespace albezo
 {

@@ -6,7 +6,6 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using albezo.Code;
-using albezo.Data;
 #endregion
 
 namespace albezo

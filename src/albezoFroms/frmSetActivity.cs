@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Data;
 using System.Windows.Forms;
-using Ini;
 using System.Net.Mail;
 using System.Net.NetworkInformation;
 using WeifenLuo.WinFormsUI.Docking;

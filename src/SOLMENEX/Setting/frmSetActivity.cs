@@ -5,8 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using albezo.Code;
-using BLL;
-using Model;
 namespace albezo
 {
     public partial class frmSetActivity : DockContentEx

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using albezo.codes;
-using albezo.data;
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace albezo;

@@ -6,7 +6,6 @@ using System.Net.NetworkInformation;
 using System.Net;
 using WeifenLuo.WinFormsUI.Docking;
 using albezo.Code;
-using albezo.ApplicationMode;
 
 namespace albezo.Login
 {

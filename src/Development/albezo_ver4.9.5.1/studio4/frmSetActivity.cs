@@ -7,7 +7,6 @@ using System.Drawing.Imaging;
 using System.Text;
 
 using albezo.Code;
-using albezo.Code.DB;
 
 using WeifenLuo.WinFormsUI.Docking;
 using System.ComponentModel;

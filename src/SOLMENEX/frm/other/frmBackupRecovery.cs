@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using albezo.Code;
 using WeifenLuo.WinFormsUI.Docking;
 using System.Threading;
-using albezo.tab.main;
 using System.IO.Compression;
 namespace albezo
 {

@@ -11,14 +11,9 @@ using System.Runtime.InteropServices;
 
 using albezo.Code;
 using albezo.MyControl;
-using albezo.LotteryLeft;
-using albezo.LotteryLeft.ControlWeb;
-using albezo.LotteryLeft.ControlShortMessage;
-using albezo.Lottery;
 using WeifenLuo.WinFormsUI.Docking;
 using log4net;
 
-using albezo.Lottery.SerialNumber;
 
 namespace albezo
 {

@@ -12,7 +12,6 @@ using NPOI.POIFS.FileSystem;
 using NPOI.HSSF.Util;
 using FastReport;
 using albezo.Code;
-using 二维条码打印工具.Code;
 namespace albezo
 {
     public partial class frmUserManage : WeifenLuo.WinFormsUI.Docking.DockContentEx
