@@ -3,3 +3,4 @@
 
 -- 系统参数（units.GetMyParametersValue / SetMyParametersValue）
 CREATE TABLE Sys_MyParameters (id INTEGER PRIMARY KEY, value TEXT);
+INSERT INTO Sys_MyParameters (id, value) VALUES (101, '1.0.0.0');

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.Data.Common;
 using System.IO;
@@ -55,7 +56,7 @@ namespace albezo
             string connectionString;
             DataBaseType dataBaseType;
             Creater.GetConnectionString(configName, out connectionString, out dataBaseType);
-            factory = DbProviderFactories.GetFactory(GetProviderName(dataBaseType));
+            factory = GetFactory(GetProviderName(dataBaseType));
             connection = factory.CreateConnection();
             connection.ConnectionString = connectionString;
         }
@@ -82,9 +83,19 @@ namespace albezo
                 dataBaseType = DataBaseType.OleDB;
                 connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dataBase + ";Jet OLEDB:Database Password=" + password;
             }
-            factory = DbProviderFactories.GetFactory(GetProviderName(dataBaseType));
+            factory = GetFactory(GetProviderName(dataBaseType));
             connection = factory.CreateConnection();
             connection.ConnectionString = connectionString;
+        }
+
+        /// <summary>
+        /// 配置文件 system.data/DbProviderFactories 中登记的提供程序优先（DbProviderFactories 不让配置替换框架自带的同名提供程序）
+        /// </summary>
+        private static DbProviderFactory GetFactory(string invariantName)
+        {
+            DataSet section = ConfigurationManager.GetSection("system.data") as DataSet;
+            DataRow[] rows = section == null ? new DataRow[0] : section.Tables["DbProviderFactories"].Select("InvariantName='" + invariantName + "'");
+            return rows.Length > 0 ? DbProviderFactories.GetFactory(rows[rows.Length - 1]) : DbProviderFactories.GetFactory(invariantName);
         }
 
         private static string GetProviderName(DataBaseType dataBaseType)

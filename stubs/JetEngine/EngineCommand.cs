@@ -1,0 +1,95 @@
+// Stand-in for an Access (Jet) or SQL Server command: hands each statement on to SQLite,
+// rewritten by SqlDialect where the program spells it in T-SQL, Access or Oracle.
+using System;
+using System.Data;
+using System.Data.Common;
+using Mono.Data.Sqlite;
+
+namespace JetEngine
+{
+    public sealed class EngineCommand : DbCommand
+    {
+        private readonly SqliteCommand inner = new SqliteCommand();
+        private EngineConnection connection;
+
+        public override string CommandText { get; set; }
+
+        public override int CommandTimeout
+        {
+            get { return inner.CommandTimeout; }
+            set { inner.CommandTimeout = value; }
+        }
+
+        public override CommandType CommandType { get; set; }
+
+        public override bool DesignTimeVisible { get; set; }
+
+        public override UpdateRowSource UpdatedRowSource { get; set; }
+
+        protected override DbConnection DbConnection
+        {
+            get { return connection; }
+            set { connection = (EngineConnection)value; }
+        }
+
+        protected override DbParameterCollection DbParameterCollection
+        {
+            get { return inner.Parameters; }
+        }
+
+        protected override DbTransaction DbTransaction
+        {
+            get { return inner.Transaction; }
+            set { inner.Transaction = (SqliteTransaction)value; }
+        }
+
+        private SqliteCommand Prepared()
+        {
+            if (CommandType == CommandType.StoredProcedure)
+            {
+                throw new NotSupportedException("Stored procedure " + CommandText + " is not in the local database");
+            }
+            inner.Connection = connection.Inner;
+            inner.CommandText = SqlDialect.ToSqlite(CommandText);
+            return inner;
+        }
+
+        public override void Cancel()
+        {
+            inner.Cancel();
+        }
+
+        protected override DbParameter CreateDbParameter()
+        {
+            return new SqliteParameter();
+        }
+
+        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
+        {
+            return Prepared().ExecuteReader(behavior);
+        }
+
+        public override int ExecuteNonQuery()
+        {
+            return Prepared().ExecuteNonQuery();
+        }
+
+        public override object ExecuteScalar()
+        {
+            return Prepared().ExecuteScalar();
+        }
+
+        public override void Prepare()
+        {
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                inner.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
