@@ -221,7 +221,7 @@ namespace albezo
                 // 插入测试
                 class_Guid = units.GetNewGuid();
                 iClass_IsSys = 0;
-                if (units.chkcolumnValueSame("class_title", "class_Ptr", class_Title, "", "", "where channel_id=" + channel_ID.ToString(), 0))
+                if (units.chkcolumnValueSame("_albezo_cls_CLSFirst", "Class_Title", class_Title, "", "", " and Channel_Id=" + channel_ID.ToString(), 0))
                 {
                     MessageBox.Show(LangHelper.GetValue(Langt, "该类型与现有类型重名，不能使用！"));
                     return;
@@ -328,7 +328,7 @@ namespace albezo
             else
             {
                 // 修改测试
-                if (units.chkcolumnValueSame("class_title", "class_Ptr", class_Title, "class_Guid", class_Guid, "where channel_id=" + channel_ID.ToString(), 1))
+                if (units.chkcolumnValueSame("_albezo_cls_CLSFirst", "Class_Title", class_Title, "Class_Guid", class_Guid, " and Channel_Id=" + channel_ID.ToString(), 1))
                 {
                     MessageBox.Show(LangHelper.GetValue(Langt, "该类型名称已经存在，不能使用！"));
                     return;

@@ -227,7 +227,7 @@ namespace albezo
                 class_IsSys = 0;
 
                 //判断一下新的名称是否有重名
-                if (albezo.Code.units.chkcolumnValueSame("sys_class", "class_Title", class_Title, "", "", "channel_ID=" + channel_ID.ToString(), 0))
+                if (albezo.Code.units.chkcolumnValueSame("sys_class", "class_Title", class_Title, "", "", " and channel_ID=" + channel_ID.ToString(), 0))
                 {
                     MessageBox.Show(LangHelper.GetValue(Langt, "该名称已存在。"));
                 }
@@ -341,7 +341,7 @@ namespace albezo
             else//如果判断是修改原来已存在的，就按修改方式来处理
             {
                 //判断一下新的名称是否有重名
-                if (albezo.Code.units.chkcolumnValueSame("sys_class", "class_Title", class_Title, "class_Guid", class_Guid, "channel_ID=" + channel_ID.ToString(), 1))
+                if (albezo.Code.units.chkcolumnValueSame("sys_class", "class_Title", class_Title, "class_Guid", class_Guid, " and channel_ID=" + channel_ID.ToString(), 1))
                 {
                     MessageBox.Show(LangHelper.GetValue(Langt, "该名称已存在。"));
                 }
@@ -872,7 +872,7 @@ namespace albezo
                 //2 Form的界面状态（隐藏，最大化，最小化）
                 Params[1] = channel_WindowState;//WindowState
                 //3 窗体执行的命令列表
-                Params[2] = channel_Command;//
+                Params[2] = "class_guid=" + class_Guid;//
 
                 frmSysClass_Menu fmenu = new frmSysClass_Menu();//
                 fmenu.Owner = this;

@@ -344,7 +344,7 @@ namespace albezo
         private void chbIsAllowNewUserNo_Click(object sender, EventArgs e)
         {
             int r = chbIsAllowNewUserNo.Checked ? 1 : 0;
-            string sql = "update dbo.albezo_Parameters set p_Value='" + r + "' where p_id=405";
+            string sql = "update Sys_MyParameters set value='" + r + "' where id=405";
             int re = MyHelper.ExecuteNonQuery(sql);
             if (re == 1)
             {
@@ -399,7 +399,7 @@ namespace albezo
         private void chbIsClosePhoto_Click(object sender, EventArgs e)
         {
             int r = chbIsClosePhoto.Checked ? 1 : 0;
-            string sql = "update dbo.albezo_Parameters set p_Value='" + r + "' where p_id=412";
+            string sql = "update Sys_MyParameters set value='" + r + "' where id=412";
             int re = MyHelper.ExecuteNonQuery(sql);
             if (re == 1)
             {
@@ -430,12 +430,12 @@ namespace albezo
                 s9 = "",
                 s10 = "";
 
-            string prex = "\"";
+            string prex = ",";
             UIColunmIndex = -1;
 
             if (chbclass_Guid.Checked == true)
             {
-                s1 = "{\"";
+                s1 = "\"";
                 s1 += LangHelper.GetValue(Langt, "lbl_class_Guid");
                 s1 = s1 + "\":\"" + prex;
                 UIColunmIndex++;
@@ -485,7 +485,7 @@ namespace albezo
 
             if (chbuser_Post.Checked == true)
             {
-                s5 = "{\"";
+                s5 = "\"";
                 s5 += LangHelper.GetValue(Langt, "lbl_user_Post");
                 s5 = s5 + "\":\"" + prex;
                 UIColunmIndex++;
@@ -547,7 +547,7 @@ namespace albezo
 
             if (chbuser_Company.Checked == true)
             {
-                s10 = "{\"";
+                s10 = "\"";
                 s10 += LangHelper.GetValue(Langt, "lbl_user_Company");
                 s10 = s10 + "\":\"" + prex;
                 UIColunmIndex++;

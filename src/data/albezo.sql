@@ -4,3 +4,518 @@
 -- 系统参数（units.GetMyParametersValue / SetMyParametersValue）
 CREATE TABLE Sys_MyParameters (id INTEGER PRIMARY KEY, value TEXT);
 INSERT INTO Sys_MyParameters (id, value) VALUES (101, '1.0.0.0');
+
+-- 人员管理 frmUserManage：新增/保存/删除人员（userTable），列表按分类（sys_class）显示
+CREATE TABLE userTable (class_Guid TEXT, user_No TEXT, user_Name TEXT, user_Dept TEXT, user_Post TEXT, user_Company TEXT, user_Mobile TEXT, user_Phone TEXT, user_Email TEXT, user_IDCard TEXT);
+CREATE TABLE sys_class (class_Guid TEXT, class_Title TEXT, channel_ID INTEGER, class_IsSys INTEGER, class_IsDev INTEGER, class_No TEXT, class_Content TEXT, class_CrtTime TEXT, class_ParentGuid TEXT, class_OrderID INTEGER, class_ParentGuidEnd TEXT, class_Level INTEGER, class_IsUse INTEGER, class_Summary TEXT, class_IsExtendedAttribute INTEGER, class_FileDirectory TEXT, class_AssemblyName TEXT, class_FormName TEXT, class_Command TEXT, class_WindowState TEXT, menu_Title TEXT);
+-- 人员管理 frmUserManage：Excel 导入（units.insertUser）与重复编号检查（units.chksameUser）
+CREATE TABLE UserOfClass (user_No TEXT, user_Name TEXT, user_Dept TEXT, user_Post TEXT, user_Company TEXT, user_Mobile TEXT, user_Phone TEXT, user_Email TEXT, user_IDCard TEXT, class_Title TEXT);
+CREATE TABLE chkUserOfClass (item_Guid TEXT, fatherID TEXT, class_Order__Order INTEGER, unit_Guid TEXT, class_Title TEXT, unitName_All TEXT, class_Date TEXT, description TEXT, class_Agent INTEGER, memberList_Index TEXT, auditCWIP INTEGER, sortnum INTEGER, class_OrderID INTEGER, class_OrderPrefix_Temp TEXT, class_OrderIndex_Temp TEXT, class_OrderPrefix TEXT, class_OrderIndex INTEGER);
+-- 人员管理 frmUserManage：文本导入、照片导入
+CREATE TABLE H_USER (class_Guid TEXT, user_No TEXT, user_Name TEXT, user_Dept TEXT, user_Post TEXT, user_Company TEXT, user_Mobile TEXT, user_Phone TEXT, user_Email TEXT, user_IDCard TEXT, user_Pic TEXT, USER_N TEXT);
+CREATE TABLE class_user (class_Guid TEXT, class_UpGuid TEXT, class_Layer INTEGER, class_Name TEXT, class_N TEXT, class_Remark TEXT, class_Touch TEXT, class_Photo TEXT, conn_Status INTEGER, class_Tree TEXT, class_Sort INTEGER, del_Status INTEGER, valid_Status INTEGER);
+-- 人员管理 frmUserManage：批量添加、删除当前页/全部、导出全部
+CREATE TABLE t_user (user_Guid TEXT, num_guid TEXT, guid TEXT, code TEXT, pass TEXT, createdate TEXT, authents TEXT, remark TEXT, class_Guid TEXT, user_Nos TEXT, user_Names TEXT, user_Depts TEXT, user_Posts TEXT, user_Companys TEXT, user_IDCards TEXT, user_Mobiles TEXT, user_Phones TEXT, user_Emails TEXT);
+CREATE TABLE t_class (class_Guid TEXT);
+-- 人员管理 frmUserManage：删除选中、移动到分类
+CREATE TABLE 考勤机用户信息 (编号 TEXT, 部门guid TEXT);
+-- 人员管理 frmUserManage：打印人员资料（FastReport）
+CREATE TABLE tt_UserInfo (ID INTEGER PRIMARY KEY, user_No TEXT, user_Name TEXT, user_Dept TEXT, user_Post TEXT, user_Company TEXT, user_Sex TEXT, user_Mobile TEXT, user_Phone TEXT, user_Email TEXT, user_Card TEXT, MyCard TEXT, BeginDate TEXT, EndDate TEXT, class_Title TEXT, user_Face TEXT, user_Register TEXT, user_Visit TEXT, user_Emergency TEXT, user_From TEXT, user_CarNo TEXT, user_Location TEXT, user_Birthday TEXT, user_Hr TEXT, user_Num TEXT, user_ShareCode TEXT, user_food TEXT, user_food_num TEXT, user_wifi TEXT, user_show_blacklist TEXT);
+-- 人员管理 frmUserManage：照片尺寸（units.ViperParameters）
+INSERT INTO Sys_MyParameters (id, value) VALUES (403, '280');
+INSERT INTO Sys_MyParameters (id, value) VALUES (404, '300');
+INSERT INTO Sys_MyParameters (id, value) VALUES (406, '80');
+INSERT INTO Sys_MyParameters (id, value) VALUES (407, '90');
+-- 多语言（LangHelper.ReadResource）：人员管理列表的列名，Bind_DG 的列别名与 DG_ClickChange/btnSave_Click 读取的列名一致
+CREATE TABLE ut_locallanguage (lang_id TEXT, lr_form_name TEXT, lr_name TEXT, lang_value TEXT, lr_type TEXT);
+INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value) VALUES
+    ('2052', 'frmUserManage', 'lbUserListClassTitle', '分类'),
+    ('2052', 'frmUserManage', 'lbUserListUserNumber', '编号'),
+    ('2052', 'frmUserManage', 'lbUserListPersonName', '姓名'),
+    ('2052', 'frmUserManage', 'lbUserListDepartments', '部门'),
+    ('2052', 'frmUserManage', 'lbUserListJobPosition', '职务'),
+    ('2052', 'frmUserManage', 'lbUserListMobilePhone', '手机'),
+    ('2052', 'frmUserManage', 'lbUserListOfficePhone', '座机'),
+    ('2052', 'frmUserManage', 'lbUserListMailAddress', '邮箱'),
+    ('2052', 'frmUserManage', 'lbUserListCertificate', '身份证'),
+    ('2052', 'frmUserManage', 'lbUserListCompanyName', '公司'),
+    ('2052', 'frmUserManage', 'Department', '分类'),
+    ('2052', 'frmUserManage', 'UserID', '编号'),
+    ('2052', 'frmUserManage', 'UserName', '姓名'),
+    ('2052', 'frmUserManage', 'Division', '部门'),
+    ('2052', 'frmUserManage', 'Position', '职务'),
+    ('2052', 'frmUserManage', 'PhoneUW', '手机'),
+    ('2052', 'frmUserManage', 'Telephone', '座机'),
+    ('2052', 'frmUserManage', 'Email', '邮箱'),
+    ('2052', 'frmUserManage', 'IDno', '身份证'),
+    ('2052', 'frmUserManage', 'Corporation', '公司');
+
+-- 登录 frmLogin / 修改密码 frmPasswordChange：操作员（密码为 units.MD5(pwd,false)；空密码存空串）
+CREATE TABLE [user] (user_ID TEXT, user_Name TEXT, user_Password TEXT, LastLoginDate TEXT, LastLoginAddress TEXT, LastLoginComputer TEXT);
+-- 系统管理员 0000，密码 0000
+INSERT INTO [user] (user_ID, user_Name, user_Password, LastLoginDate, LastLoginAddress, LastLoginComputer) VALUES ('0000', '系统管理员', '4A7D1ED414474E4033AC29CCB8653D9B', '', '', '');
+-- 语言（LangHelper.GetDefaultLangID：201 语言ID）；系统设置 frmSetSys / frmLogin：202 开机登录（1=系统设置只允许管理员进入）
+INSERT INTO Sys_MyParameters (id, value) VALUES (201, '2052');
+INSERT INTO Sys_MyParameters (id, value) VALUES (202, '0');
+-- 操作员设置 frmSetOpration：操作员列表
+CREATE TABLE Sys_Pub_UserInf (user_UID TEXT, user_No TEXT, user_Name TEXT);
+CREATE TABLE Sys_Pub_UserPostRelation (UID TEXT, post_Guid TEXT);
+CREATE TABLE Sys_Pub_Post (post_Guid TEXT, department_Guid TEXT, post_title TEXT, user_FirstDateTime TEXT, user_LastDateTime TEXT, user_isLock INTEGER);
+CREATE TABLE Sys_Pub_Department (department_Guid TEXT, department_title TEXT);
+INSERT INTO Sys_Pub_UserInf (user_UID, user_No, user_Name) VALUES ('6F1A2C3D-0000-4000-8000-000000000001', '0000', '系统管理员');
+INSERT INTO Sys_Pub_UserPostRelation (UID, post_Guid) VALUES ('6F1A2C3D-0000-4000-8000-000000000001', '6F1A2C3D-0000-4000-8000-000000000002');
+INSERT INTO Sys_Pub_Post (post_Guid, department_Guid, post_title, user_FirstDateTime, user_LastDateTime, user_isLock) VALUES ('6F1A2C3D-0000-4000-8000-000000000002', '6F1A2C3D-0000-4000-8000-000000000003', '系统管理员', '', '', 0);
+INSERT INTO Sys_Pub_Department (department_Guid, department_title) VALUES ('6F1A2C3D-0000-4000-8000-000000000003', '系统管理');
+-- 多语言（LangHelper）：语言列表、控件标题
+CREATE TABLE ut_syslang (lang_id TEXT, lang_name TEXT, cul_name TEXT, cultureinfo TEXT, file_type TEXT);
+INSERT INTO ut_syslang (lang_id, lang_name, cul_name, cultureinfo, file_type) VALUES ('2052', 'zh-CN', '简体中文', 'zh-CN', 'zh-CN');
+CREATE TABLE ut_control_title (lr_id TEXT, lr_value TEXT, lr_type TEXT, cur_language TEXT);
+-- 系统分类 frmSysClass / 菜单设置 frmSysClass_Menu（sys_class 见上）
+CREATE TABLE sys_channel (channel_ID INTEGER, channel_Title TEXT);
+INSERT INTO sys_channel (channel_ID, channel_Title) VALUES (1, '系统菜单'), (2, '项目分类'), (5, '系统分类');
+CREATE TABLE sys_class_Menu (menu_Guid TEXT, class_GUID TEXT, menu_FileDirectory TEXT, menu_AssemblyName TEXT, menu_FormName TEXT, menu_Command TEXT, menu_WindowState TEXT, menu_Title TEXT, channel_ID INTEGER, class_ParentGuidEnd TEXT);
+CREATE TABLE sys_class_item (channel_ID INTEGER, class_Guid TEXT, class_ParentGuidEnd TEXT);
+CREATE TABLE sys_class_attribute (channel_ID INTEGER, class_Guid TEXT, class_ParentGuidEnd TEXT);
+CREATE TABLE sys_class_file (channel_ID INTEGER, class_Guid TEXT, class_ParentGuidEnd TEXT);
+-- 系统分类选择 frmSysClassSelect：读 sys_class
+CREATE VIEW DD_guidance AS SELECT class_Guid AS guid, class_ParentGuid AS parentid, class_Title AS name, channel_ID AS channel_id, 0 AS del, class_Level, class_OrderID FROM sys_class;
+-- 分类 frmClass
+CREATE TABLE _albezo_cls_CLSFirst (Class_Guid TEXT, Channel_Id INTEGER, Class_IsSys INTEGER, Class_No TEXT, Class_Title TEXT, Class_Content TEXT, Class_Time TEXT, Class_Ptr TEXT, Class_OrderID INTEGER, Path_Guid TEXT, Class_Level INTEGER, Class_Isuse INTEGER);
+CREATE TABLE _albezo_itm_Item (item_Guid TEXT, Class_Guid TEXT, Channel_Id INTEGER, item_code TEXT, item_title TEXT, item_content TEXT);
+CREATE TABLE _etttemp_plan01 (item_Guid TEXT);
+CREATE TABLE _etttemp_plan02 (item_Guid TEXT);
+CREATE TABLE _albezo_itm_AttributeChange (item_Guid TEXT);
+-- 分类选择 frmClassSelect：读 frmClass 维护的分类
+CREATE VIEW albezo_FreeClass AS SELECT Class_Guid AS ClassGUID, Class_Ptr AS ParentClassGUID, Class_Title AS ClassName, Class_OrderID AS RowIndex, Class_Level AS Classleavel, Channel_Id AS ClassType FROM _albezo_cls_CLSFirst;
+-- 多语言（LangHelper.ReadResource）：登录、数据库连接、操作员、修改密码、系统设置、分类各窗口的提示文字
+INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value, lr_type) VALUES
+    ('2052', 'frmLogin', 'login start open success', '开机登录：已开启', 'Text'),
+    ('2052', 'frmLogin', 'login start open err', '开机登录：未开启', 'Text'),
+    ('2052', 'frmLogin', 'please input userid', '请输入操作员号！', 'Text'),
+    ('2052', 'frmLogin', 'login warning', '登录警告', 'Text'),
+    ('2052', 'frmLogin', 'please service conn', '无法连接数据库，请先设置数据库连接！', 'Text'),
+    ('2052', 'frmLogin', 'please sys service conn', '无法连接系统数据库，请检查系统数据库连接！', 'Text'),
+    ('2052', 'frmLogin', 'you are ok login', '登录成功！', 'Text'),
+    ('2052', 'frmLogin', 'login message', '登录信息', 'Text'),
+    ('2052', 'frmLogin', 'print your email to hellow~~~', '已重新登录，现在可以设置指定中奖人员了。', 'Text'),
+    ('2052', 'frmLogin', 'save print your email to hellow~~~', '已重新登录，现在可以修改并保存安全选项了。', 'Text'),
+    ('2052', 'frmLogin', 'you are not admin user', '当前操作员（{0}）不是系统管理员，请使用系统管理员（0000）登录！', 'Text'),
+    ('2052', 'frmLogin', 'system verify', '系统验证', 'Text'),
+    ('2052', 'frmLogin', 'you password err', '操作员号或密码错误，请重新输入！', 'Text'),
+    ('2052', 'frmLogin', 'login. failed', '登录失败', 'Text'),
+    ('2052', 'frmConn', '支持的数据库:请输入sqlserver服务器名', '支持的数据库:请输入sqlserver服务器名', 'Text'),
+    ('2052', 'frmConn', '支持的数据库:请输入sqlserver数据库名', '支持的数据库:请输入sqlserver数据库名', 'Text'),
+    ('2052', 'frmConn', '检查{0}连接成功!', '检查{0}连接成功!', 'Text'),
+    ('2052', 'frmConn', '数据保存成功，程序将重启!', '数据保存成功，程序将重启!', 'Text'),
+    ('2052', 'frmConn', '使用{0}数据库失败!' || char(13, 10) || '请检查数据库配置!' || char(13, 10) || '如是{1}数据库，请确认连接是否异常！', '使用{0}数据库失败!' || char(13, 10) || '请检查数据库配置!' || char(13, 10) || '如是{1}数据库，请确认连接是否异常！', 'Text'),
+    ('2052', 'frmSetOpration', 'User_No', '操作员号', 'Text'),
+    ('2052', 'frmSetOpration', 'ID_Description', '操作员名称', 'Text'),
+    ('2052', 'frmSetOpration', 'user_FirstDateTime', '开始时间', 'Text'),
+    ('2052', 'frmSetOpration', 'user_LastDateTime', '结束时间', 'Text'),
+    ('2052', 'frmSetOpration', 'user_post_Guid', '岗位', 'Text'),
+    ('2052', 'frmSetOpration', 'user_department_Guid', '部门', 'Text'),
+    ('2052', 'frmSetOpration', 'user_isLock', '锁定', 'Text'),
+    ('2052', 'frmSetOpration', 'LoginDemo', '操作员设置需要系统管理员登录，现在登录吗？', 'Text'),
+    ('2052', 'frmSetOpration', 'info', '提示', 'Text'),
+    ('2052', 'frmSetOpration', 'noDemo', '请先选择操作员！', 'Text'),
+    ('2052', 'frmSetOpration', 'LoginSysSetDemo', '修改安全选项需要系统管理员登录，现在登录吗？', 'Text'),
+    ('2052', 'frmSetOpration', 'Sys_Pub_Parameter_List_Modify', '安全选项已保存！', 'Text'),
+    ('2052', 'frmPasswordChange', 'please input userid', '请输入操作员号！', 'Text'),
+    ('2052', 'frmPasswordChange', 'password change', '修改密码', 'Text'),
+    ('2052', 'frmPasswordChange', 'password not same', '两次输入的新密码不一致！', 'Text'),
+    ('2052', 'frmPasswordChange', 'user not exist', '操作员（{0}）不存在！', 'Text'),
+    ('2052', 'frmPasswordChange', 'old password err', '原密码错误！', 'Text'),
+    ('2052', 'frmPasswordChange', 'password change success', '密码修改成功！', 'Text'),
+    ('2052', 'frmSetSys', 'save success', '安全选项已保存！', 'Text'),
+    ('2052', 'frmSetSys', 'system set', '系统设置', 'Text'),
+    ('2052', 'frmClass', '该类型与现有类型重名，不能使用！', '该类型与现有类型重名，不能使用！', 'Text'),
+    ('2052', 'frmClass', '新增类型成功！', '新增类型成功！', 'Text'),
+    ('2052', 'frmClass', '该类型名称已经存在，不能使用！', '该类型名称已经存在，不能使用！', 'Text'),
+    ('2052', 'frmClass', '数据加载时，父类型不能为自已！', '数据加载时，父类型不能为自已！', 'Text'),
+    ('2052', 'frmClass', '修改类型成功(并更新了节点)！', '修改类型成功(并更新了节点)！', 'Text'),
+    ('2052', 'frmClass', '请先选择节点', '请先选择节点', 'Text'),
+    ('2052', 'frmClass', '在移动列表时出现问题:）', '在移动列表时出现问题:）', 'Text'),
+    ('2052', 'frmClass', '当前节点是整个树中的唯一节点或第一节点，不能操作。:）', '当前节点是整个树中的唯一节点或第一节点，不能操作。:）', 'Text'),
+    ('2052', 'frmClass', '当前节点是已是树中的第一个节点，不能上移:）', '当前节点是已是树中的第一个节点，不能上移:）', 'Text'),
+    ('2052', 'frmClass', '当前节点是树中的最后一个节点，不能下移！', '当前节点是树中的最后一个节点，不能下移！', 'Text'),
+    ('2052', 'frmClass', '操作成功:）', '操作成功:）', 'Text'),
+    ('2052', 'frmClass', '节点移动到头了。', '节点移动到头了。', 'Text'),
+    ('2052', 'frmClass', '本节点上移了{0}级。', '本节点上移了{0}级。', 'Text'),
+    ('2052', 'frmClass', '本节点下移了{0}级。', '本节点下移了{0}级。', 'Text'),
+    ('2052', 'frmClass', '确定删除吗？', '确定删除吗？', 'Text'),
+    ('2052', 'frmClass', '删除提示！', '删除提示！', 'Text'),
+    ('2052', 'frmClass', '请先选：由类型结构目录，选定类型。', '请先选：由类型结构目录，选定类型。', 'Text'),
+    ('2052', 'frmClass', '系统预设类型，不能删除。', '系统预设类型，不能删除。', 'Text'),
+    ('2052', 'frmClass', '该类型仍被引用。请先处理相关项目： 项目编码：{0} 项目名称：{1} 项目内容：{2}。', '该类型仍被引用。请先处理相关项目： 项目编码：{0} 项目名称：{1} 项目内容：{2}。', 'Text'),
+    ('2052', 'frmClass', '请先删除：本类型的引用对象（子类型）。', '请先删除：本类型的引用对象（子类型）。', 'Text'),
+    ('2052', 'frmClass', '删除成功！', '删除成功！', 'Text'),
+    ('2052', 'frmClass', '确定关闭吗？', '确定关闭吗？', 'Text'),
+    ('2052', 'frmClass', '关闭提示！', '关闭提示！', 'Text'),
+    ('2052', 'frmClass', '已经是第一条了。:)', '已经是第一条了。:)', 'Text'),
+    ('2052', 'frmClass', '已经是最后一条了。:)', '已经是最后一条了。:)', 'Text'),
+    ('2052', 'frmClass', '未登录或超时了，请登录系统', '未登录或超时了，请登录系统', 'Text'),
+    ('2052', 'frmClass', 'DB提示！', 'DB提示！', 'Text'),
+    ('2052', 'frmClassSelect', '请清除选择', '请清除选择', 'Text'),
+    ('2052', 'frmClassSelect', 'frmClassSelect', '选择分类', 'Text'),
+    ('2052', 'frmClassSelect', 'btnOK', '确定', 'Text'),
+    ('2052', 'frmClassSelect', 'btnCancel', '取消', 'Text'),
+    ('2052', 'frmClassSelect', 'gbxSelectItem', '已选择', 'Text'),
+    ('2052', 'frmClassSelect', 'btnExpandAll', '全部展开', 'Text'),
+    ('2052', 'frmClassSelect', 'btnCollapseAll', '全部折叠', 'Text'),
+    ('2052', 'frmClassSelect', 'btnSelectPart', '选择 >', 'Text'),
+    ('2052', 'frmClassSelect', 'btnSelectPartUn', '< 取消', 'Text'),
+    ('2052', 'frmClassSelect', 'btnSelectAll', '全选 >>', 'Text'),
+    ('2052', 'frmClassSelect', 'btnSelectAllUn', '<< 全不选', 'Text'),
+    ('2052', 'frmClassSelect', 'btnSetClass', '编辑分类', 'Text'),
+    ('2052', 'frmSysClassSelect', '169', '请清除选择', 'Text'),
+    ('2052', 'frmSysClassSelect', '178', '你还未登录，不允许访问。是否现在登录系统？', 'Text'),
+    ('2052', 'frmSysClassSelect', '179', '未登录系统', 'Text'),
+    ('2052', 'frmSysClassSelect', 'frmSysClassSelect', '选择系统分类', 'Text'),
+    ('2052', 'frmSysClassSelect', 'btnOK', '确定', 'Text'),
+    ('2052', 'frmSysClassSelect', 'btnCancel', '取消', 'Text'),
+    ('2052', 'frmSysClassSelect', 'gbxSelectItem', '已选择', 'Text'),
+    ('2052', 'frmSysClassSelect', 'btnExpandAll', '全部展开', 'Text'),
+    ('2052', 'frmSysClassSelect', 'btnCollapseAll', '全部折叠', 'Text'),
+    ('2052', 'frmSysClassSelect', 'btnSelectPart', '选择 >', 'Text'),
+    ('2052', 'frmSysClassSelect', 'btnSelectPartUn', '< 取消', 'Text'),
+    ('2052', 'frmSysClassSelect', 'btnSelectAll', '全选 >>', 'Text'),
+    ('2052', 'frmSysClassSelect', 'btnSelectAllUn', '<< 全不选', 'Text'),
+    ('2052', 'frmSysClassSelect', 'btnSetClass', '编辑分类', 'Text'),
+    ('2052', 'frmSysClass', '该名称已存在。', '该名称已存在。', 'Text'),
+    ('2052', 'frmSysClass', '保存成功!', '保存成功!', 'Text'),
+    ('2052', 'frmSysClass', '不允许将上级类别放到下级类别来!', '不允许将上级类别放到下级类别来!', 'Text'),
+    ('2052', 'frmSysClass', '修改成功!', '修改成功!', 'Text'),
+    ('2052', 'frmSysClass', '未选择移动内容。', '未选择移动内容。', 'Text'),
+    ('2052', 'frmSysClass', '所选内容在数据表中不存在。', '所选内容在数据表中不存在。', 'Text'),
+    ('2052', 'frmSysClass', '本身已经是同级类别中第一个或最后一个了。', '本身已经是同级类别中第一个或最后一个了。', 'Text'),
+    ('2052', 'frmSysClass', '这已是同级最后一个了。', '这已是同级最后一个了。', 'Text'),
+    ('2052', 'frmSysClass', '这已是同级第一个了。', '这已是同级第一个了。', 'Text'),
+    ('2052', 'frmSysClass', '上移成功。', '上移成功。', 'Text'),
+    ('2052', 'frmSysClass', '下移成功。', '下移成功。', 'Text'),
+    ('2052', 'frmSysClass', '没有可移动的次数了。', '没有可移动的次数了。', 'Text'),
+    ('2052', 'frmSysClass', '下移{0}次成功。', '下移{0}次成功。', 'Text'),
+    ('2052', 'frmSysClass', '是否要确认删除犯错类型？', '是否要确认删除犯错类型？', 'Text'),
+    ('2052', 'frmSysClass', '删除犯错类型', '删除犯错类型', 'Text'),
+    ('2052', 'frmSysClass', '首检单列表没有数据可以删除。', '首检单列表没有数据可以删除。', 'Text'),
+    ('2052', 'frmSysClass', '系统内置的类别不允许修改和删除。', '系统内置的类别不允许修改和删除。', 'Text'),
+    ('2052', 'frmSysClass', '删除成功!', '删除成功!', 'Text'),
+    ('2052', 'frmSysClass', '确认退出？', '确认退出？', 'Text'),
+    ('2052', 'frmSysClass', '确认窗体', '确认窗体', 'Text'),
+    ('2052', 'frmSysClass', '已经是第一行了。', '已经是第一行了。', 'Text'),
+    ('2052', 'frmSysClass', '已经是最后一行了。', '已经是最后一行了。', 'Text'),
+    ('2052', 'frmSysClass', '你还未登录，不允许访问。是否现在登录系统？', '你还未登录，不允许访问。是否现在登录系统？', 'Text'),
+    ('2052', 'frmSysClass', '未登录系统', '未登录系统', 'Text'),
+    ('2052', 'frmSysClass_Menu', 'frmSysClass_Menu', '菜单设置', 'Text'),
+    ('2052', 'frmSysClass_Menu', 'cmbmenu_FileDirectory_Form', '窗体', 'Text'),
+    ('2052', 'frmSysClass_Menu', 'cmbmenu_FileDirectory_Assembly', '程序集', 'Text'),
+    ('2052', 'frmSysClass_Menu', 'cmbmenu_FileDirectory_Command', '命令', 'Text'),
+    ('2052', 'frmSysClass_Menu', 'cmbmenu_WindowState_Normal', '正常', 'Text'),
+    ('2052', 'frmSysClass_Menu', 'cmbmenu_WindowState_add', '新增', 'Text'),
+    ('2052', 'frmSysClass_Menu', 'cmbmenu_WindowState_İmportAccounting', '导入会计账款', 'Text'),
+    ('2052', 'frmSysClass_Menu', 'cmbmenu_WindowState_İmportBusinessExpense', '导入业务费用', 'Text'),
+    ('2052', 'frmSysClass_Menu', 'cmbmenu_WindowState_ImportExcel', '导入Excel', 'Text'),
+    ('2052', 'frmSysClass_Menu', 'cmbmenu_WindowState_ImportFare', '导入运费', 'Text'),
+    ('2052', 'frmSysClass_Menu', 'cmbmenu_WindowState_ImportIncome', '导入收入', 'Text'),
+    ('2052', 'frmSysClass_Menu', 'cmbmenu_WindowState_ImportDebitMemo', '导入借项通知单', 'Text'),
+    ('2052', 'frmSysClass_Menu', 'cmbmenu_WindowState_reTotal', '再汇总', 'Text'),
+    ('2052', 'frmSysClass_Menu', 'classSave_新增完成', '新增完成！', 'Text'),
+    ('2052', 'frmSysClass_Menu', 'classSave_修正完成', '修改完成！', 'Text'),
+    ('2052', 'frmSysClass_Menu', '開啟Dll,Exe檔案', '程序文件(*.dll;*.exe)|*.dll;*.exe|所有文件(*.*)|*.*', 'Text'),
+    ('2052', 'frmSysClass_Menu', 'tsmiDel_確定刪除', '确定删除吗？', 'Text'),
+    ('2052', 'frmSysClass_Menu', 'tsmiDel_詢問', '询问', 'Text'),
+    ('2052', 'frmSysClass_Menu', 'tsmiDel_guid為空白刪除失敗', '菜单编号为空，删除失败！', 'Text'),
+    ('2052', 'frmSysClass_Menu', 'tsmiDel_刪除完成', '删除完成！', 'Text'),
+    ('2052', 'frmSysClass_Menu', 'tsmiClose_是否關閉', '是否关闭？', 'Text'),
+    ('2052', 'frmSysClass_Menu', 'tsmiClose_關閉視窗', '关闭窗口', 'Text'),
+    ('2052', 'frmSysClass_Menu', 'CheckLogin_管理者訊息', '需要系统管理员登录，现在登录吗？', 'Text'),
+    ('2052', 'frmSysClass_Menu', 'CheckLogin_管理者訊息Title', '管理员验证', 'Text');
+-- units.OpenfrmSysTools 的提示（LangHelper.GetValue("Information", …) 只认唯一一行）
+INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value, lr_type) SELECT '2052', 'Information', '系统前期设置只允许超级工程师的本机操作，如您是超级工程师，则可使用超级工程师账号登入后按此按钮可进入', '系统前期设置只允许超级工程师的本机操作，如您是超级工程师，则可使用超级工程师账号登入后按此按钮可进入', 'Text' WHERE NOT EXISTS (SELECT 1 FROM ut_locallanguage WHERE lang_id = '2052' AND lr_form_name = 'Information' AND lr_name = '系统前期设置只允许超级工程师的本机操作，如您是超级工程师，则可使用超级工程师账号登入后按此按钮可进入');
+INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value, lr_type) SELECT '2052', 'Information', '提示', '提示', 'Text' WHERE NOT EXISTS (SELECT 1 FROM ut_locallanguage WHERE lang_id = '2052' AND lr_form_name = 'Information' AND lr_name = '提示');
+
+-- 中奖名单 frmLuckyList：活动、项目、奖项、批次下拉框，取消中奖/重抽、签收（lt_* 表）
+CREATE TABLE lt_lt_activitys (activity_Guid TEXT, activity_name TEXT, activity_Use TEXT);
+CREATE TABLE lt_awards_programs (program_Guid TEXT, program_name TEXT, activity_Guid TEXT, program_Order INTEGER);
+CREATE TABLE lt_awards_programs_strategy (program_Guid TEXT);
+CREATE TABLE lt_awards_items_info (item_Guid TEXT, item_name TEXT, program_Guid TEXT, item_Order INTEGER);
+CREATE TABLE lt_awards_list_info (awards_Guid TEXT, activity_Guid TEXT, program_Guid TEXT, item_Guid TEXT, award_batch INTEGER, state TEXT, awards_Description TEXT);
+CREATE TABLE lt_awards_presents_actions (awards_Guid TEXT, prize_actualStatus INTEGER);
+CREATE TABLE lt_awards_persons_actions (awards_Guid TEXT);
+-- 中奖名单 frmLuckyList：导出全部中奖名单、活动标题（activity、awards 等；列名 activity.activity_XinyunBangdanText）
+CREATE TABLE activity (activity_Id INTEGER, activity_Name TEXT, activity_flag INTEGER, activity_XinyunBangdanText TEXT);
+CREATE TABLE awards (awards_Id INTEGER PRIMARY KEY, activity_Id INTEGER, programs_Id TEXT, items_Id TEXT, prizes_Id INTEGER, users_Guid TEXT, users_No TEXT, users_Name TEXT, users_Dept TEXT, users_Post TEXT, users_Company TEXT, users_IDCard TEXT, users_Mobile TEXT, users_Phone TEXT, users_EMail TEXT, awards_Batch INTEGER, awards_Remark TEXT, awards_Remark1 TEXT, awards_Use TEXT, awards_Wdatetime TEXT, awards_Dwdatetime TEXT, awards_Delete INTEGER);
+CREATE TABLE users (users_Guid TEXT, class_Guid TEXT);
+CREATE TABLE class (class_Guid TEXT);
+CREATE TABLE users_content (users_Guid TEXT, activity_Id INTEGER);
+CREATE TABLE prizes (prizes_Id INTEGER PRIMARY KEY, prizes_Name TEXT, prizes_Price REAL);
+CREATE TABLE user_post (members_Guid TEXT, User_post_values TEXT);
+CREATE TABLE BInfo (users_Guid TEXT);
+-- 中奖名单 frmLuckyList：奖池/奖项名称（项目、奖项的 Guid 作为 programs_Id、items_Id）
+CREATE VIEW View_poolsJoinProgramsJoinItems AS
+    SELECT p.program_Guid AS programs_Id, p.program_name AS programs_Name, i.item_Guid AS items_Id, i.item_name AS items_Name
+    FROM lt_awards_programs p LEFT JOIN lt_awards_items_info i ON i.program_Guid = p.program_Guid;
+-- 中奖名单 frmLuckyList：中奖统计、奖品统计、更换奖品（TT_*；SELECT * 后按列名 sum(...) 读取）
+CREATE TABLE TT_Fenlei (FenleiY_Guid TEXT, activity_Guid TEXT, parent_Id INTEGER, status INTEGER, FenleiWeizhi INTEGER, FenleiMingcheng TEXT, FenleiMingcheng1 TEXT, FenleiRenshu INTEGER, FenleiChoujiang INTEGER, FenleiZhongjiang INTEGER, FenleiBeishu INTEGER, "sum(FenleiRenshu)" INTEGER, "sum(FenleiZhongjiang)" INTEGER);
+CREATE TABLE TT_Prize (prize_Guid TEXT, FenleiY_Guid TEXT, prize_Name TEXT, prize_Pic TEXT, Prize_Count INTEGER, Prize_Baoliu INTEGER);
+CREATE TABLE TT_Prize_History (id INTEGER PRIMARY KEY, FenleiY_Guid TEXT, prize_Guid TEXT, Prize_Baoliu INTEGER);
+CREATE TABLE TT_Renyuan (Renyuan_guid TEXT, Renyuan_depict TEXT);
+-- 中奖名单 frmLuckyList：打印、未领取、弃奖、作废（luckyList_tb 等）
+CREATE TABLE luckyList_tb (luckyList_Guid TEXT, activity_Guid TEXT, program_Guid TEXT, prize_Guid TEXT, code TEXT, prizeName TEXT, prizeDetail TEXT, picTitle TEXT, userCode TEXT, userName TEXT, pickingTime TEXT, pickingTimes INTEGER, acceptNo TEXT, state TEXT);
+CREATE TABLE program_tb (program_Guid TEXT, activity_title TEXT, activity_XinyunBangdanText TEXT, picTitle TEXT);
+CREATE TABLE prize_tb (prize_Guid TEXT, activity_Guid TEXT, code TEXT, prizeName TEXT, prizeCount INTEGER, acceptCount INTEGER, userCount INTEGER, delflag TEXT);
+CREATE TABLE userGiveprize_tb (prize_Guid TEXT, luckyList_Guid TEXT, userCode TEXT, userName TEXT);
+-- 中奖名单 frmLuckyList：名单分页（View_Lottery 取自 tctouser）、不发奖、奖品下拉框（tbPrize）
+CREATE TABLE tctouser (ID INTEGER PRIMARY KEY, Round INTEGER, RoundType INTEGER, CreateTime TEXT, IsInactive INTEGER, WinnerStatus TEXT);
+CREATE TABLE tbPrize (ID INTEGER PRIMARY KEY, Descr TEXT, Round INTEGER, Pic TEXT, IsInactive INTEGER);
+CREATE VIEW View_Lottery AS SELECT * FROM tctouser;
+
+-- 签到名单 frmSigninList：活动、签到记录、班级；列表视图 view_signin（人员资料取自 userTable）
+CREATE TABLE activity_Set (activity_Guid TEXT, activity_NameSc TEXT, activity_NameHk TEXT, activity_NameEn TEXT, activity_StartTime TEXT, activity_OverTime TEXT, activity_SignInStart TEXT, activity_SignInOver TEXT, activity_SignOutStart TEXT, activity_SignOutOver TEXT, activity_Local TEXT, localtion_Guids TEXT, activity_Pic TEXT, activity_Num INTEGER, out_Door INTEGER, is_Record INTEGER, is_LuckPer INTEGER, is_Lottery INTEGER, order_No INTEGER, enter_Man TEXT, enter_Time TEXT, edit_Man TEXT, edit_Time TEXT, is_ShowPC INTEGER, is_ShowMobile INTEGER, is_ShowPad INTEGER, is_Close INTEGER, open_QR INTEGER);
+CREATE TABLE signin_Info (signin_ID INTEGER PRIMARY KEY, activity_Guid TEXT, class_Guid TEXT, user_No TEXT, signInType TEXT DEFAULT '0', signInTime TEXT, signInRemark TEXT, signInEntourage TEXT, signOutTime TEXT, signOutRemark TEXT, signin_Del TEXT);
+CREATE TABLE class_Info (class_Guid TEXT, class_Name TEXT);
+CREATE VIEW view_signin AS
+    SELECT s.signin_ID, a.activity_NameSc, s.class_Guid, s.activity_Guid, s.signInType, c.class_Name, s.user_No, u.user_Name, u.user_Dept, u.user_Company, u.user_IDCard, u.user_Mobile, u.user_Phone, u.user_Email, s.signInEntourage, s.signInTime, s.signInRemark, s.signOutTime, s.signOutRemark
+    FROM signin_Info s LEFT JOIN class_Info c ON s.class_Guid = c.class_Guid LEFT JOIN activity_Set a ON s.activity_Guid = a.activity_Guid LEFT JOIN userTable u ON s.user_No = u.user_No;
+-- 多语言（LangHelper.ReadResource）：签到名单的界面文字（设计器文字为空）与列表的列别名
+INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value) VALUES
+    ('2052', 'frmSigninList', 'frmSigninList', '签到名单'),
+    ('2052', 'frmSigninList', 'tpAwardList', '签到名单'),
+    ('2052', 'frmSigninList', 'tpAwardCount', '签到统计'),
+    ('2052', 'frmSigninList', 'labelactivity', '活动'),
+    ('2052', 'frmSigninList', 'labelclass_Guids', '班级'),
+    ('2052', 'frmSigninList', 'labeluser_Nos', '编号'),
+    ('2052', 'frmSigninList', 'labeluser_Names', '姓名'),
+    ('2052', 'frmSigninList', 'labeluser_Depts', '部门'),
+    ('2052', 'frmSigninList', 'labeluser_Companys', '公司'),
+    ('2052', 'frmSigninList', 'labeluser_IDCards', '身份证'),
+    ('2052', 'frmSigninList', 'labeluser_Mobiles', '手机'),
+    ('2052', 'frmSigninList', 'labeluser_Phones', '办公室电话'),
+    ('2052', 'frmSigninList', 'labeluser_Emails', '邮箱'),
+    ('2052', 'frmSigninList', 'btnSearchAwards', '查询'),
+    ('2052', 'frmSigninList', 'btnSearchAll', '重置'),
+    ('2052', 'frmSigninList', 'btnCheckAll', '全选'),
+    ('2052', 'frmSigninList', 'btnCheckAllCancel', '取消全选'),
+    ('2052', 'frmSigninList', 'btnsignin_On', '签到'),
+    ('2052', 'frmSigninList', 'btnsignin_OnCancel', '取消签到'),
+    ('2052', 'frmSigninList', 'btnsignin_Out', '签退'),
+    ('2052', 'frmSigninList', 'btnsignin_OutCancel', '取消签退'),
+    ('2052', 'frmSigninList', 'btnDelete', '作废'),
+    ('2052', 'frmSigninList', 'btnDelClear', '删除'),
+    ('2052', 'frmSigninList', 'btnExport', '导出名单'),
+    ('2052', 'frmSigninList', 'btnExportCount', '导出统计'),
+    ('2052', 'frmSigninList', 'labelsignin_Entourage', '携带物品'),
+    ('2052', 'frmSigninList', 'labelsignin_OnRemark', '签到备注'),
+    ('2052', 'frmSigninList', 'labelsignin_OutRemark', '签退备注'),
+    ('2052', 'frmSigninList', 'dataGridViewTextBoxColumn1', '活动'),
+    ('2052', 'frmSigninList', 'dataGridViewTextBoxColumn3', '班级'),
+    ('2052', 'frmSigninList', 'dataGridViewTextBoxColumn4', '人数'),
+    ('2052', 'frmSigninList', 'signinNum', '签到人数'),
+    ('2052', 'frmSigninList', 'signOutNum', '签退人数'),
+    ('2052', 'frmSigninList', 'lbSignInClassName', '班级'),
+    ('2052', 'frmSigninList', 'lbUserNo', '编号'),
+    ('2052', 'frmSigninList', 'lbUserName', '姓名'),
+    ('2052', 'frmSigninList', 'lbSignInEntourage', '携带物品'),
+    ('2052', 'frmSigninList', 'lbSignInTime', '签到时间'),
+    ('2052', 'frmSigninList', 'lbSignInRemark', '签到备注'),
+    ('2052', 'frmSigninList', 'lbSignOutTime', '签退时间'),
+    ('2052', 'frmSigninList', 'lbSignOutRemark', '签退备注'),
+    ('2052', 'frmSigninList', 'lbSignInCompany', '公司'),
+    ('2052', 'frmSigninList', 'lbSignInUserIDCard', '身份证'),
+    ('2052', 'frmSigninList', 'lbSignInUserMobile', '手机'),
+    ('2052', 'frmSigninList', 'lbSignInUserPhone', '办公室电话'),
+    ('2052', 'frmSigninList', 'lbSignInUserEmail', '邮箱'),
+    ('2052', 'frmSigninList', 'lbSignInState', '状态'),
+    ('2052', 'frmSigninList', 'lbStateInvalid', '已作废'),
+    ('2052', 'frmSigninList', 'lbSignInCount', '合计'),
+    ('2052', 'frmSigninList', 'DelErrorTaggingOne', '请先选择要操作的签到记录'),
+    ('2052', 'frmSigninList', 'DelErrorTaggingOne2', '请先选择要签到或签退的人员'),
+    ('2052', 'frmSigninList', 'DelErrorTaggingOne3', '请先选择要取消签退的人员'),
+    ('2052', 'frmSigninList', 'DelMsgDel', '作废'),
+    ('2052', 'frmSigninList', 'DelMsgEmpty', '删除'),
+    ('2052', 'frmSigninList', 'DelMsgCurrent', '确定要{0}活动[{1}]中选中的签到记录吗？'),
+    ('2052', 'frmSigninList', 'DelMsgConfirm', '确认'),
+    ('2052', 'frmSigninList', 'SignInErrorMsg', '签到失败'),
+    ('2052', 'frmSigninList', 'SignInErrorMsg2', '签退失败'),
+    ('2052', 'frmSigninList', 'CancelSignInErrorMsg', '取消签退失败'),
+    ('2052', 'frmSigninList', 'ExportNoList', '当前没有签到名单可以导出'),
+    ('2052', 'frmSigninList', 'ExportNoPhoto', '当前没有签到统计可以导出'),
+    ('2052', 'frmSigninList', 'ExpotDataName', '签到名单'),
+    ('2052', 'frmSigninList', 'ExpotFileTag', '签到名单'),
+    ('2052', 'frmSigninList', 'ExpotDataNameTwo', '签到统计'),
+    ('2052', 'frmSigninList', 'ExpotFileTagTwo', '签到统计'),
+    ('2052', 'frmSigninList', 'NoLogin', '您还没有登录，是否现在登录？'),
+    ('2052', 'frmSigninList', 'confirm', '确认');
+-- 名额设置 frmItemPlaceNum：活动（期别）、项目（玩法）、环节的名额/一期名额/栏码；轮次计划 frmItemPlanTurn 以 albezo_Activity / albezo_Program 读同两张表
+CREATE TABLE albezo_activity (activity_Guid TEXT, activity_Caption TEXT, Activity_Title TEXT, activity_addTime TEXT);
+CREATE TABLE albezo_program (program_Guid TEXT, program_activityGuid TEXT, activity_Guid TEXT, program_Caption TEXT, program_Title TEXT, program_OrderID INTEGER, program_addTime TEXT);
+CREATE TABLE albezo_item (item_Guid TEXT, program_Guid TEXT, item_OrderID INTEGER, item_Title TEXT, item_PlaceNum INTEGER DEFAULT 0, item_PlaceNumAdd INTEGER DEFAULT 0, item_EveryTurn INTEGER DEFAULT 0, item_ColumnsNum INTEGER DEFAULT 0, item_editTime TEXT);
+-- 名额设置 frmItemPlaceNum 只写入增减名额 item_PlaceNumAdd：原名额 + 增减名额 = 新的名额
+CREATE TRIGGER albezo_item_PlaceNumAdd AFTER UPDATE OF item_PlaceNumAdd ON albezo_item WHEN NEW.item_PlaceNumAdd <> 0
+BEGIN
+    UPDATE albezo_item SET item_PlaceNum = item_PlaceNum + NEW.item_PlaceNumAdd, item_PlaceNumAdd = 0 WHERE rowid = NEW.rowid;
+END;
+-- 轮次计划 frmItemPlanTurn：环节、分组、选手、环节选手（每组每轮的名额）
+CREATE TABLE albezo_Entry (item_Guid TEXT, program_Guid TEXT, item_Num INTEGER, item_Title TEXT, item_PlanNum INTEGER DEFAULT 0, item_PlaceNum INTEGER DEFAULT 0, item_EveryTurn INTEGER DEFAULT 0);
+CREATE TABLE albezo_Class (class_Guid TEXT, class_No TEXT, class_Title TEXT);
+CREATE TABLE albezo_User (user_No TEXT, user_Num TEXT, user_Type INTEGER, user_TempNum INTEGER);
+CREATE TABLE albezo_Users (user_No TEXT);
+CREATE TABLE albezo_UserItem (itemuser_Guid TEXT, item_Guid TEXT, class_Guid TEXT, user_No TEXT, itemuser_ItemType INTEGER, itemuser_PlaceNum INTEGER, itemuser_TempNum INTEGER, itemuser_Display TEXT, itemuser_SortID INTEGER, itemuser_RandVal INTEGER);
+CREATE VIEW View_albezo_UserItem AS SELECT iu.*, iu.itemuser_TempNum AS itur_TempNum FROM albezo_UserItem iu;
+CREATE VIEW View_albezo_itemuserClass AS SELECT iu.itemuser_Guid, iu.item_Guid, iu.class_Guid, iu.user_No, iu.itemuser_ItemType, iu.itemuser_Display, iu.itemuser_SortID, iu.itemuser_RandVal, c.class_No, c.class_Title FROM albezo_UserItem iu LEFT JOIN albezo_Class c ON c.class_Guid = iu.class_Guid;
+CREATE VIEW View_albezo_UserCandidates AS SELECT u.user_Num, u.user_No, u.user_Type, iu.item_Guid FROM albezo_UserItem iu INNER JOIN albezo_User u ON u.user_No = iu.user_No;
+CREATE VIEW View_albezo_Class AS SELECT class_Guid, class_No, class_Title FROM albezo_Class;
+-- 摄像头设置 frmSetVideo：401 摄像头、402 分辨率、405 允许新编号签到、412 不拍照（403/404 照片尺寸见上）
+INSERT INTO Sys_MyParameters (id, value) VALUES (401, '');
+INSERT INTO Sys_MyParameters (id, value) VALUES (402, '');
+INSERT INTO Sys_MyParameters (id, value) VALUES (405, '0');
+INSERT INTO Sys_MyParameters (id, value) VALUES (412, '0');
+-- 多语言（LangHelper.ReadResource）：轮次计划（设计器文字为空，全部来自此表；10/11 为下拉值的显示文字，24–28/374/448 为查询的列别名）
+INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value, lr_type) VALUES
+    ('2052', 'frmItemPlanTurn', 'frmItemPlanTurn', '轮次计划', 'Text'),
+    ('2052', 'frmItemPlanTurn', 'labelactivity', '活动', 'Text'),
+    ('2052', 'frmItemPlanTurn', 'labelprogram', '项目', 'Text'),
+    ('2052', 'frmItemPlanTurn', 'labelitem', '环节', 'Text'),
+    ('2052', 'frmItemPlanTurn', 'labelItemPlanTurn1', '按分组设置每轮的名额', 'Text'),
+    ('2052', 'frmItemPlanTurn', 'btnItemClass_PlaceNumByRand', '全部随机', 'Text'),
+    ('2052', 'frmItemPlanTurn', 'btnItemClass_PlaceNumByUserNum', '按分组人数分配', 'Text'),
+    ('2052', 'frmItemPlanTurn', 'btnItemClass_PlaceNumByClassNum', '按分组平均分配', 'Text'),
+    ('2052', 'frmItemPlanTurn', 'ic_class_Title', '分组', 'Text'),
+    ('2052', 'frmItemPlanTurn', 'ic_classuser_Num', '人数', 'Text'),
+    ('2052', 'frmItemPlanTurn', 'ic_itemclass_Type', '指定', 'Text'),
+    ('2052', 'frmItemPlanTurn', 'ic_itemclass_PlaceNum', '名额', 'Text'),
+    ('2052', 'frmItemPlanTurn', 'labelItemPlanTurn2', '说明：分组设为“指定”后，在黄色单元格中填写该分组每轮的名额；设为“不指定”的分组不占固定名额，从剩余名额中随机抽取。修改后按“保存分配”。', 'Text'),
+    ('2052', 'frmItemPlanTurn', 'btnItemClass_PlaceNumSave', '保存分配', 'Text'),
+    ('2052', 'frmItemPlanTurn', 'btnSetDefault', '恢复默认（清除本环节）', 'Text'),
+    ('2052', 'frmItemPlanTurn', 'btnItemclassDelAll', '清除本项目所有环节的分配', 'Text'),
+    ('2052', 'frmItemPlanTurn', 'label4', '双击左侧表格中某一轮的名额，把选手指定到该轮。', 'Text'),
+    ('2052', 'frmItemPlanTurn', 'labeluser_Nos', '选手编号', 'Text'),
+    ('2052', 'frmItemPlanTurn', 'label3', '所在分组', 'Text'),
+    ('2052', 'frmItemPlanTurn', 'labeluser_Names', '轮次', 'Text'),
+    ('2052', 'frmItemPlanTurn', 'label2', '类型', 'Text'),
+    ('2052', 'frmItemPlanTurn', 'label1', '名额', 'Text'),
+    ('2052', 'frmItemPlanTurn', 'btnEditDesignUser', '保存指定', 'Text'),
+    ('2052', 'frmItemPlanTurn', 'btnCancel', '取消', 'Text'),
+    ('2052', 'frmItemPlanTurn', '10', '指定', 'Text'),
+    ('2052', 'frmItemPlanTurn', '11', '不指定', 'Text'),
+    ('2052', 'frmItemPlanTurn', '16', '分组编号', 'Text'),
+    ('2052', 'frmItemPlanTurn', '17', '分组名称', 'Text'),
+    ('2052', 'frmItemPlanTurn', '24', '分组', 'Text'),
+    ('2052', 'frmItemPlanTurn', '25', '选手编号', 'Text'),
+    ('2052', 'frmItemPlanTurn', '26', '轮次', 'Text'),
+    ('2052', 'frmItemPlanTurn', '27', '环节编号', 'Text'),
+    ('2052', 'frmItemPlanTurn', '28', '环节名称', 'Text'),
+    ('2052', 'frmItemPlanTurn', '374', '指定类型', 'Text'),
+    ('2052', 'frmItemPlanTurn', '448', '每轮名额', 'Text'),
+    ('2052', 'frmItemPlanTurn', '421', '轮', 'Text'),
+    ('2052', 'frmItemPlanTurn', '438', '剩余名额', 'Text'),
+    ('2052', 'frmItemPlanTurn', '439', '环节名额', 'Text'),
+    ('2052', 'frmItemPlanTurn', '440', '已分配', 'Text'),
+    ('2052', 'frmItemPlanTurn', '420', '该环节的每轮名额为0，请先设置每轮名额！', 'Text'),
+    ('2052', 'frmItemPlanTurn', '450', '该环节的名额为0，请先设置环节名额！', 'Text'),
+    ('2052', 'frmItemPlanTurn', '451', '每轮名额大于环节名额，请重新设置！', 'Text'),
+    ('2052', 'frmItemPlanTurn', '452', '{0}的名额不能大于该分组的人数！', 'Text'),
+    ('2052', 'frmItemPlanTurn', '453', '{0}已设为指定，名额必须大于0！', 'Text'),
+    ('2052', 'frmItemPlanTurn', '526', '第{0}轮的剩余名额不能小于0！', 'Text'),
+    ('2052', 'frmItemPlanTurn', '425', '{0}各轮名额之和与该分组的名额不一致！', 'Text'),
+    ('2052', 'frmItemPlanTurn', '427', '分配的名额超过了环节名额！', 'Text'),
+    ('2052', 'frmItemPlanTurn', '454', '保存成功！', 'Text'),
+    ('2052', 'frmItemPlanTurn', '428', '将按各分组人数的比例分配名额。', 'Text'),
+    ('2052', 'frmItemPlanTurn', '457', '将把名额平均分配到各分组。', 'Text'),
+    ('2052', 'frmItemPlanTurn', '455', '该环节还没有选手！', 'Text'),
+    ('2052', 'frmItemPlanTurn', '456', '该环节的名额为0！', 'Text'),
+    ('2052', 'frmItemPlanTurn', '459', '第', 'Text'),
+    ('2052', 'frmItemPlanTurn', '84', '轮分配的名额超过了该轮名额！', 'Text'),
+    ('2052', 'frmItemPlanTurn', '460', '确定要清除本环节的名额分配，恢复默认吗？', 'Text'),
+    ('2052', 'frmItemPlanTurn', '461', '恢复默认', 'Text'),
+    ('2052', 'frmItemPlanTurn', '237', '已恢复默认！', 'Text'),
+    ('2052', 'frmItemPlanTurn', '238', '本环节没有名额分配，无需恢复。', 'Text'),
+    ('2052', 'frmItemPlanTurn', '462', '没有找到所属项目！', 'Text'),
+    ('2052', 'frmItemPlanTurn', '463', '确定要清除本项目所有环节的名额分配吗？', 'Text'),
+    ('2052', 'frmItemPlanTurn', '464', '清除确认', 'Text'),
+    ('2052', 'frmItemPlanTurn', '225', '已清除！', 'Text'),
+    ('2052', 'frmItemPlanTurn', '274', '本项目没有名额分配，无需清除。', 'Text'),
+    ('2052', 'frmItemPlanTurn', '465', '没有权限或未登录，要进行登录吗？', 'Text'),
+    ('2052', 'frmItemPlanTurn', '466', '提示', 'Text'),
+    ('2052', 'frmItemPlanTurn', '467', '所选的分组“{0}”与选手所在的分组“{1}”不同！', 'Text'),
+    ('2052', 'frmItemPlanTurn', '551', '该轮没有名额！', 'Text'),
+    ('2052', 'frmItemPlanTurn', '489', '该轮的名额已指定满，请选择其他轮次！', 'Text'),
+    ('2052', 'frmItemPlanTurn', '468', '请先在左侧表格中双击选择轮次！', 'Text'),
+    ('2052', 'frmItemPlanTurn', '470', '选手{0}在该轮已指定到分组“{1}”！', 'Text'),
+    ('2052', 'frmItemPlanTurn', '471', '指定成功！', 'Text');
+-- 多语言：名额设置 frmItemPlaceNum 的提示（玩法编号 + 2048 + 玩法名称 + …）
+INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value, lr_type) VALUES
+    ('2052', 'frmItemPlaceNum', '2047', '玩法编号', 'Text'),
+    ('2052', 'frmItemPlaceNum', '2048', '【', 'Text'),
+    ('2052', 'frmItemPlaceNum', '2049', '】增减名额', 'Text'),
+    ('2052', 'frmItemPlaceNum', '2050', '，原名额', 'Text'),
+    ('2052', 'frmItemPlaceNum', '2051', '，新的名额', 'Text'),
+    ('2052', 'frmItemPlaceNum', '2052', '，名额必须为正数！' || char(13) || char(10), 'Text'),
+    ('2052', 'frmItemPlaceNum', '2053', '】一期名额不能为0！' || char(13) || char(10), 'Text'),
+    ('2052', 'frmItemPlaceNum', '2054', '】一期名额', 'Text'),
+    ('2052', 'frmItemPlaceNum', '2055', '不能大于名额', 'Text'),
+    ('2052', 'frmItemPlaceNum', '2056', '】栏码不能为0！' || char(13) || char(10), 'Text'),
+    ('2052', 'frmItemPlaceNum', '2057', '】栏码', 'Text'),
+    ('2052', 'frmItemPlaceNum', '2058', '不能大于一期名额', 'Text'),
+    ('2052', 'frmItemPlaceNum', '2059', '】修改成功。' || char(13) || char(10), 'Text'),
+    ('2052', 'frmItemPlaceNum', '2060', '请先选择要修改的玩法！', 'Text'),
+    ('2052', 'frmItemPlaceNum', '2061', '没有权限或未登录，要进行登录吗？', 'Text'),
+    ('2052', 'frmItemPlaceNum', '2062', '提示', 'Text');
+-- 多语言：摄像头设置 frmSetVideo（btnStart 的文字与 text_001“播放”比较，决定播放或停止）
+INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value, lr_type) VALUES
+    ('2052', 'frmSetVideo', 'btnStart', '播放', 'Text'),
+    ('2052', 'frmSetVideo', 'text_001', '播放', 'Text'),
+    ('2052', 'frmSetVideo', 'text_002', '状态:摄像头已关闭', 'Text'),
+    ('2052', 'frmSetVideo', 'text_003', '状态:摄像头已启动', 'Text'),
+    ('2052', 'frmSetVideo', 'text_004', '停止', 'Text'),
+    ('2052', 'frmSetVideo', 'text_005', '状态:没有可用摄像头', 'Text'),
+    ('2052', 'frmSetVideo', 'text_006', '摄像头没找到', 'Text'),
+    ('2052', 'frmSetVideo', 'text_007', '获取摄像头列表: {0}', 'Text'),
+    ('2052', 'frmSetVideo', 'text_008', '帧率:', 'Text'),
+    ('2052', 'frmSetVideo', 'text_011', '保存成功', 'Text'),
+    ('2052', 'frmSetVideo', 'text_012', '没有权限，是否重新登录', 'Text'),
+    ('2052', 'frmSetVideo', 'text_013', '提示', 'Text'),
+    ('2052', 'frmSetVideo', 'text_014', '已复制到剪贴板', 'Text'),
+    ('2052', 'frmSetVideo', 'lbl_class_Guid', '分组', 'Text'),
+    ('2052', 'frmSetVideo', 'lbl_user_No', '编号', 'Text'),
+    ('2052', 'frmSetVideo', 'lbl_user_Name', '姓名', 'Text'),
+    ('2052', 'frmSetVideo', 'lbl_user_Dept', '部门', 'Text'),
+    ('2052', 'frmSetVideo', 'lbl_user_Post', '职务', 'Text'),
+    ('2052', 'frmSetVideo', 'lbl_user_Company', '公司', 'Text'),
+    ('2052', 'frmSetVideo', 'lbl_user_Mobile', '手机', 'Text'),
+    ('2052', 'frmSetVideo', 'lbl_user_Phone', '电话', 'Text'),
+    ('2052', 'frmSetVideo', 'lbl_user_Email', '邮箱', 'Text'),
+    ('2052', 'frmSetVideo', 'lbl_user_IDCard', '身份证', 'Text'),
+    ('2052', 'frmSetVideo', 'lbl_title', '保存二维码', 'Text'),
+    ('2052', 'frmSetVideo', 'lbl_title2', '二维码文件(*.png)|*.png|所有文件(*.*)|*.*', 'Text'),
+    ('2052', 'frmSetVideo', 'lbl_title3', '二维码', 'Text'),
+    ('2052', 'frmSetVideo', 'lbl_title4', '保存成功', 'Text'),
+    ('2052', 'frmSetVideo', 'lbl_title5', '提示', 'Text'),
+    ('2052', 'frmSetVideo', 'lbl_title6', '结果：{0}', 'Text');
+-- 多语言：检查软件更新 frmUpdate、数据备份与恢复 frmBackupRecovery 的提示（以中文原文为键）
+INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value, lr_type) VALUES
+    ('2052', 'frmUpdate', '正在检查更新....请您稍候！', '正在检查更新....请您稍候！', 'Text'),
+    ('2052', 'frmUpdate', '发现新版本，建议您立即在线升级', '发现新版本，建议您立即在线升级', 'Text'),
+    ('2052', 'frmUpdate', '当前已经是最新版本，无需升级！', '当前已经是最新版本，无需升级！', 'Text'),
+    ('2052', 'frmBackupRecovery', '请选择数据保存路径', '请选择数据保存路径', 'Text'),
+    ('2052', 'frmBackupRecovery', '文件名不符合规则', '文件名不符合规则', 'Text'),
+    ('2052', 'frmBackupRecovery', '文件名经存在', '文件名已经存在', 'Text'),
+    ('2052', 'frmBackupRecovery', '数据正在备份', '数据正在备份', 'Text'),
+    ('2052', 'frmBackupRecovery', '数据备份', '数据备份', 'Text'),
+    ('2052', 'frmBackupRecovery', '备份时间:', '备份时间:', 'Text'),
+    ('2052', 'frmBackupRecovery', '如非特殊情况不建议修改其中的数据', '如非特殊情况不建议修改其中的数据', 'Text'),
+    ('2052', 'frmBackupRecovery', '吉报通数据备份成功', '数据备份成功', 'Text'),
+    ('2052', 'frmBackupRecovery', '吉报通数据备份失败', '数据备份失败', 'Text'),
+    ('2052', 'frmBackupRecovery', '请选择备份数据源', '请选择备份数据源', 'Text'),
+    ('2052', 'frmBackupRecovery', '确认要从[ {0} ]中恢复', '确认要从[ {0} ]中恢复', 'Text'),
+    ('2052', 'frmBackupRecovery', '恢复确认', '恢复确认', 'Text'),
+    ('2052', 'frmBackupRecovery', '正在恢复', '正在恢复', 'Text'),
+    ('2052', 'frmBackupRecovery', '正在备份下数据...', '正在备份下数据...', 'Text'),
+    ('2052', 'frmBackupRecovery', '恢复完成', '恢复完成', 'Text'),
+    ('2052', 'frmBackupRecovery', '正在从[D]恢复刚才备份的数据', '正在从[D]恢复刚才备份的数据', 'Text'),
+    ('2052', 'frmBackupRecovery', '已经恢复原有数据', '已经恢复原有数据', 'Text'),
+    ('2052', 'frmBackupRecovery', '恢复失败，备份数据文件“', '恢复失败，备份数据文件“', 'Text'),
+    ('2052', 'frmBackupRecovery', '”在桌面上', '”在桌面上', 'Text'),
+    ('2052', 'frmBackupRecovery', '恢复失败，', '恢复失败，', 'Text'),
+    ('2052', 'frmBackupRecovery', '压缩文件(*.zip)|*.zip', '压缩文件(*.zip)|*.zip', 'Text'),
+    ('2052', 'frmBackupRecovery', '没有权限或未登陆，要进行登陆吗?（权限：Administrators）', '没有权限或未登陆，要进行登陆吗?（权限：Administrators）', 'Text'),
+    ('2052', 'frmBackupRecovery', '提示', '提示', 'Text');

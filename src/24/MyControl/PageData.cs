@@ -88,11 +88,11 @@ namespace albezo.MyControl
             {
                 _PrimaryKey2 = _PrimaryKey.Split('.')[1];
             }
-            s += "select top " + __PageSize.ToString() + " " + QueryFieldName + " from " + _TableName + " where ";
+            s += "select top " + __PageSize.ToString() + " " + QueryFieldName + " from " + _TableName + " where 1=1 ";
             if (PageIndex - 1 > 0)
             {
                 int skipCount = (PageIndex - 1) * __PageSize;
-                s += "(" + _PrimaryKey + " not in(select " + _PrimaryKey2 + " from (select top " + skipCount.ToString() + " " + _PrimaryKey + " from " + _TableName + " where ";
+                s += " and (" + _PrimaryKey + " not in(select " + _PrimaryKey2 + " from (select top " + skipCount.ToString() + " " + _PrimaryKey + " from " + _TableName + " where 1=1 ";
                 if (_QueryCondition != String.Empty)
                 {
                     s += " " + _QueryCondition;
@@ -102,7 +102,7 @@ namespace albezo.MyControl
                 {
                     s += "," + _OrderStr;
                 }
-                s += ") as tmp)) and ";
+                s += ") as tmp)) ";
             }
             if (_QueryCondition != String.Empty)
             {
@@ -144,7 +144,7 @@ namespace albezo.MyControl
             string s = "select count(*) from " + _TableName;
             if (_QueryCondition != String.Empty)
             {
-                s += " where " + _QueryCondition;
+                s += " where 1=1 " + _QueryCondition;
             }
             DBHelper dbh = new DBHelper();
             return int.Parse(dbh.ExecuteDataTable(s).Rows[0][0].ToString());

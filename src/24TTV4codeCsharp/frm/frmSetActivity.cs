@@ -184,12 +184,12 @@ namespace albezo
 
         private void btnRNAward_Num_Click(object sender, EventArgs e)
         {
-            units.InsertTextFocus("{prize_Title}", this.txtprogram_RollingNoticeConFormat);
+            units.InsertTextFocus("{award_Num}", this.txtprogram_RollingNoticeConFormat);
         }
 
         private void btnRNprize_Title_Click(object sender, EventArgs e)
         {
-            units.InsertTextFocus("{award_Num}", this.txtprogram_RollingNoticeConFormat);
+            units.InsertTextFocus("{prize_Title}", this.txtprogram_RollingNoticeConFormat);
         }
 
         private void btnRNMainpartShowStar_Click(object sender, EventArgs e)

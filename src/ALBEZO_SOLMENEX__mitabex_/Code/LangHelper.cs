@@ -34,6 +34,11 @@ namespace albezo.Code
         }
 
         
+        /// <summary>
+        /// 简体中文的语言ID（界面设计时的语言，不需翻译）
+        /// </summary>
+        public const string id_CHI = "2052";
+
         static string _lang;
         public static string lang
         {
@@ -204,7 +209,7 @@ namespace albezo.Code
             DBHelper myconnSysSetup = new DBHelper("SysSetup");
             Hashtable table = new Hashtable();
             string strSql = @"select lr_name,lang_value from ut_locallanguage where lang_id ='" + SqlText(lang) + @"' 
-                                and lower(lr_form_name)='" + SqlText(frmName) + @"' ";
+                                and lower(lr_form_name)='" + SqlText(frmName.ToLower()) + @"' ";
             DataTable myTable0 = myconnSysSetup.ExecuteDataTable(strSql);
             for (int i = 0; i < myTable0.Rows.Count; i++)
             {

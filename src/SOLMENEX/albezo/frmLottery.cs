@@ -11,11 +11,394 @@ using albezo.Code;
 using System.Drawing.Drawing2D;
 using System.Media;
 using System.Data.SqlClient;
+using System.Collections;
 
 namespace albezo
 {
     public partial class frmLottery : DockContentEx
     {
+        #region -构造与加载-
+
+        public frmLottery()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 窗体加载：语言、打印设置、托盘图标、活动列表
+        /// </summary>
+        private void frmLottery_Load(object sender, EventArgs e)
+        {
+            Langt = LangHelper.ReadResource(this.Name);
+
+            //每次抽奖后自动打印的设置（与 PrintByFastReport 读取的参数相同）
+            try
+            {
+                IsAutoPrintPerDraw = units.GetMyParametersValue(204).ToString() == "是" ? true : false;
+                PrintCopies = int.Parse(units.GetMyParametersValue(205).ToString());
+                PrinterName = units.GetMyParametersValue(206).ToString();
+                ReportFileName = units.GetMyParametersValue(207).ToString();
+            }
+            catch { }
+
+            //在桌面右下角托盘显示控制菜单
+            mNetTrayIcon = this.Icon;
+            Initializenotifyicon();
+
+            //显示活动列表，并选中默认活动
+            listBox1show(cur_activity_Guid);
+        }
+
+        #endregion
+
+        #region -活动、方案、奖项列表-
+
+        /// <summary>
+        /// 显示活动列表：选中指定的活动，未指定时选中默认活动
+        /// </summary>
+        /// <param name="_activity_Guid">要选中的活动</param>
+        public void listBox1show(string _activity_Guid)
+        {
+            try
+            {
+                lbxActivity.Items.Clear();
+                DataTable dt = MyHelper.ExecuteDataTable("SELECT activity_Guid,activity_Title,activity_IsDefault FROM Info_Activity");
+                int selectIndex = -1;
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    lbxActivity.Items.Add(dt.Rows[i]["activity_Title"].ToString());
+                    if (dt.Rows[i]["activity_Guid"].ToString() == _activity_Guid)
+                    {
+                        selectIndex = i;
+                    }
+                    else if (selectIndex < 0 && _activity_Guid.Length == 0 && dt.Rows[i]["activity_IsDefault"].ToString() == "1")
+                    {
+                        selectIndex = i;
+                    }
+                }
+                if (selectIndex >= 0)
+                {
+                    lbxActivity.SelectedIndex = selectIndex;
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// 显示活动的方案列表，选中指定的方案
+        /// </summary>
+        /// <param name="_activity_Guid">活动</param>
+        /// <param name="_program_Guid">要选中的方案</param>
+        public void listBox2show(string _activity_Guid, string _program_Guid)
+        {
+            try
+            {
+                lbxProgram.Items.Clear();
+                lvwItem.Items.Clear();
+                if (_activity_Guid.Length > 0)
+                {
+                    DataTable dt = MyHelper.ExecuteDataTable("SELECT program_Guid,program_Title FROM Info_Program WHERE activity_Guid='" + units.SafeSqlLiteral(_activity_Guid) + "'");
+                    int selectIndex = -1;
+                    for (int i = 0; i < dt.Rows.Count; i++)
+                    {
+                        lbxProgram.Items.Add(dt.Rows[i]["program_Title"].ToString());
+                        if (dt.Rows[i]["program_Guid"].ToString() == _program_Guid)
+                        {
+                            selectIndex = i;
+                        }
+                    }
+                    if (selectIndex >= 0)
+                    {
+                        lbxProgram.SelectedIndex = selectIndex;
+                    }
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// 显示方案的奖项列表
+        /// </summary>
+        /// <param name="_program_Guid">方案</param>
+        public void lvwItemshow(string _program_Guid)
+        {
+            try
+            {
+                lvwItem.Items.Clear();
+                if (_program_Guid.Length > 0)
+                {
+                    DataTable dt = MyHelper.ExecuteDataTable("SELECT " + MyUtility.Program.ItemTable + "_title FROM " + MyUtility.Program.ItemTable + " WHERE " + MyUtility.Program.ItemTable + "_pgid='" + units.SafeSqlLiteral(_program_Guid) + "'");
+                    for (int i = 0; i < dt.Rows.Count; i++)
+                    {
+                        lvwItem.Items.Add(dt.Rows[i][MyUtility.Program.ItemTable + "_title"].ToString());
+                    }
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// 选择奖项后在后台线程中执行：读取本奖项的参与人员数据
+        /// </summary>
+        private void ControlExcuting()
+        {
+            try
+            {
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(new MethodInvoker(GetNextUserData));
+                }
+                else
+                {
+                    GetNextUserData();
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        #endregion
+
+        #region -字段-
+
+        //语言
+        private Hashtable Langt = new Hashtable();
+        //数据库
+        private DBHelper MyHelper = new DBHelper();
+        private StringBuilder sbSQL = new StringBuilder();
+        private FileStream fileStream;
+        private Random RanNum = new Random();
+
+        //软件注册：未注册（不可设置为已注册）及未注册时允许参与抽奖的人数上限
+        private readonly bool MySerial = false;
+        private readonly int MySerialAllowUserNum = 50;
+
+        //每次抽奖后自动打印（参数204-207）
+        private bool IsAutoPrintPerDraw = false;
+        private int PrintCopies = 1;
+        private string PrinterName = "";
+        private string ReportFileName = "";
+        //启动时检查更新
+        private bool IsAutoUpdate = false;
+
+        //界面状态
+        private Control cur_Control = null;          //最后右键点击的控件（控件布局设置）
+        private Control _control = null;             //正在移动的控件
+        private NotifyIcon TrayIcon = null;          //托盘图标
+        private Icon mNetTrayIcon = null;            //托盘图标的图标
+        private clsMCI mp = null;                    //循环播放的背景音乐
+        private string musicFilepath = "";           //循环播放的音乐文件（Music\下）
+        private string btnBeginStr = "";             //暂停时保存的按钮文字
+        private string cur_activity_Guid = "";       //当前活动
+        private string cur_program_Guid = "";        //当前方案
+
+        //提示信息
+        private string QDD = "确定";
+        private string TSD = "提示";
+        private string DCZYYWD = "当前没有选择抽奖活动，请先选择一个活动！";
+        private string QXZXM = "请选择项目";
+        private string QXZJX = "请选择奖项";
+        private string YLRSBNW0 = "一轮人数不能为0";
+        private string DCZJCW = "单次中奖错误";
+        private string KSCJ = "开始抽奖";
+        private string KSD = "开始";
+        private string DQJXSMCY = "当前奖项没有参与抽奖的人员，无法抽奖！";
+        private string DRJXJCDJCYLZYSY = "奖项【{0}】每轮抽取{1}人，但参与抽奖的人员只有{2}人，是否按实际人数抽取？";
+        private string DQXMZCY = "当前项目中参与随机抽取的人员只有{0}人，少于本轮要抽取的{1}人，是否按实际人数抽取？（选“否”修改项目轮次条件）";
+        private string QXTJZBZCY = "抽奖条件【{0}】中的人员不足，是否按实际人数抽取？（选“否”修改项目轮次条件）";
+        private string DCJHCLCYRYSJ = "正在处理参与人员数据...";
+
+        //当前选择
+        private string activity_Guid = "";
+        private string program_Guid = "";
+        private string item_Guid = "";
+        private string activity_Title = "";
+        private string program_Title = "";
+        private string item_Title = "";
+
+        //活动设置（Info_Activity）
+        private string activity_FirstCouplet = "";
+        private string activity_SecondCouplet = "";
+        private string activity_BackgroundImage = "";
+        private string activity_BackMusic = "";
+        private string activity_XinyunBangdanText = "";
+        private string activity_Subhead = "";
+        private int activity_IsDefault = 0;
+        private string activity_BeginTextBegin = "";     //开始
+        private string activity_BeginTextLoading = "";   //加载中
+        private string activity_BeginTextDrawing = "";   //抽奖中
+        private string activity_BeginTextEnding = "";    //结束中
+        private string activity_BeginTextEnd = "";       //结束
+        private string activity_BeginTextFull = "";      //已抽满
+        private bool activity_IsShowTitle = false;
+        private bool activity_IsShowSubhead = false;
+        private bool activity_IsShowCouplet = false;
+        private bool activity_IsShowXinyunBangdan = false;
+        private bool activity_IsShowBegin = false;
+        private bool activity_IsOpenBackMusic = false;
+
+        //方案设置（Info_Program）
+        private bool program_IsShowRollingNotice = false;
+        private bool program_IsShowAwardCount = false;
+        private int program_RollingNoticeBatchNum = 0;
+        private int program_RollingNoticeInterval = 100;
+        private string program_RollingNoticeDirect = "";
+        private bool program_IsRollingNoticeBatch = false;
+        private bool program_IsRollingNoticeItemAsc = false;
+        private bool program_IsRollingNoticeItemDesc = false;
+        private string program_RollingNoticeTitleFormat = "";
+        private string program_RollingNoticeConFormat = "";
+        private string program_RollingNoticeUserFormat = "";
+        private string program_AwardCountFormat = "";
+        private bool program_IsAllowRepickSameitem = false;
+        private bool program_IsallowRepickAnotheritem = false;
+        private bool program_IsShowCongratulationsPic = false;
+        private string program_CongratulationsImage = "";
+        private string program_BackgroundImage = "";
+        private bool program_IsOpenBeginMusic = false;
+        private string program_BeginMusic = "";
+        private bool program_IsOpenEndMusic = false;
+        private string program_EndMusic = "";
+        private int program_RollingNoticeUserColumnsNum = 1;
+        private int program_Interval = 50;
+        private int program_EndSeconds = 0;
+        private string program_MainPart = "";            //滚动显示的人员列名
+        private string program_MainPartDefaultXX = "";
+        private string program_user_NameDefaultXX = "";
+        private string program_MainPartDefaultWait = "";
+        private string program_user_NameDefaultWait = "";
+        private string program_PrizeTitleDefaultXX = "";
+        private string program_PrizeTitleDefaultWait = "";
+        private bool program_IsShowStar = false;
+        private int program_StarBegin = 0;
+        private int program_StarEnd = 0;
+        private string program_StarChar = "";
+        private string program_StarCharShow = "";        //由 program_StarChar 生成的遮挡字符串
+
+        //奖项设置（MyUtility.Program.ItemTable）
+        private bool item_IsPrizeRolling = false;
+        private bool item_IsPrizePicRolling = false;
+        private bool item_IsPrizeShow = false;
+        private bool item_IsPrizePicShow = false;
+        private bool item_IsPrizeRand = false;
+        private bool item_IsListPrizeTitleRolling = false;
+        private bool item_IsListPrizePicRolling = false;
+        private bool item_IsListPrizeTitleShow = false;
+        private bool item_IsListPrizePicShow = false;
+        private bool item_IsOnlySignin = false;
+        private bool item_IsSubstring = false;
+        private bool item_IsSubstringLeft = false;
+        private bool item_IsSubstringCenter = false;
+        private bool item_IsSubstringRight = false;
+        private bool item_Isitem_RemarkShow = false;
+        private bool item_Isitem_TitleShow = false;
+        private bool item_IsUserPicShow = false;
+        private bool item_IsUserPicRolling = false;
+        private bool item_Isuser_NameShow = false;
+        private bool item_Isuser_NameRolling = false;
+        private bool item_Isuser_NoShow = false;
+        private bool item_Isuser_NoRolling = false;
+        private string item_Remark = "";
+        private string item_BackgroundImage = "";
+        private int item_SubstringNum = 0;
+        private int item_PlaceNum = 0;                   //奖项名额
+        private int item_EveryTurn = 0;                  //每轮抽取人数
+        private int item_ColumnsNum = 1;                 //每行显示人数
+
+        //中奖区排版（控件设置 user_No、user_Name、user_pic、LayoutPrizePic、item_PrizeTitle）
+        private int item_user_No_IsAutoSize = 0;
+        private int item_user_NoWidth = 0;
+        private int item_user_NoHeight = 0;
+        private int item_user_Name_IsAutoSize = 0;
+        private int item_user_NameWidth = 0;
+        private int item_user_NameHeight = 0;
+        private int item_UserPicWidth = 0;
+        private int item_UserPicHeight = 0;
+        private int item_PrizePic_control_Width = 0;
+        private int item_PrizePic_control_Height = 0;
+        private int item_PrizeTitle_control_IsAutoSize = 0;
+        private int item_PrizeTitle_control_Width = 0;
+        private int item_PrizeTitle_control_Height = 0;
+        private string user_NoBackColor = "";            //颜色的 ARGB 值（文字）
+        private string user_NoForeColor = "";
+        private string user_NameBackColor = "";
+        private string user_NameForeColor = "";
+        private string item_PrizeTitle_control_BackColor = "";
+        private string item_PrizeTitle_control_ForeColor = "";
+        private int mainpart_control_IsXY = 0;
+        private int mainpart_control_IsDefaultXY = 1;
+        private string mainpart_control_Align = "";
+        private int mainpart_control_X = 0;
+        private int mainpart_control_Y = 0;
+        private int user_Name_control_IsXY = 0;
+        private int user_Name_control_IsDefaultXY = 1;
+        private string user_Name_control_Align = "";
+        private int user_Name_control_X = 0;
+        private int user_Name_control_Y = 0;
+        private int item_UserPic_control_IsXY = 0;
+        private int item_UserPic_control_IsDefaultXY = 1;
+        private string item_UserPic_control_Align = "";
+        private int item_UserPic_control_X = 0;
+        private int item_UserPic_control_Y = 0;
+        private int item_PrizePic_control_IsXY = 0;
+        private int item_PrizePic_control_IsDefaultXY = 1;
+        private string item_PrizePic_control_Align = "";
+        private int item_PrizePic_control_X = 0;
+        private int item_PrizePic_control_Y = 0;
+        private int item_PrizeTitle_control_IsXY = 0;
+        private int item_PrizeTitle_control_IsDefaultXY = 1;
+        private string item_PrizeTitle_control_Align = "";
+        private int item_PrizeTitle_control_X = 0;
+        private int item_PrizeTitle_control_Y = 0;
+
+        //抽奖过程
+        private int everyTurn_Original = 0;              //修改前的每轮人数（中奖区控件个数）
+        private int UserCount = 0;                       //参与人数
+        private int fixed_ClassCount = 0;                //指定条件（班级）个数
+        private int turnplan_TurnNo = 1;                 //本奖项的轮次
+        private int awards_Batch = 1;                    //本方案的抽奖批次
+        private int returnDesignUserNum = 0;             //指定中奖的人数
+        private int[] item_UserCount;                    //[0]全部人数 [1]可中奖人数 [2..]各条件人数
+        private int[] turnplan_EveryTurn;                //[0]每轮人数 [1]随机人数 [2..]各条件人数
+        private string[] turnplan_class_Title;           //[2..]各条件名称
+        private DataSet ds_user;                         //[0]参与人员 [1]可中奖人员 [2]已抽出 [3..]各条件人员，其后为各条件已抽出
+        private DataTable dt_user;
+        private DataTable dt_userDesignate;
+        private DataTable dt_Awards = new DataTable();   //本奖项已中奖人员
+        private string[] everyTurnNo;                    //本轮各位置的编号
+        private string[] everyTurnName;                  //本轮各位置的姓名
+        private string[] everyTurnmainpart;              //本轮各位置滚动显示的内容
+        private string[] everyTurnNoDesign;              //指定中奖人员
+        private string[] everyTurnNameDesign;
+        private string[] everyTurnmainpartDesign;
+        private int[] everyTurnAll;
+        private bool isDesignAllowuser = false;          //只允许名单中的人员
+        private bool isDesignForbiduser = false;         //禁止名单中的人员
+        private bool isDesignateuser = false;            //指定中奖人员
+        private decimal starttime = 0;                   //开始时间 yyyyMMddHHmmssfff
+        private decimal endtime = 0;                     //最后计时 yyyyMMddHHmmssfff
+        private string prize_Title = "";
+        private string prize_Num = "";
+        private string prize_EveryNum = "1";
+        private string prize_PicPath = "";
+
+        //中奖区动态控件
+        private PictureBox pbxPrizePic;
+        private PictureBox pb;
+        private Label lblPrizeTitle;
+        private Label lbno;
+        private Label lbmainpart;
+        private Label lbuser_Name;
+
+        #endregion
+
     	#region -开始-
 
         /// <summary>

@@ -187,7 +187,7 @@ namespace albezo
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void TxtExportIn()
         {
-            this.Invoke(new InvokeHandler(ExportInTXT));
+            this.Invoke(new InvokeHandler(ImportUserInfo));
         }
 
         #endregion
@@ -245,7 +245,7 @@ namespace albezo
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ExportInByHeadPicPath()
         {
-            this.Invoke(new InvokeHandler(ExportInPhotoByPath));
+            this.Invoke(new InvokeHandler(ImportUserPic));
         }
 
         #endregion

@@ -116,7 +116,7 @@ namespace albezo
             }
 
             //绑定分类选择
-            string cmdText = "select *,left(parentid,32) as ParentGuid,[name]+'~'+[guid]+'~'+ parentid +'~'+ channel_id as textN ,cast(channel_id as int) as [n] from DD_guidance where del=0 and channel_id =" + channel_ID + " order by channel_id";
+            string cmdText = "select *,parentid as ParentGuid,class_Level as textN ,class_OrderID as [n] from DD_guidance where del=0 and channel_id =" + channel_ID + " order by class_OrderID";
             using (DataTable dtClass = SysHelper.ExecuteDataTable(cmdText))
             {
                 ReadModule(trvClass, dtClass, firstTag, firstText, defaultCheckedTag, true, true);

@@ -360,11 +360,6 @@ namespace albezo
 			this.fThreadBatchAdd.Start();
 		}
 
-		private void BatchAdd()
-		{
-			base.Invoke(new frmUserManage.InvokeHandler(this.BatchAddInvok));
-		}
-
 		private void txtEndNum_TextChanged(object sender, EventArgs e)
 		{
 			string text = this.txtEndNum.Text;

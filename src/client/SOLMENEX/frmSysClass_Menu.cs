@@ -117,7 +117,7 @@ namespace albezo
         private void bindMenu()
         {
 
-            DataTable dt = SysHelper.ExecuteDataTable(@"select * from sys_class_Menu where menu_Guid = '" + class_GUID + "'");
+            DataTable dt = SysHelper.ExecuteDataTable(@"select * from sys_class_Menu where class_GUID = '" + class_GUID + "'");
             if (dt.Rows.Count == 1)
             {
                 txtmenu_Guid.Text = dt.Rows[0]["menu_Guid"].ToString();

@@ -496,17 +496,12 @@ namespace albezo
         /// 读取Excel标题
         /// </summary>
         private void ExcelGetTitle()
-        { this.Invoke(new InvokeHandler(PreviewExcelTitle)); }
+        { this.Invoke(new InvokeHandler(getdgvExcelColumn)); }
 
         /// <summary>
         /// 预览Excel
         /// </summary>
         private void ExcelPreview()
-        { this.Invoke(new InvokeHandler(PreviewExcel)); }
-        /// <summary>
-        /// 导入Excel
-        /// </summary>
-        private void ExcelExportIn()
-        { this.Invoke(new InvokeHandler(ImportToTermTable)); }
+        { this.Invoke(new InvokeHandler(getdgvExcelUserInfo)); }
     }
 }

@@ -280,7 +280,7 @@ namespace albezo.Login
 
 		private void btnConn_Click(object sender, EventArgs e)
 		{
-			albezo.Login.frmConn frmCon = new frmConn();
+			albezo.frmConn frmCon = new frmConn();
 			frmCon.Owner = this;
 			frmCon.Show();
 		}
@@ -295,7 +295,7 @@ namespace albezo.Login
 
 		private void btnRequestLogin_Click(object sender, EventArgs e)
 		{
-			albezo.Login.frmSetOpration frmrequestlogin = new frmSetOpration();
+			albezo.frmSetOpration frmrequestlogin = new frmSetOpration();
 			frmrequestlogin.Owner = this;
 			frmrequestlogin.Show();
 		}

@@ -13,6 +13,14 @@ namespace albezo
     public partial class frmSetActivity : DockContentEx
     {
         private Hashtable Langt;
+        /// <summary>
+        /// 数据库操作
+        /// </summary>
+        private DBHelper MyHelper = new DBHelper();
+        /// <summary>
+        /// 操作数据表的SQL语句
+        /// </summary>
+        private System.Text.StringBuilder sbSQL = new System.Text.StringBuilder();
         private CheckBox chbitem_Isuser_NameRolling;
         private CheckBox chbitem_Isuser_NameShow;
         private CheckBox chbitem_IsUserPicRolling;

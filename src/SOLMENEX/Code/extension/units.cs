@@ -54,6 +54,18 @@ namespace albezo.Code
 
             return false;
         }
+        /// <summary>
+        /// 照片、打印用到的系统参数编号（Sys_MyParameters.id）
+        /// </summary>
+        public static class ViperParameters
+        {
+            public const int FaceWidth = 403;         //照片宽度
+            public const int FaceHeight = 404;        //照片高度
+            public const int FaceShowWidth = 406;     //小头像宽度
+            public const int FaceShowHeight = 407;    //小头像高度
+            public const int PrintPathNoPhotoF = 208; //人员资料报表(前)
+            public const int PrintPathNoPhotoB = 209; //人员资料报表(后)
+        }
         public static string GetMyParametersValue(int id)
         {
             try
@@ -1048,7 +1060,7 @@ namespace albezo.Code
         {
             if (GetMyParametersValue(202).ToString() == "1")
             {
-                if (string.IsNullOrEmpty(common.setLoginuser_No) || common.setLoginuser_No != "admin")
+                if (string.IsNullOrEmpty(common.setLoginuser_No) || common.setLoginuser_No != "0000")
                 {
                     DialogResult dr = MessageBox.Show(LangHelper.GetValue("Information", "系统前期设置只允许超级工程师的本机操作，如您是超级工程师，则可使用超级工程师账号登入后按此按钮可进入"),
                         LangHelper.GetValue("Information", "提示"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
@@ -1070,17 +1082,17 @@ namespace albezo.Code
             }
             if (selectTabIndex == 1)
             {
-                albezo.Code.frmSetActivity frmSetActivity = new albezo.Code.frmSetActivity();
+                albezo.frmSetActivity frmSetActivity = new albezo.frmSetActivity();
                 frmSetActivity.ShowDialog();
             }
             else if (selectTabIndex == 2)
             {
-                albezo.Code.frmSetSys frmSetSys = new albezo.Code.frmSetSys();
+                albezo.frmSetSys frmSetSys = new albezo.frmSetSys();
                 frmSetSys.ShowDialog();
             }
             else if (selectTabIndex == 3)
             {
-                albezo.Code.frmSetOpration frmSetOpration = new albezo.Code.frmSetOpration();
+                albezo.frmSetOpration frmSetOpration = new albezo.frmSetOpration();
                 frmSetOpration.ShowDialog();
             }
 
@@ -1135,6 +1147,14 @@ namespace albezo.Code
                 }
             }
             return sb.ToString();
+        }
+
+        /// <summary>
+        /// 取得程序目录（相对于程序根目录的路径，供 OpenPath(路径, false) 打开）
+        /// </summary>
+        public static string getAppPath()
+        {
+            return "";
         }
         #endregion
 

@@ -129,13 +129,5 @@ namespace albezo
 				}
 			}
 		}
-        protected override void Dispose(bool disposing)
-		{
-			if (disposing && this.components != null)
-			{
-				this.components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
 	}
 }

@@ -551,10 +551,5 @@ namespace albezo
 
             }
         }
-
-        private static string SqlText(string value)
-        {
-            return value == null ? value : value.Replace("'", "''");
-        }
     }
 }

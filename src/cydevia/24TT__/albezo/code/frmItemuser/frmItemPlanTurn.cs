@@ -290,9 +290,9 @@ namespace albezo
                     DataTable dt_temp_userNum = MyHelper.ExecuteDataTable(_sql_userNum);
                     int _sql_userNum1 = int.Parse(dt_temp_userNum.Rows[0][0].ToString());
                     string sql2 = ""; 
-                    sql2 += "select class_No,class_Title,class_Guid,COUNT(*) as user_Num  from albezo_UserItem as itUser right join albezo_Class as ti on itUser.class_Guid=ti.class_Guid  ";
+                    sql2 += "select class_No,class_Title,ti.class_Guid,COUNT(*) as user_Num  from albezo_UserItem as itUser right join albezo_Class as ti on itUser.class_Guid=ti.class_Guid  ";
                     sql2 += " where itUser.item_Guid='" + SqlText(item_Guid) + "'  ";
-                    sql2 += " group by class_No,class_Title,class_Guid ";
+                    sql2 += " group by class_No,class_Title,ti.class_Guid ";
 
                     DataTable dt = MyHelper.ExecuteDataTable(sql2);
                     DataRow dr_new1 = dt.NewRow();
