@@ -66,7 +66,7 @@ namespace albezo
                         #endregion
 
                         #region 更改奖品关系
-                        sbSQL = new StringBuilder("delete from program where Gift_Activity_Guid ='" + Activity_Guids + "'");
+                        sbSQL = new StringBuilder("delete from program where activity_Guid ='" + Activity_Guids + "'");
                         MyHelper.ExecuteNonQuery(sbSQL.ToString());
 
                         sbSQL = new StringBuilder("delete from programScreenSetting where Screen_Program_Gift_Guid ='" + Activity_Guids + "'");
@@ -225,7 +225,7 @@ namespace albezo
                 string activity_Guid = this.txtactivity_Guid.Text.ToString();
                 string program = lbxProgram.SelectedItem.ToString();
                 #region programSQLString查询程序里的数据
-                string programSQL = "select * from program where Gift_Activity_Guid ='" + activity_Guid.Replace("'", "''") +
+                string programSQL = "select * from program where activity_Guid ='" + activity_Guid.Replace("'", "''") +
                     "' and program_title ='" + program.Replace("'", "''") + "'";
 
                 DataTable dtprogram = MyHelper.ExecuteDataTable(programSQL);
@@ -311,7 +311,7 @@ namespace albezo
                     this.btnitemSave.Text = LangHelper.GetValue(this.Langt,"新建");
                     this.btnprizeSave.Text = LangHelper.GetValue(this.Langt,"新建");
                     #region SQLString
-                    string sql = "select * from program where Gift_Activity_Guid ='" + activity_Guid.Replace("'", "''") + "' order by Program_Guid";
+                    string sql = "select * from program where activity_Guid ='" + activity_Guid.Replace("'", "''") + "' order by Program_Guid";
                     DataTable programDT = MyHelper.ExecuteDataTable(sql);
                     for (int i = 0; i < programDT.Rows.Count; i++)
                     {
@@ -368,7 +368,7 @@ namespace albezo
             this.txtprogram_Guid.Text = "";
             this.txtprogram_Title.Text = LangHelper.GetValue(this.Langt,"新节目");
             this.txtprogram_Title.Focus();
-            this.cmbprogram_Mainpart.SelectedValue = "name";
+            this.cmbprogram_Mainpart.SelectedValue = "user_Name";
             this.txtprogram_mainpartMaxLength.Text = "6";
             this.chbprogram_IsAllowRepickSameitem.Checked = false;
             this.chbprogram_IsallowRepickAnotheritem.Checked = false;
@@ -398,7 +398,7 @@ namespace albezo
             this.chbprogram_IsShowRollingNotice.Checked = false;
             this.txtprogram_RollingNoticeBatchNum.Text = "50";
             this.txtprogram_RollingNoticeInterval.Text = "0";
-            this.cmbprogram_RollingNoticeDirect.SelectedValue = "left";
+            this.cmbprogram_RollingNoticeDirect.SelectedValue = "ToLeft";
             this.chbprogram_IsRollingNoticeBatch.Checked = false;
             this.chbprogram_IsRollingNoticeItemAsc.Checked = true;
             this.chbprogram_IsRollingNoticeItemDesc.Checked = false;

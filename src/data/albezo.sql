@@ -15,8 +15,8 @@ CREATE TABLE chkUserOfClass (item_Guid TEXT, fatherID TEXT, class_Order__Order I
 CREATE TABLE H_USER (class_Guid TEXT, user_No TEXT, user_Name TEXT, user_Dept TEXT, user_Post TEXT, user_Company TEXT, user_Mobile TEXT, user_Phone TEXT, user_Email TEXT, user_IDCard TEXT, user_Pic TEXT, USER_N TEXT);
 CREATE TABLE class_user (class_Guid TEXT, class_UpGuid TEXT, class_Layer INTEGER, class_Name TEXT, class_N TEXT, class_Remark TEXT, class_Touch TEXT, class_Photo TEXT, conn_Status INTEGER, class_Tree TEXT, class_Sort INTEGER, del_Status INTEGER, valid_Status INTEGER);
 -- 人员管理 frmUserManage：批量添加、删除当前页/全部、导出全部
-CREATE TABLE t_user (user_Guid TEXT, num_guid TEXT, guid TEXT, code TEXT, pass TEXT, createdate TEXT, authents TEXT, remark TEXT, class_Guid TEXT, user_Nos TEXT, user_Names TEXT, user_Depts TEXT, user_Posts TEXT, user_Companys TEXT, user_IDCards TEXT, user_Mobiles TEXT, user_Phones TEXT, user_Emails TEXT);
-CREATE TABLE t_class (class_Guid TEXT);
+CREATE TABLE t_user (user_Guid TEXT, num_guid TEXT, guid TEXT, code TEXT, pass TEXT, createdate TEXT, authents TEXT, remark TEXT, class_Guid TEXT, user_Nos TEXT, user_Names TEXT, user_Depts TEXT, user_Posts TEXT, user_Companys TEXT, user_IDCards TEXT, user_Mobiles TEXT, user_Phones TEXT, user_Emails TEXT, userNO TEXT, item_Guid TEXT, activity_Guid TEXT);
+CREATE TABLE t_class (class_Guid TEXT, activity_Guid TEXT);
 -- 人员管理 frmUserManage：删除选中、移动到分类
 CREATE TABLE 考勤机用户信息 (编号 TEXT, 部门guid TEXT);
 -- 人员管理 frmUserManage：打印人员资料（FastReport）
@@ -51,7 +51,7 @@ INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value) VALUES
     ('2052', 'frmUserManage', 'Corporation', '公司');
 
 -- 登录 frmLogin / 修改密码 frmPasswordChange：操作员（密码为 units.MD5(pwd,false)；空密码存空串）
-CREATE TABLE [user] (user_ID TEXT, user_Name TEXT, user_Password TEXT, LastLoginDate TEXT, LastLoginAddress TEXT, LastLoginComputer TEXT);
+CREATE TABLE [user] (user_ID TEXT, user_Name TEXT, user_Password TEXT, LastLoginDate TEXT, LastLoginAddress TEXT, LastLoginComputer TEXT, user_IDCard TEXT, item_Guid TEXT, Class_Guid TEXT, Class_Name TEXT, Class_ID TEXT, Company_Name TEXT, Sex TEXT, IDCard TEXT, Department_Guid TEXT, Position TEXT, Branch_Name TEXT);
 -- 系统管理员 0000，密码 0000
 INSERT INTO [user] (user_ID, user_Name, user_Password, LastLoginDate, LastLoginAddress, LastLoginComputer) VALUES ('0000', '系统管理员', '4A7D1ED414474E4033AC29CCB8653D9B', '', '', '');
 -- 语言（LangHelper.GetDefaultLangID：201 语言ID）；系统设置 frmSetSys / frmLogin：202 开机登录（1=系统设置只允许管理员进入）
@@ -242,10 +242,10 @@ CREATE TABLE lt_awards_list_info (awards_Guid TEXT, activity_Guid TEXT, program_
 CREATE TABLE lt_awards_presents_actions (awards_Guid TEXT, prize_actualStatus INTEGER);
 CREATE TABLE lt_awards_persons_actions (awards_Guid TEXT);
 -- 中奖名单 frmLuckyList：导出全部中奖名单、活动标题（activity、awards 等；列名 activity.activity_XinyunBangdanText）
-CREATE TABLE activity (activity_Id INTEGER, activity_Name TEXT, activity_flag INTEGER, activity_XinyunBangdanText TEXT);
+CREATE TABLE activity (activity_Id INTEGER, activity_Name TEXT, activity_flag INTEGER, activity_XinyunBangdanText TEXT, Activity_Guid TEXT, Activity_Title TEXT, Guid TEXT, Title TEXT, FirstCouplet TEXT, SecondCouplet TEXT, BackgroundImage TEXT, BackMusic TEXT, XinyunBangdanText TEXT, IsDefault INTEGER, BeginTextBegin TEXT, BeginTextLoading TEXT, BeginTextDrawing TEXT, BeginTextEnding TEXT, BeginTextEnd TEXT, BeginTextFull TEXT, Subhead TEXT, IsShowTitle TEXT, IsShowSubhead TEXT, IsShowCouplet TEXT, IsShowXinyunBangdan TEXT, IsShowBegin TEXT, IsOpenBackMusic TEXT);
 CREATE TABLE awards (awards_Id INTEGER PRIMARY KEY, activity_Id INTEGER, programs_Id TEXT, items_Id TEXT, prizes_Id INTEGER, users_Guid TEXT, users_No TEXT, users_Name TEXT, users_Dept TEXT, users_Post TEXT, users_Company TEXT, users_IDCard TEXT, users_Mobile TEXT, users_Phone TEXT, users_EMail TEXT, awards_Batch INTEGER, awards_Remark TEXT, awards_Remark1 TEXT, awards_Use TEXT, awards_Wdatetime TEXT, awards_Dwdatetime TEXT, awards_Delete INTEGER);
 CREATE TABLE users (users_Guid TEXT, class_Guid TEXT);
-CREATE TABLE class (class_Guid TEXT);
+CREATE TABLE class (class_Guid TEXT, class_id TEXT, class_Title TEXT);
 CREATE TABLE users_content (users_Guid TEXT, activity_Id INTEGER);
 CREATE TABLE prizes (prizes_Id INTEGER PRIMARY KEY, prizes_Name TEXT, prizes_Price REAL);
 CREATE TABLE user_post (members_Guid TEXT, User_post_values TEXT);
@@ -519,3 +519,156 @@ INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value, lr_typ
     ('2052', 'frmBackupRecovery', '压缩文件(*.zip)|*.zip', '压缩文件(*.zip)|*.zip', 'Text'),
     ('2052', 'frmBackupRecovery', '没有权限或未登陆，要进行登陆吗?（权限：Administrators）', '没有权限或未登陆，要进行登陆吗?（权限：Administrators）', 'Text'),
     ('2052', 'frmBackupRecovery', '提示', '提示', 'Text');
+
+-- 抽奖 frmLottery：活动（Info_Activity 取自活动设置写入的 Activity 表；复选框 '1'/'True' 读作 'True'）
+CREATE VIEW Info_Activity AS
+    SELECT Guid AS activity_Guid, Title AS activity_Title, FirstCouplet AS activity_FirstCouplet, SecondCouplet AS activity_SecondCouplet, BackgroundImage AS activity_BackgroundImage, BackMusic AS activity_BackMusic, XinyunBangdanText AS activity_XinyunBangdanText, IFNULL(IsDefault, 0) AS activity_IsDefault,
+        IFNULL(BeginTextBegin, '') AS activity_BeginTextBegin, IFNULL(BeginTextLoading, '') AS activity_BeginTextLoading, IFNULL(BeginTextDrawing, '') AS activity_BeginTextDrawing, IFNULL(BeginTextEnding, '') AS activity_BeginTextEnding, IFNULL(BeginTextEnd, '') AS activity_BeginTextEnd, IFNULL(BeginTextFull, '') AS activity_BeginTextFull, Subhead AS activity_Subhead,
+        CASE WHEN IsShowTitle IN ('1', 'True') THEN 'True' ELSE 'False' END AS activity_IsShowTitle,
+        CASE WHEN IsShowSubhead IN ('1', 'True') THEN 'True' ELSE 'False' END AS activity_IsShowSubhead,
+        CASE WHEN IsShowCouplet IN ('1', 'True') THEN 'True' ELSE 'False' END AS activity_IsShowCouplet,
+        CASE WHEN IsShowXinyunBangdan IN ('1', 'True') THEN 'True' ELSE 'False' END AS activity_IsShowXinyunBangdan,
+        CASE WHEN IsShowBegin IN ('1', 'True') THEN 'True' ELSE 'False' END AS activity_IsShowBegin,
+        CASE WHEN IsOpenBackMusic IN ('1', 'True') THEN 'True' ELSE 'False' END AS activity_IsOpenBackMusic
+    FROM Activity WHERE Guid IS NOT NULL;
+-- 抽奖 frmLottery：方案（program_SelectedIndexChanged 读取，布尔列为 'True'/'False'）
+CREATE TABLE Info_Program (program_Guid TEXT, activity_Guid TEXT, program_Title TEXT, program_IsShowRollingNotice TEXT, program_IsShowAwardCount TEXT, program_RollingNoticeBatchNum INTEGER, program_RollingNoticeInterval INTEGER, program_RollingNoticeDirect TEXT, program_IsRollingNoticeBatch TEXT, program_IsRollingNoticeItemAsc TEXT, program_IsRollingNoticeItemDesc TEXT, program_RollingNoticeTitleFormat TEXT, program_RollingNoticeConFormat TEXT, program_RollingNoticeUserFormat TEXT, program_AwardCountFormat TEXT, program_IsAllowRepickSameitem TEXT, program_IsallowRepickAnotheritem TEXT, program_IsShowCongratulationsPic TEXT, program_CongratulationsImage TEXT, program_BackgroundImage TEXT, program_IsOpenBeginMusic TEXT, program_BeginMusic TEXT, program_IsOpenEndMusic TEXT, program_EndMusic TEXT, program_RollingNoticeUserColumnsNum INTEGER, program_Interval INTEGER, program_EndSeconds INTEGER, program_MainPart TEXT, program_MainPartDefaultXX TEXT, program_user_NameDefaultXX TEXT, program_MainPartDefaultWait TEXT, program_user_NameDefaultWait TEXT, program_PrizeTitleDefaultXX TEXT, program_PrizeTitleDefaultWait TEXT, program_IsShowStar TEXT, program_StarBegin INTEGER, program_StarEnd INTEGER, program_StarChar TEXT);
+-- 抽奖 frmLottery：奖项（MyUtility.Program.ItemTable = item；item_* 与活动设置写入的列同名；InitDeskPrize 读取的排版列；中奖后更新 LockList、Number）
+CREATE TABLE item (item_id TEXT, item_pgid TEXT, item_title TEXT, item_placeNum INTEGER, item_backgroundImage TEXT, item_isprizerolling TEXT, item_isprizepicrolling TEXT, item_isprizeshow TEXT, item_isprizepicshow TEXT, item_islistprizetitlerolling TEXT, item_islistprizepicrolling TEXT, item_islistprizetitleshow TEXT, item_islistprizepicshow TEXT, item_remark TEXT, item_isremarkshow TEXT, item_istitleshow TEXT, item_isonlysignin TEXT, item_issubstring TEXT, item_issubstringleft TEXT, item_issubstringcenter TEXT, item_issubstringright TEXT, item_substringnum INTEGER, user_pic_IsShow TEXT, user_pic_IsRolling TEXT, LayoutPrizePic_IsShow TEXT, LayoutPrizePic_IsRolling TEXT, item_PrizeTitle_IsShow TEXT, item_PrizeTitle_IsRolling TEXT, EveryTurn INTEGER, ColumnsNum INTEGER, Isuser_NameShow TEXT, Isuser_NameRolling TEXT, Isuser_NoShow TEXT, Isuser_NoRolling TEXT, PrizePicIsRolling TEXT, PrizeIsRolling TEXT, IsPrizeRand TEXT, Item_Guid TEXT, LockList TEXT, Number INTEGER);
+-- 抽奖 frmLottery：奖品（PrizeTable = prize）与中奖记录（Awards_Save 写入 Prize 的 Award_* 列）同在 Prize 表
+CREATE TABLE Prize (Prize_Guid TEXT, Award_ID TEXT, Award_MainPart TEXT, Program_Guid TEXT, Item_Guid TEXT, Prizing_Guid TEXT, Award_EveryNum INTEGER, Award_Batch INTEGER, Award_TurnNo INTEGER, type INTEGER, Award_Date TEXT, x_User_ID TEXT, Is_Lock INTEGER, Is_Del INTEGER, Del_Date TEXT, Del_User TEXT, Del_Note TEXT, prize_id TEXT, prize_title TEXT, prize_num INTEGER, prize_eachNum INTEGER, prize_picPath TEXT, prize_winNum INTEGER, prize_iid TEXT, prize_pgid TEXT);
+-- 抽奖 frmLottery：奖项的奖品顺序（FlowTable = flow）
+CREATE TABLE flow (flow_iid TEXT, flow_itid TEXT, flow_sortid INTEGER);
+-- 抽奖 frmLottery：中奖记录（AwardsTable = Award，取自 Prize 的中奖行：批次、轮次、已中奖人员）
+CREATE VIEW Award AS
+    SELECT p.Prize_Guid, p.Award_ID, p.Award_MainPart, p.Program_Guid, p.Item_Guid, p.Prizing_Guid, p.Award_EveryNum, p.Award_Batch, p.Award_TurnNo, p.type, p.Award_Date,
+        p.Program_Guid AS Award_pgid, p.Item_Guid AS Award_iid, p.Item_Guid AS Award_itid, p.Award_ID AS Award_preid, CASE WHEN p.Del_User IS NULL THEN 1 ELSE 0 END AS Award_isvalid,
+        d.prize_title AS prize_title, p.Award_EveryNum AS prize_eachNum
+    FROM Prize p LEFT JOIN Prize d ON d.prize_id = p.Prizing_Guid WHERE p.Award_ID IS NOT NULL;
+-- 抽奖 frmLottery：轮次计划（TurnPlanTable = turnplan）
+CREATE TABLE turnplan (turnplan_pgid TEXT, turnplan_classid TEXT, turnplan_everynum INTEGER, turnplan_turnno INTEGER, turnplan_orderno INTEGER, turnplan_isvalid INTEGER);
+-- 抽奖 frmLottery：指定中奖、奖项与方案、方案、签到、奖品发放、部门（getdesignateuser、PrintByFastReport）
+CREATE TABLE designateuser (item_Guid TEXT, x_user_ID TEXT);
+CREATE TABLE linkitemgroup (Item_Guid TEXT, x_Program_Guid TEXT);
+CREATE TABLE Program (Program_Guid TEXT, x_Activity_Guid TEXT, Program_Title TEXT, SortIndex INTEGER);
+CREATE TABLE attendancedetail (x_User_ID TEXT, x_Activity_Guid TEXT);
+CREATE TABLE Prizing (Prizing_Guid TEXT, Teacher_Guid TEXT, Activity_Guid TEXT, Program_Guid TEXT, Item_Guid TEXT);
+CREATE TABLE Teacher (Teacher_Guid TEXT, TeacherName TEXT, TeacherPhoto TEXT);
+CREATE TABLE Department (Department_Guid TEXT, Department_Name TEXT);
+CREATE TABLE dqs_user (user_phone TEXT, grade_level TEXT, InstTitle TEXT, instId TEXT, instDistrictcode TEXT, SchoolId TEXT, SchoolTitle TEXT, SchoolDistrictcode TEXT);
+CREATE TABLE dqs_schoolPrize (instId TEXT, grade_level TEXT);
+-- 抽奖 frmLottery：轮次条件、指定人员、未中奖统计（StartAwards、GetNextUserData、EndAwards、InitDeskPrize）
+CREATE TABLE albezo_Activity_Turn (turnplan_Guid TEXT, turnplan_TurnNo INTEGER, turnplan_class_Guid TEXT, turnplan_class_Title TEXT, turnplan_EveryTurn INTEGER);
+CREATE TABLE albezo_Activity_Designate (designate_project TEXT, designate_isuse INTEGER, designate_type INTEGER, designate_condition TEXT);
+CREATE TABLE albezo_Activity_AwardsNull (awardsnull_itemGuid TEXT, awardsnull_NoAwards INTEGER, awardsnull_PrizeCount INTEGER);
+CREATE TABLE albezo_content4turnplan (Item_Guid TEXT, turnplan_turnNo INTEGER, turnplan_class_OrderID INTEGER, turnplan_class_Title TEXT, turnplan_class_EveryTurn INTEGER);
+-- 抽奖 frmLottery：抽奖人员范围与重置（Set_UserCount、DeleteAwardListAll）
+CREATE TABLE t_program (program_Guid TEXT, activity_Guid TEXT, program_SerialNum INTEGER);
+CREATE TABLE t_userAllowed (item_Guid TEXT, activity_Guid TEXT);
+CREATE TABLE t_allowuser (userNO TEXT);
+CREATE TABLE t_award (userNO TEXT, user_Guid TEXT, item_Guid TEXT, program_Guid TEXT);
+CREATE TABLE lotteryWithResult (userNO TEXT, item_Guid TEXT);
+CREATE TABLE t_programNotPartIn (user_Guid TEXT, program_Guid TEXT, item_Guid TEXT);
+CREATE TABLE t_award_record (program_Guid TEXT);
+CREATE TABLE t_awardlist (program_Guid TEXT);
+-- 抽奖 frmLottery：滚动公告（RollingNoticeGet）
+CREATE TABLE wy_lot_user (Guid TEXT, ItemNoBatch INTEGER, CreateTime TEXT, User_No TEXT, ItemType_No TEXT, ItemTitle TEXT, ItemNo TEXT, ItemName TEXT, User_Dep TEXT, User_Name TEXT, Dep_Code TEXT, Dep_Name TEXT, Main_Name TEXT);
+CREATE TABLE wy_lot_unicom (Guid TEXT, CreateTime TEXT);
+-- 抽奖 frmLottery：控件布局（ControlHelper.getControlSet 读取）
+CREATE TABLE control (control_Guid TEXT, control_Form_Name TEXT, control_Name TEXT, control_del INTEGER DEFAULT 0, control_item_Guid TEXT, control_program_Guid TEXT, control_activity_Guid TEXT, control_Global INTEGER, control_Belong INTEGER, control_IsSys INTEGER, control_Type TEXT, control_Title TEXT, control_IsXY INTEGER, control_IsDefaultXY INTEGER, control_Align TEXT, control_X INTEGER, control_Y INTEGER, control_IsWidthHeight INTEGER, control_IsAutoSize INTEGER, control_Width INTEGER, control_Height INTEGER, control_IsBackColor INTEGER, control_BackColor INTEGER, control_IsTransparent INTEGER, control_Transparent INTEGER, control_IsFont INTEGER, control_IsForeColor INTEGER, control_ForeColor INTEGER, control_IsTextAlign INTEGER, control_Font TEXT);
+CREATE TABLE control_item (control_item_Guid TEXT, control_item_del INTEGER DEFAULT 0);
+CREATE TABLE control_program (control_program_Guid TEXT, control_program_del INTEGER DEFAULT 0);
+CREATE TABLE control_activity (control_activity_Guid TEXT, control_activity_del INTEGER DEFAULT 0);
+-- 抽奖 frmLottery：控件布局设置 ControlSet 保存（units_u、activities、units）与显示名称列表（units.control_TitleDataTable）
+CREATE TABLE units_u (UNITS_Guid TEXT, activity_Guid TEXT, program_Guid TEXT, item_Guid TEXT, control_Global TEXT, [Order] TEXT, form_Name TEXT, control_Name TEXT, ModelGuid TEXT, control_Title TEXT, TypeGuid TEXT, IsXY TEXT, IsDefaultXY TEXT, defaultX TEXT, defaultAlign TEXT, defaultY TEXT, IsWidthHeight TEXT, defaultWidth TEXT, defaultHeight TEXT, defaultAutoSize TEXT, defaultBackColor TEXT, IsBackColor TEXT, IsTransparent TEXT, defaultTransparent TEXT, IsForeColor TEXT, defaultForeColor TEXT, defaultFont TEXT, IsFont TEXT, defaultTextAlign TEXT, IsTextAlign TEXT, IsChanged TEXT, l_Title TEXT DEFAULT 'X24T');
+CREATE TABLE activities (l_Title TEXT DEFAULT 'X24T', form_Name TEXT, control_Name TEXT, activity_Guid TEXT, program_Guid TEXT, item_Guid TEXT, modify TEXT);
+CREATE TABLE units (form_Name TEXT, control_Name TEXT, Name TEXT, [Order] TEXT, ModelGuid TEXT, TypeGuid TEXT, IsXY TEXT, IsDefaultXY TEXT, defaultX TEXT, Value TEXT, defaultY TEXT, IsWidthHeight TEXT, defaultWidth TEXT, defaultHeight TEXT, defaultAutoSize TEXT, defaultBackColor TEXT, IsBackColor TEXT, IsTransparent TEXT, defaultTransparent TEXT, IsForeColor TEXT, defaultForeColor TEXT, defaultFont TEXT, IsFont TEXT, defaultModify TEXT);
+CREATE TABLE Sys_buttonTitles (form_Name TEXT, prog_Name TEXT, button_Text TEXT, tempValue TEXT, disable TEXT DEFAULT '', orderByIndex INTEGER);
+-- 抽奖 frmLottery：每次抽奖后自动打印（204 是/否、205 份数、206 打印机、207 报表文件）
+INSERT OR IGNORE INTO Sys_MyParameters (id, value) VALUES (204, '否');
+INSERT OR IGNORE INTO Sys_MyParameters (id, value) VALUES (205, '1');
+INSERT OR IGNORE INTO Sys_MyParameters (id, value) VALUES (206, '');
+INSERT OR IGNORE INTO Sys_MyParameters (id, value) VALUES (207, 'report\LuckyList.frx');
+-- 多语言（LangHelper.ReadResource）：抽奖 frmLottery 及其消息框、关于、软件注册窗口的文字（147-223 为开始按钮各状态的默认文字，232 为幸运榜单按钮）
+INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value, lr_type) VALUES
+    ('2052', 'frmLottery', '147', '开始', 'Text'),
+    ('2052', 'frmLottery', '183', '准备中', 'Text'),
+    ('2052', 'frmLottery', '193', '抽奖中', 'Text'),
+    ('2052', 'frmLottery', '202', '正在停止', 'Text'),
+    ('2052', 'frmLottery', '213', '停止', 'Text'),
+    ('2052', 'frmLottery', '223', '已抽完', 'Text'),
+    ('2052', 'frmLottery', '232', '幸运榜单', 'Text'),
+    ('2052', 'frmLottery', 'LotteryLogin', '立即登录系统', 'Text'),
+    ('2052', 'frmLottery', 'LotteryLoginSuccessful', '您好，', 'Text'),
+    ('2052', 'frmLottery', 'LotteryMessageTitie', '立即登录？', 'Text'),
+    ('2052', 'frmLottery', 'LotteryNotLoginInfo', '抽奖需要先登录系统。' || char(10) || '现在立即登录系统吗？', 'Text'),
+    ('2052', 'frmLottery', '{0},但有{1}不能重复中奖！', '{0},但有{1}不能重复中奖！', 'Text'),
+    ('2052', 'frmLottery', '{0}不能重复中奖！', '{0}不能重复中奖！', 'Text'),
+    ('2052', 'frmLottery', '你必须以系统管理员身份登录才能删除本抽奖活动中所有的获奖记录+名单+用户数据，是否以系统管理员身份登录？', '你必须以系统管理员身份登录才能删除本抽奖活动中所有的获奖记录+名单+用户数据，是否以系统管理员身份登录？', 'Text'),
+    ('2052', 'frmLottery', '全屏', '全屏', 'Text'),
+    ('2052', 'frmLottery', '出错啦！原因：', '出错啦！原因：', 'Text'),
+    ('2052', 'frmLottery', '删除中奖记录失败，请重新操作', '删除中奖记录失败，请重新操作', 'Text'),
+    ('2052', 'frmLottery', '即使恢复，抽取的', '即使恢复，抽取的', 'Text'),
+    ('2052', 'frmLottery', '完全删除是：把该项目所有抽奖数据全部删除。重抽奖项名单是：只是删除指定活动、指定项目的指定奖项的获奖名单、名次、中奖日期，但用户奖品并未删除。也就是说重抽后，活动项目的抽奖记录和名单会被覆盖，但重抽奖项名单过程中，该项原有的抽奖记录可以根据奖项对应的奖品会有根据情况进行显示。', '完全删除是：把该项目所有抽奖数据全部删除。重抽奖项名单是：只是删除指定活动、指定项目的指定奖项的获奖名单、名次、中奖日期，但用户奖品并未删除。也就是说重抽后，活动项目的抽奖记录和名单会被覆盖，但重抽奖项名单过程中，该项原有的抽奖记录可以根据奖项对应的奖品会有根据情况进行显示。', 'Text'),
+    ('2052', 'frmLottery', '强制退出', '强制退出', 'Text'),
+    ('2052', 'frmLottery', '当前没有抽奖活动，请先选择抽奖活动', '当前没有抽奖活动，请先选择抽奖活动', 'Text'),
+    ('2052', 'frmLottery', '当前活动没有那么多班级参加，您可以到【参加活动抽奖管理】中的班级私有化或（和）班级奖项设置管理启用班级名单后恢复，', '当前活动没有那么多班级参加，您可以到【参加活动抽奖管理】中的班级私有化或（和）班级奖项设置管理启用班级名单后恢复，', 'Text'),
+    ('2052', 'frmLottery', '恭喜，删除成功', '恭喜，删除成功', 'Text'),
+    ('2052', 'frmLottery', '您好，', '您好，', 'Text'),
+    ('2052', 'frmLottery', '您确定要删除抽奖活动项目《{0}》{1}？请认真考虑删除后的后果，此过程无法恢复。', '您确定要删除抽奖活动项目《{0}》{1}？请认真考虑删除后的后果，此过程无法恢复。', 'Text'),
+    ('2052', 'frmLottery', '您确实要结束[{0}]的全部运行吗?', '您确实要结束[{0}]的全部运行吗?', 'Text'),
+    ('2052', 'frmLottery', '抽奖模式', '抽奖模式', 'Text'),
+    ('2052', 'frmLottery', '抽奖需要先登录系统。' || char(10) || '现在立即登录系统吗？', '抽奖需要先登录系统。' || char(10) || '现在立即登录系统吗？', 'Text'),
+    ('2052', 'frmLottery', '提示', '提示', 'Text'),
+    ('2052', 'frmLottery', '提醒', '提醒', 'Text'),
+    ('2052', 'frmLottery', '操作警告', '操作警告', 'Text'),
+    ('2052', 'frmLottery', '是否登录确认', '是否登录确认', 'Text'),
+    ('2052', 'frmLottery', '暂停中', '暂停中', 'Text'),
+    ('2052', 'frmLottery', '暂停滚动', '暂停滚动', 'Text'),
+    ('2052', 'frmLottery', '标准屏幕', '标准屏幕', 'Text'),
+    ('2052', 'frmLottery', '桌面模式', '桌面模式', 'Text'),
+    ('2052', 'frmLottery', '检查到新版本 是否更新吗?', '检查到新版本 是否更新吗?', 'Text'),
+    ('2052', 'frmLottery', '没有找到Update.exe文件。', '没有找到Update.exe文件。', 'Text'),
+    ('2052', 'frmLottery', '没有找到help.chm帮助文档。', '没有找到help.chm帮助文档。', 'Text'),
+    ('2052', 'frmLottery', '活动项目中获奖记录和名单，但会保留抽取的用户名单和用户信息。则是放弃该项所有奖项记录和抽奖名单等数据。是否操作？', '活动项目中获奖记录和名单，但会保留抽取的用户名单和用户信息。则是放弃该项所有奖项记录和抽奖名单等数据。是否操作？', 'Text'),
+    ('2052', 'frmLottery', '滚动已暂停', '滚动已暂停', 'Text'),
+    ('2052', 'frmLottery', '现在退出{0}吗？', '现在退出{0}吗？', 'Text'),
+    ('2052', 'frmLottery', '现在退出帐号(' || char(10) || '{0}' || char(10) || ')了吗？', '现在退出帐号(' || char(10) || '{0}' || char(10) || ')了吗？', 'Text'),
+    ('2052', 'frmLottery', '登录暂时已失效！是否立即登录？', '登录暂时已失效！是否立即登录？', 'Text'),
+    ('2052', 'frmLottery', '看到"{0}"和"{1}"了吗？点立即开奖哦...', '看到"{0}"和"{1}"了吗？点立即开奖哦...', 'Text'),
+    ('2052', 'frmLottery', '确定取消本次抽奖吗?', '确定取消本次抽奖吗?', 'Text'),
+    ('2052', 'frmLottery', '立即登录系统', '立即登录系统', 'Text'),
+    ('2052', 'frmLottery', '立即登录？', '立即登录？', 'Text'),
+    ('2052', 'frmLottery', '第{0}行指定的员工没有在抽奖项目名单中或已中奖且不能再中别奖！你可以将此名单行中的“中奖标志”改为Y并设置对应的时间！', '第{0}行指定的员工没有在抽奖项目名单中或已中奖且不能再中别奖！你可以将此名单行中的“中奖标志”改为Y并设置对应的时间！', 'Text'),
+    ('2052', 'frmLottery', '请先选择一个奖级。', '请先选择一个奖级。', 'Text'),
+    ('2052', 'frmLottery', '请先选择一个活动。', '请先选择一个活动。', 'Text'),
+    ('2052', 'frmLottery', '请先选择当前的活动。', '请先选择当前的活动。', 'Text'),
+    ('2052', 'frmLottery', '退出系统？', '退出系统？', 'Text'),
+    ('2052', 'frmLottery', '量', '量', 'Text'),
+    ('2052', 'frmLottery', '确定', '确定', 'Text'),
+    ('2052', 'frmLottery', '当前没有选择抽奖活动，请先选择一个活动！', '当前没有选择抽奖活动，请先选择一个活动！', 'Text'),
+    ('2052', 'frmLottery', '请选择项目', '请选择项目', 'Text'),
+    ('2052', 'frmLottery', '请选择奖项', '请选择奖项', 'Text'),
+    ('2052', 'frmLottery', '一轮人数不能为0', '一轮人数不能为0', 'Text'),
+    ('2052', 'frmLottery', '单次中奖错误', '单次中奖错误', 'Text'),
+    ('2052', 'frmLottery', '开始抽奖', '开始抽奖', 'Text'),
+    ('2052', 'frmLottery', '开始', '开始', 'Text'),
+    ('2052', 'frmLottery', '当前奖项没有参与抽奖的人员，无法抽奖！', '当前奖项没有参与抽奖的人员，无法抽奖！', 'Text'),
+    ('2052', 'frmLottery', '奖项【{0}】每轮抽取{1}人，但参与抽奖的人员只有{2}人，是否按实际人数抽取？', '奖项【{0}】每轮抽取{1}人，但参与抽奖的人员只有{2}人，是否按实际人数抽取？', 'Text'),
+    ('2052', 'frmLottery', '当前项目中参与随机抽取的人员只有{0}人，少于本轮要抽取的{1}人，是否按实际人数抽取？（选“否”修改项目轮次条件）', '当前项目中参与随机抽取的人员只有{0}人，少于本轮要抽取的{1}人，是否按实际人数抽取？（选“否”修改项目轮次条件）', 'Text'),
+    ('2052', 'frmLottery', '抽奖条件【{0}】中的人员不足，是否按实际人数抽取？（选“否”修改项目轮次条件）', '抽奖条件【{0}】中的人员不足，是否按实际人数抽取？（选“否”修改项目轮次条件）', 'Text'),
+    ('2052', 'frmLottery', '正在处理参与人员数据...', '正在处理参与人员数据...', 'Text'),
+    ('2052', 'frmMessageBox', '确定', '确定', 'Text'),
+    ('2052', 'frmMessageBox', '取消', '取消', 'Text'),
+    ('2052', 'frmMessageBox', '中止', '中止', 'Text'),
+    ('2052', 'frmMessageBox', '重试', '重试', 'Text'),
+    ('2052', 'frmMessageBox', '忽略', '忽略', 'Text'),
+    ('2052', 'frmMessageBox', '是', '是', 'Text'),
+    ('2052', 'frmMessageBox', '否', '否', 'Text'),
+    ('2052', 'frmAboutBox', '关于', '关于', 'Text'),
+    ('2052', 'frmAboutBox', '版本', '版本', 'Text'),
+    ('2052', 'frmCertification', '软件注册', '软件注册', 'Text'),
+    ('2052', 'frmCertification', '注册状态：', '注册状态：', 'Text'),
+    ('2052', 'frmCertification', '未注册', '未注册', 'Text'),
+    ('2052', 'frmCertification', '请输入注册码！', '请输入注册码！', 'Text'),
+    ('2052', 'frmCertification', '注册码无效，软件未注册！', '注册码无效，软件未注册！', 'Text');

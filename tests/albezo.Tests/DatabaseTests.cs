@@ -20,7 +20,7 @@ namespace albezo.Tests
             }
             try
             {
-                PageData page = new PageData { TableName = "Sys_MyParameters", PrimaryKey = "id", QueryCondition = "id>9000", PageSize = 10, PageIndex = 2 };
+                PageData page = new PageData { TableName = "Sys_MyParameters", PrimaryKey = "id", QueryCondition = " and id>9000", PageSize = 10, PageIndex = 2 };
                 DataTable second = page.QueryDataTable().Tables[0];
                 Assert.Equal(10, second.Rows.Count);
                 Assert.Equal("9011", second.Rows[0]["id"].ToString());

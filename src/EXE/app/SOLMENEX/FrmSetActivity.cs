@@ -367,5 +367,99 @@ namespace albezo
                 btnItemclassDel.Enabled = true;
             }
         }
+
+        /// <summary>
+        /// 窗体加载：多语言、节目的主要信息和滚动方向下拉框、活动列表
+        /// </summary>
+        private void frmSetActivity_Load(object sender, EventArgs e)
+        {
+            #region 多语言处理
+            // 初始化语言
+            LangHelper.lang = LangHelper.GetDefaultLangID();
+            // 初始化语言词典
+            Langt = LangHelper.ReadResource(this.Name);
+            if (LangHelper.lang != LangHelper.id_CHI)
+            {
+                //读取语言文件，给窗体的语言控件赋值
+                LangHelper.getNames(this, Langt);
+            }
+            else
+            {
+                //简体中文直接读取窗体的Text
+                LangHelper.getNamesToLang(this);
+            }
+            #endregion
+
+            #region 节目的主要信息（抽奖时大字显示的人员字段）
+            // mainpartType 决定默认显示的样例文字，GroupNo/MaterialNo 供主要信息的配置数量检查
+            DataTable dtMainpart = new DataTable();
+            dtMainpart.Columns.Add("program_Mainpart_Name");
+            dtMainpart.Columns.Add("program_Mainpart_Title");
+            dtMainpart.Columns.Add("mainpartType");
+            dtMainpart.Columns.Add("GroupNo");
+            dtMainpart.Columns.Add("MaterialNo");
+            dtMainpart.Rows.Add("user_No", LangHelper.GetValue(Langt, "编号"), "1", "", "");
+            dtMainpart.Rows.Add("user_Name", LangHelper.GetValue(Langt, "姓名"), "9", "", "");
+            dtMainpart.Rows.Add("user_Dept", LangHelper.GetValue(Langt, "部门"), "5", "", "");
+            dtMainpart.Rows.Add("user_Post", LangHelper.GetValue(Langt, "职务"), "5", "", "");
+            dtMainpart.Rows.Add("user_Company", LangHelper.GetValue(Langt, "公司"), "5", "", "");
+            dtMainpart.Rows.Add("user_Mobile", LangHelper.GetValue(Langt, "手机"), "2", "", "");
+            dtMainpart.Rows.Add("user_Phone", LangHelper.GetValue(Langt, "座机"), "2", "", "");
+            dtMainpart.Rows.Add("user_Email", LangHelper.GetValue(Langt, "邮箱"), "6", "", "");
+            dtMainpart.Rows.Add("user_IDCard", LangHelper.GetValue(Langt, "身份证"), "3", "", "");
+            cmbprogram_Mainpart.DisplayMember = "program_Mainpart_Title";
+            cmbprogram_Mainpart.ValueMember = "program_Mainpart_Name";
+            cmbprogram_Mainpart.DataSource = dtMainpart;
+            #endregion
+
+            #region 滚动公告的移动方向
+            cmbprogram_RollingNoticeDirect.DisplayMember = "program_RollingNoticeDirect_Title";
+            cmbprogram_RollingNoticeDirect.ValueMember = "program_RollingNoticeDirect_Name";
+            cmbprogram_RollingNoticeDirect.DataSource = units.program_RollingNoticeDirectDataTable();
+            #endregion
+
+            #region 活动列表，选中默认活动
+            try
+            {
+                lbxActivity.Items.Clear();
+                DataTable dtActivity = MyHelper.ExecuteDataTable("select Activity_Title,Activity_IsDefault from Activity order by Activity_Guid");
+                int defaultIndex = 0;
+                for (int i = 0; i < dtActivity.Rows.Count; i++)
+                {
+                    lbxActivity.Items.Add(dtActivity.Rows[i]["Activity_Title"].ToString());
+                    string isDefault = dtActivity.Rows[i]["Activity_IsDefault"].ToString();
+                    if (isDefault == "True" || isDefault == "1")
+                    {
+                        defaultIndex = i;
+                    }
+                }
+                if (lbxActivity.Items.Count > 0)
+                {
+                    lbxActivity.SelectedIndex = defaultIndex;
+                    activitySelectedIndexChanged();
+                }
+            }
+            catch
+            {
+            }
+            #endregion
+        }
+
+        /// <summary>
+        /// 按保存的主要信息（人员字段名）选中下拉框中的项，找不到时保持原选择
+        /// </summary>
+        /// <param name="program_Mainpart">主要信息字段名</param>
+        private void cmbprogram_Mainpart_Selected(string program_Mainpart)
+        {
+            for (int i = 0; i < cmbprogram_Mainpart.Items.Count; i++)
+            {
+                DataRowView drv = (DataRowView)cmbprogram_Mainpart.Items[i];
+                if (drv[cmbprogram_Mainpart.ValueMember].ToString() == program_Mainpart)
+                {
+                    cmbprogram_Mainpart.SelectedIndex = i;
+                    break;
+                }
+            }
+        }
     }
 }
