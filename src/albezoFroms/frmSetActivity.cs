@@ -29,7 +29,7 @@ namespace albezo
                 }
                 catch { }
                 string safeGroup_Object = Group_Object.Replace("'", "''");
-                sbSQL = new StringBuilder("\r\n                DECLARE @Group_Object VARCHAR(30)--      --物料组\r\n\t\t\tSELECT @Group_Object = '" + safeGroup_Object + "'\r\n                SELECT count(*) as Count FROM program_Mainpart ca(nolock) WHERE Group_Object = @Group_Object\r\n                --" + safeGroup_Object);
+                sbSQL = new StringBuilder("SELECT count(*) as Count FROM program_Mainpart ca(nolock) WHERE Group_Object = '" + safeGroup_Object + "'");
                 int i_count = MyHelper.ExecuteDataTable(sbSQL.ToString()).Rows.Count;
                 sbSQL = new StringBuilder(@"
                 SELECT QTY as group_Object_Qty

@@ -26,7 +26,10 @@ INSERT INTO Sys_MyParameters (id, value) VALUES (403, '280');
 INSERT INTO Sys_MyParameters (id, value) VALUES (404, '300');
 INSERT INTO Sys_MyParameters (id, value) VALUES (406, '80');
 INSERT INTO Sys_MyParameters (id, value) VALUES (407, '90');
--- 多语言（LangHelper.ReadResource）：人员管理列表的列名，Bind_DG 的列别名与 DG_ClickChange/btnSave_Click 读取的列名一致
+-- 人员管理 frmUserManage：打印人员资料的报表文件（前/后，units.ViperParameters.PrintPathNoPhotoF/B）
+INSERT INTO Sys_MyParameters (id, value) VALUES (208, 'report\UserInfoF.frx');
+INSERT INTO Sys_MyParameters (id, value) VALUES (209, 'report\UserInfoB.frx');
+-- 多语言（LangHelper.ReadResource）：人员管理列表的列名，Bind_DG 的列别名与 DG_ClickChange/btnSave_Click 读取的列名一致；打印全部时的列名（PrintUserFastReport）
 CREATE TABLE ut_locallanguage (lang_id TEXT, lr_form_name TEXT, lr_name TEXT, lang_value TEXT, lr_type TEXT);
 INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value) VALUES
     ('2052', 'frmUserManage', 'lbUserListClassTitle', '分类'),
@@ -48,7 +51,17 @@ INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value) VALUES
     ('2052', 'frmUserManage', 'Telephone', '座机'),
     ('2052', 'frmUserManage', 'Email', '邮箱'),
     ('2052', 'frmUserManage', 'IDno', '身份证'),
-    ('2052', 'frmUserManage', 'Corporation', '公司');
+    ('2052', 'frmUserManage', 'Corporation', '公司'),
+    ('2052', 'frmUserManage', '班次', '班次'),
+    ('2052', 'frmUserManage', '员工编号', '员工编号'),
+    ('2052', 'frmUserManage', '员工姓名', '员工姓名'),
+    ('2052', 'frmUserManage', '部门', '部门'),
+    ('2052', 'frmUserManage', '职位', '职位'),
+    ('2052', 'frmUserManage', '手机号码', '手机号码'),
+    ('2052', 'frmUserManage', '座机号码', '座机号码'),
+    ('2052', 'frmUserManage', '邮箱地址', '邮箱地址'),
+    ('2052', 'frmUserManage', '身份证号', '身份证号'),
+    ('2052', 'frmUserManage', '公司名称', '公司名称');
 
 -- 登录 frmLogin / 修改密码 frmPasswordChange：操作员（密码为 units.MD5(pwd,false)；空密码存空串）
 CREATE TABLE [user] (user_ID TEXT, user_Name TEXT, user_Password TEXT, LastLoginDate TEXT, LastLoginAddress TEXT, LastLoginComputer TEXT, user_IDCard TEXT, item_Guid TEXT, Class_Guid TEXT, Class_Name TEXT, Class_ID TEXT, Company_Name TEXT, Sex TEXT, IDCard TEXT, Department_Guid TEXT, Position TEXT, Branch_Name TEXT);
@@ -242,7 +255,7 @@ CREATE TABLE lt_awards_list_info (awards_Guid TEXT, activity_Guid TEXT, program_
 CREATE TABLE lt_awards_presents_actions (awards_Guid TEXT, prize_actualStatus INTEGER);
 CREATE TABLE lt_awards_persons_actions (awards_Guid TEXT);
 -- 中奖名单 frmLuckyList：导出全部中奖名单、活动标题（activity、awards 等；列名 activity.activity_XinyunBangdanText）
-CREATE TABLE activity (activity_Id INTEGER, activity_Name TEXT, activity_flag INTEGER, activity_XinyunBangdanText TEXT, Activity_Guid TEXT, Activity_Title TEXT, Guid TEXT, Title TEXT, FirstCouplet TEXT, SecondCouplet TEXT, BackgroundImage TEXT, BackMusic TEXT, XinyunBangdanText TEXT, IsDefault INTEGER, BeginTextBegin TEXT, BeginTextLoading TEXT, BeginTextDrawing TEXT, BeginTextEnding TEXT, BeginTextEnd TEXT, BeginTextFull TEXT, Subhead TEXT, IsShowTitle TEXT, IsShowSubhead TEXT, IsShowCouplet TEXT, IsShowXinyunBangdan TEXT, IsShowBegin TEXT, IsOpenBackMusic TEXT);
+CREATE TABLE activity (activity_Id INTEGER, activity_Name TEXT, activity_flag INTEGER, activity_XinyunBangdanText TEXT, Activity_Guid TEXT, Activity_Title TEXT, Guid TEXT, Title TEXT, FirstCouplet TEXT, SecondCouplet TEXT, BackgroundImage TEXT, BackMusic TEXT, XinyunBangdanText TEXT, IsDefault INTEGER, BeginTextBegin TEXT, BeginTextLoading TEXT, BeginTextDrawing TEXT, BeginTextEnding TEXT, BeginTextEnd TEXT, BeginTextFull TEXT, Subhead TEXT, IsShowTitle TEXT, IsShowSubhead TEXT, IsShowCouplet TEXT, IsShowXinyunBangdan TEXT, IsShowBegin TEXT, IsOpenBackMusic TEXT, Activity_FirstCouplet TEXT, Activity_SecondCouplet TEXT, Activity_BackgroundImage TEXT, Activity_SigninBackgroundImage TEXT, Activity_BackMusic TEXT, Activity_IsDefault TEXT, Activity_BeginTextBegin TEXT, Activity_BeginTextLoading TEXT, Activity_BeginTextDrawing TEXT, Activity_BeginTextEnding TEXT, Activity_Subhead TEXT, Activity_IsShowTitle TEXT, Activity_IsShowSubhead TEXT, Activity_IsShowCouplet TEXT, Activity_IsShowXinyunBangdan TEXT, Activity_IsShowBegin TEXT, Activity_IsShowSigninTitle TEXT, Activity_IsShowSigninSubhead TEXT, Activity_IsOpenBackMusic TEXT, Activity_IsShowTicketTitle TEXT, Activity_SigninTitle TEXT, Activity_SigninSubhead TEXT, Activity_TicketTitle TEXT, Activity_BeginTextEnd TEXT, Activity_BeginTextFull TEXT, Activity_BeginTime TEXT, Activity_EndTime TEXT, Activity_Contact TEXT, Activity_Tel TEXT, Activity_Mobile TEXT, Activity_Fax TEXT, Activity_Address TEXT, Activity_Postcode TEXT, Activity_HostOrganizer TEXT, Activity_CoOrganizer TEXT, Activity_Email TEXT, Activity_Homepage TEXT, SigninBackgroundImage TEXT, MakeCode INTEGER, BeginTime TEXT, EndTime TEXT, Contact TEXT, Tel TEXT, Mobile TEXT, Fax TEXT, Address TEXT, Postcode TEXT, HostOrganizer TEXT, CoOrganizer TEXT, Email TEXT, Homepage TEXT, IsShowSigninTitle TEXT, IsShowSigninSubhead TEXT, IsShowTicketTitle TEXT, SigninTitle TEXT, SigninSubhead TEXT, TicketTitle TEXT, DeleteMark INTEGER, Isprivate INTEGER, isDefaultActivity TEXT);
 CREATE TABLE awards (awards_Id INTEGER PRIMARY KEY, activity_Id INTEGER, programs_Id TEXT, items_Id TEXT, prizes_Id INTEGER, users_Guid TEXT, users_No TEXT, users_Name TEXT, users_Dept TEXT, users_Post TEXT, users_Company TEXT, users_IDCard TEXT, users_Mobile TEXT, users_Phone TEXT, users_EMail TEXT, awards_Batch INTEGER, awards_Remark TEXT, awards_Remark1 TEXT, awards_Use TEXT, awards_Wdatetime TEXT, awards_Dwdatetime TEXT, awards_Delete INTEGER);
 CREATE TABLE users (users_Guid TEXT, class_Guid TEXT);
 CREATE TABLE class (class_Guid TEXT, class_id TEXT, class_Title TEXT);
@@ -534,9 +547,9 @@ CREATE VIEW Info_Activity AS
 -- 抽奖 frmLottery：方案（program_SelectedIndexChanged 读取，布尔列为 'True'/'False'）
 CREATE TABLE Info_Program (program_Guid TEXT, activity_Guid TEXT, program_Title TEXT, program_IsShowRollingNotice TEXT, program_IsShowAwardCount TEXT, program_RollingNoticeBatchNum INTEGER, program_RollingNoticeInterval INTEGER, program_RollingNoticeDirect TEXT, program_IsRollingNoticeBatch TEXT, program_IsRollingNoticeItemAsc TEXT, program_IsRollingNoticeItemDesc TEXT, program_RollingNoticeTitleFormat TEXT, program_RollingNoticeConFormat TEXT, program_RollingNoticeUserFormat TEXT, program_AwardCountFormat TEXT, program_IsAllowRepickSameitem TEXT, program_IsallowRepickAnotheritem TEXT, program_IsShowCongratulationsPic TEXT, program_CongratulationsImage TEXT, program_BackgroundImage TEXT, program_IsOpenBeginMusic TEXT, program_BeginMusic TEXT, program_IsOpenEndMusic TEXT, program_EndMusic TEXT, program_RollingNoticeUserColumnsNum INTEGER, program_Interval INTEGER, program_EndSeconds INTEGER, program_MainPart TEXT, program_MainPartDefaultXX TEXT, program_user_NameDefaultXX TEXT, program_MainPartDefaultWait TEXT, program_user_NameDefaultWait TEXT, program_PrizeTitleDefaultXX TEXT, program_PrizeTitleDefaultWait TEXT, program_IsShowStar TEXT, program_StarBegin INTEGER, program_StarEnd INTEGER, program_StarChar TEXT);
 -- 抽奖 frmLottery：奖项（MyUtility.Program.ItemTable = item；item_* 与活动设置写入的列同名；InitDeskPrize 读取的排版列；中奖后更新 LockList、Number）
-CREATE TABLE item (item_id TEXT, item_pgid TEXT, item_title TEXT, item_placeNum INTEGER, item_backgroundImage TEXT, item_isprizerolling TEXT, item_isprizepicrolling TEXT, item_isprizeshow TEXT, item_isprizepicshow TEXT, item_islistprizetitlerolling TEXT, item_islistprizepicrolling TEXT, item_islistprizetitleshow TEXT, item_islistprizepicshow TEXT, item_remark TEXT, item_isremarkshow TEXT, item_istitleshow TEXT, item_isonlysignin TEXT, item_issubstring TEXT, item_issubstringleft TEXT, item_issubstringcenter TEXT, item_issubstringright TEXT, item_substringnum INTEGER, user_pic_IsShow TEXT, user_pic_IsRolling TEXT, LayoutPrizePic_IsShow TEXT, LayoutPrizePic_IsRolling TEXT, item_PrizeTitle_IsShow TEXT, item_PrizeTitle_IsRolling TEXT, EveryTurn INTEGER, ColumnsNum INTEGER, Isuser_NameShow TEXT, Isuser_NameRolling TEXT, Isuser_NoShow TEXT, Isuser_NoRolling TEXT, PrizePicIsRolling TEXT, PrizeIsRolling TEXT, IsPrizeRand TEXT, Item_Guid TEXT, LockList TEXT, Number INTEGER);
+CREATE TABLE item (item_id TEXT, item_pgid TEXT, item_title TEXT, item_placeNum INTEGER, item_backgroundImage TEXT, item_isprizerolling TEXT, item_isprizepicrolling TEXT, item_isprizeshow TEXT, item_isprizepicshow TEXT, item_islistprizetitlerolling TEXT, item_islistprizepicrolling TEXT, item_islistprizetitleshow TEXT, item_islistprizepicshow TEXT, item_remark TEXT, item_isremarkshow TEXT, item_istitleshow TEXT, item_isonlysignin TEXT, item_issubstring TEXT, item_issubstringleft TEXT, item_issubstringcenter TEXT, item_issubstringright TEXT, item_substringnum INTEGER, user_pic_IsShow TEXT, user_pic_IsRolling TEXT, LayoutPrizePic_IsShow TEXT, LayoutPrizePic_IsRolling TEXT, item_PrizeTitle_IsShow TEXT, item_PrizeTitle_IsRolling TEXT, EveryTurn INTEGER, ColumnsNum INTEGER, Isuser_NameShow TEXT, Isuser_NameRolling TEXT, Isuser_NoShow TEXT, Isuser_NoRolling TEXT, PrizePicIsRolling TEXT, PrizeIsRolling TEXT, IsPrizeRand TEXT, Item_Guid TEXT, LockList TEXT, Number INTEGER, Gift_Activity_Guid TEXT);
 -- 抽奖 frmLottery：奖品（PrizeTable = prize）与中奖记录（Awards_Save 写入 Prize 的 Award_* 列）同在 Prize 表
-CREATE TABLE Prize (Prize_Guid TEXT, Award_ID TEXT, Award_MainPart TEXT, Program_Guid TEXT, Item_Guid TEXT, Prizing_Guid TEXT, Award_EveryNum INTEGER, Award_Batch INTEGER, Award_TurnNo INTEGER, type INTEGER, Award_Date TEXT, x_User_ID TEXT, Is_Lock INTEGER, Is_Del INTEGER, Del_Date TEXT, Del_User TEXT, Del_Note TEXT, prize_id TEXT, prize_title TEXT, prize_num INTEGER, prize_eachNum INTEGER, prize_picPath TEXT, prize_winNum INTEGER, prize_iid TEXT, prize_pgid TEXT);
+CREATE TABLE Prize (Prize_Guid TEXT, Award_ID TEXT, Award_MainPart TEXT, Program_Guid TEXT, Item_Guid TEXT, Prizing_Guid TEXT, Award_EveryNum INTEGER, Award_Batch INTEGER, Award_TurnNo INTEGER, type INTEGER, Award_Date TEXT, x_User_ID TEXT, Is_Lock INTEGER, Is_Del INTEGER, Del_Date TEXT, Del_User TEXT, Del_Note TEXT, prize_id TEXT, prize_title TEXT, prize_num INTEGER, prize_eachNum INTEGER, prize_picPath TEXT, prize_winNum INTEGER, prize_iid TEXT, prize_pgid TEXT, Gift_Activity_Guid TEXT);
 -- 抽奖 frmLottery：奖项的奖品顺序（FlowTable = flow）
 CREATE TABLE flow (flow_iid TEXT, flow_itid TEXT, flow_sortid INTEGER);
 -- 抽奖 frmLottery：中奖记录（AwardsTable = Award，取自 Prize 的中奖行：批次、轮次、已中奖人员）
@@ -550,7 +563,7 @@ CREATE TABLE turnplan (turnplan_pgid TEXT, turnplan_classid TEXT, turnplan_every
 -- 抽奖 frmLottery：指定中奖、奖项与方案、方案、签到、奖品发放、部门（getdesignateuser、PrintByFastReport）
 CREATE TABLE designateuser (item_Guid TEXT, x_user_ID TEXT);
 CREATE TABLE linkitemgroup (Item_Guid TEXT, x_Program_Guid TEXT);
-CREATE TABLE Program (Program_Guid TEXT, x_Activity_Guid TEXT, Program_Title TEXT, SortIndex INTEGER);
+CREATE TABLE Program (Program_Guid TEXT, x_Activity_Guid TEXT, Program_Title TEXT, SortIndex INTEGER, activity_Guid TEXT, program_IsAllowRepickSameitem TEXT, program_IsallowRepickAnotheritem TEXT, program_IsShowCongratulationsPic TEXT, program_mainpart TEXT, program_MainPartDefaultXX TEXT, program_user_NameDefaultXX TEXT, program_PrizeTitleDefaultXX TEXT, program_PrizeTitleDefaultWait TEXT, program_mainpartMaxLength INTEGER, program_IsShowRollingNotice TEXT, program_RollingNoticeBatchNum INTEGER, program_RollingNoticeInterval INTEGER, program_RollingNoticeDirect TEXT, program_MainPartDefaultWait TEXT, program_user_NameDefaultWait TEXT, program_CongratulationsImage TEXT, program_BackgroundImage TEXT, program_IsOpenBeginMusic TEXT, program_BeginMusic TEXT, program_IsOpenEndMusic TEXT, program_EndMusic TEXT, program_EndSeconds INTEGER, program_OrderBy INTEGER, program_IsShowStar TEXT, program_StarBegin INTEGER, program_StarEnd INTEGER, program_StarChar TEXT, program_Interval INTEGER, program_IsRollingNoticeBatch TEXT, program_IsShowAwardCount TEXT, program_IsRollingNoticeItemAsc TEXT, program_IsRollingNoticeItemDesc TEXT, program_RollingNoticeTitleFormat TEXT, program_RollingNoticeConFormat TEXT, program_RollingNoticeUserFormat TEXT, program_AwardCountFormat TEXT, program_RollingNoticeUserColumnsNum INTEGER);
 CREATE TABLE attendancedetail (x_User_ID TEXT, x_Activity_Guid TEXT);
 CREATE TABLE Prizing (Prizing_Guid TEXT, Teacher_Guid TEXT, Activity_Guid TEXT, Program_Guid TEXT, Item_Guid TEXT);
 CREATE TABLE Teacher (Teacher_Guid TEXT, TeacherName TEXT, TeacherPhoto TEXT);
@@ -563,7 +576,7 @@ CREATE TABLE albezo_Activity_Designate (designate_project TEXT, designate_isuse 
 CREATE TABLE albezo_Activity_AwardsNull (awardsnull_itemGuid TEXT, awardsnull_NoAwards INTEGER, awardsnull_PrizeCount INTEGER);
 CREATE TABLE albezo_content4turnplan (Item_Guid TEXT, turnplan_turnNo INTEGER, turnplan_class_OrderID INTEGER, turnplan_class_Title TEXT, turnplan_class_EveryTurn INTEGER);
 -- 抽奖 frmLottery：抽奖人员范围与重置（Set_UserCount、DeleteAwardListAll）
-CREATE TABLE t_program (program_Guid TEXT, activity_Guid TEXT, program_SerialNum INTEGER);
+CREATE TABLE t_program (program_Guid TEXT, activity_Guid TEXT, program_SerialNum INTEGER, pro_Guid TEXT, pro_Activityguid TEXT);
 CREATE TABLE t_userAllowed (item_Guid TEXT, activity_Guid TEXT);
 CREATE TABLE t_allowuser (userNO TEXT);
 CREATE TABLE t_award (userNO TEXT, user_Guid TEXT, item_Guid TEXT, program_Guid TEXT);
@@ -672,3 +685,385 @@ INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value, lr_typ
     ('2052', 'frmCertification', '未注册', '未注册', 'Text'),
     ('2052', 'frmCertification', '请输入注册码！', '请输入注册码！', 'Text'),
     ('2052', 'frmCertification', '注册码无效，软件未注册！', '注册码无效，软件未注册！', 'Text');
+
+-- 活动设置 frmSetActivity：节目（节目保存/导入写 dbo.program 即 program 表，见上方 Program）的级联删除与其它各片段用到的表
+CREATE TABLE programScreenSetting (Screen_Program_Gift_Guid TEXT);
+CREATE TABLE repickuser (Gift_Activity_Guid TEXT);
+CREATE TABLE user_prize (activity_Guid TEXT);
+CREATE TABLE campaign_server_set (campaign_guid TEXT);
+CREATE TABLE awarditem (item_Guid TEXT);
+-- 活动设置 frmSetActivity：节目删除与项目列表（t_*；t_item 与 T_ITEM、t_prize 与 T_PRIZE 是同一张表）
+CREATE TABLE t_record (record_Programguid TEXT);
+CREATE TABLE t_prize (prize_Programguid TEXT, program_Guid TEXT, item_Guid TEXT, prize_MainpartFontSet TEXT, prize_MainpartHeight INTEGER);
+CREATE TABLE t_rand (rand_Programguid TEXT);
+CREATE TABLE t_winner (winner_Programguid TEXT);
+CREATE TABLE t_turn (turn_Programguid TEXT);
+CREATE TABLE t_prizelist (list_Programguid TEXT);
+CREATE TABLE t_item (item_Guid TEXT, item_Programguid TEXT, item_Name TEXT, item_PlaceNum INTEGER, item_EveryTurn INTEGER, item_ColumnsNum INTEGER, item_IsPrizeRolling TEXT, item_IsPrizePicRolling TEXT, item_IsPrizeShow TEXT, item_IsPrizePicShow TEXT, item_IsPrizeRand TEXT, item_showCode TEXT, item_IsCodeRolling TEXT, item_showName TEXT, item_IsNameRolling TEXT, item_IsPicShow TEXT, item_IsPicRolling TEXT, item_IsListPrizePicShow TEXT, item_IsListPrizePicRolling TEXT, item_IsListPrizeTitleShow TEXT, item_IsListPrizeTitleRolling TEXT, item_BackgroundImage TEXT, item_remark TEXT, item_Isremark TEXT, item_Istitle TEXT, item_IsScene TEXT, item_IsSubstring TEXT, item_IsSubstringLeft TEXT, item_IsSubstringCenter TEXT, item_IsSubstringRight TEXT, item_SubstringNum INTEGER, item_Sequence INTEGER, item_NameH2 TEXT, item_OrderItems INTEGER, item_IsRolling TEXT, item_IsUnique TEXT, item_IsShare TEXT, item_IsBackgroundShare TEXT, item_IsBackground TEXT, item_AllowRepeat TEXT, item_CreateDate TEXT, item_UpdateDate TEXT, activity_Guid TEXT, program_Guid TEXT, item_Notes TEXT, item_PrintCount INTEGER, item_IsRolling2 TEXT, item_isWin TEXT, item_IsFilter TEXT, item_SigninFont TEXT, item_AwardsFont TEXT, item_NotesFont TEXT, item_PrizeQuantityFont TEXT, item_SigninFontColor TEXT, item_AwardsFontColor TEXT, item_NotesFontColor TEXT, item_PrizeQuantityFontColor TEXT, item_SigninString TEXT, item_AwardsString TEXT, item_NotesString TEXT, item_PrizeQuantityString TEXT, item_SigninX INTEGER, item_AwardsX INTEGER, item_NotesX INTEGER, item_PrizeQuantityX INTEGER, item_SigninY INTEGER, item_AwardsY INTEGER, item_NotesY INTEGER, item_PrizeQuantityY INTEGER, item_PrizeQuantity INTEGER, item_PrizeQuantityHaveSent INTEGER, item_MainpartHeight INTEGER, item_MainpartFontSet TEXT);
+-- 活动设置 frmSetActivity：自动设置主要信息字号（dbo.T_ACTIVITY）
+CREATE TABLE T_ACTIVITY (activity_Guid TEXT, activity_MainpartFontSet TEXT);
+-- 活动设置 frmSetActivity：项目的保存（[TItem]）
+CREATE TABLE TItem (item_Guid TEXT, program_Guid TEXT, item_Title TEXT, item_IsPrizeRolling TEXT, item_IsPrizePicRolling TEXT, item_IsPrizeShow TEXT, item_IsPrizePicShow TEXT, item_IsPrizeRand TEXT, item_Isuser_NoShow TEXT, item_Isuser_NoRolling TEXT, item_Isuser_NameRolling TEXT, item_IsUserPicShow TEXT, item_IsUserPicRolling TEXT, item_Isuser_NameShow TEXT, item_PlaceNum INTEGER, item_OpenPrizeNum INTEGER, item_EveryTurn INTEGER, item_ColumnsNum INTEGER, item_BackgroundImage TEXT, item_orderby INTEGER, item_Remark TEXT, item_Isitem_RemarkShow TEXT, item_Isitem_TitleShow TEXT, item_IsListPrizeTitleRolling TEXT, item_IsListPrizePicRolling TEXT, item_IsListPrizeTitleShow TEXT, item_IsListPrizePicShow TEXT, item_IsOnlySignin TEXT, item_IsSubstring TEXT, item_IsSubstringLeft TEXT, item_IsSubstringCenter TEXT, item_IsSubstringRight TEXT, item_SubstringNum INTEGER, CreateTime TEXT);
+-- 活动设置 frmSetActivity：项目删除、奖品的新建/保存/列表（NetLottery*）；项目人员名单 frmItemuser（NetLotteryItemUser，itemuser_TypeID 0=禁止中奖 1=参与人员 2=指定中奖）
+CREATE TABLE NetLotteryPrize (prize_Guid TEXT, item_Guid TEXT, prize_Title TEXT, prize_Num INTEGER, prize_EveryNum INTEGER, prize_PicPath TEXT, prize_ButtonID INTEGER);
+CREATE TABLE NetLotteryItem (item_Guid TEXT);
+CREATE TABLE NetLotteryItemGet (item_Guid TEXT, program_Guid TEXT);
+CREATE TABLE NetLotteryItemUser (item_Guid TEXT, program_Guid TEXT, user_No TEXT, itemuser_TypeID INTEGER);
+CREATE TABLE NetLotteryOpen (item_Guid TEXT);
+CREATE TABLE NetLotteryPrizeLimit (item_Guid TEXT, program_Guid TEXT);
+CREATE TABLE NetLotteryPrizeUser (item_Guid TEXT, program_Guid TEXT);
+CREATE TABLE NetLotteryPrizeGet (program_Guid TEXT);
+CREATE TABLE NetLotteryProgram (program_Guid TEXT, program_IsActivity INTEGER);
+-- 活动设置 frmSetActivity：活动/节目/项目/奖品的排序（infoMove）
+CREATE TABLE tbSetLottery_activity (activity_Guid TEXT, activity_name TEXT, activity_number INTEGER, activity_visible INTEGER);
+CREATE TABLE tbSetLottery_program (program_Guid TEXT, program_name TEXT, program_number INTEGER, program_visible INTEGER, activity_Guid TEXT);
+CREATE TABLE tbSetLottery_item (item_Guid TEXT, item_name TEXT, item_number INTEGER, item_visible INTEGER, program_Guid TEXT);
+CREATE TABLE tbSetLottery_prize (prize_Guid TEXT, prize_name TEXT, prize_number INTEGER, prize_visible INTEGER, item_Guid TEXT);
+-- 活动设置 frmSetActivity：活动导入（TY_*）
+CREATE TABLE TY_Activity (Guid TEXT, Name TEXT, prizedrawAutoFlag TEXT, prizedrawManualFlag TEXT, UseStartDate TEXT, UseendDate TEXT, StartTime TEXT, EndTime TEXT, FrontEndUrl TEXT, picurl TEXT, pic TEXT, picW TEXT, picH TEXT, dmurl TEXT, dmpic TEXT, hotelsurl TEXT, hotelspic TEXT, Remark TEXT, CreatedOn TEXT, Order1 INTEGER, period_on TEXT, prizeRange_on TEXT, BGPicFlag TEXT, NumFlag TEXT, VIPSet_Guid TEXT, GiftWalley TEXT, oncepay TEXT, onceget TEXT, IsBomb TEXT, MondayFlag TEXT, DayFlag TEXT, ymdFlag TEXT, WaveetylcardFlag TEXT, Buyc TEXT, RandomSeatPic TEXT, GameFlag TEXT, SMSsendFlag TEXT, Agio TEXT, Price TEXT, sendc TEXT, randompcl TEXT, LotteryGuid TEXT);
+CREATE TABLE TY_ActivityProgram (Guid TEXT, Activity_Guid TEXT, PrintOrder INTEGER);
+CREATE TABLE TY_ActivityItem (Program_Guid TEXT, Item_Guid TEXT);
+CREATE TABLE TY_Item (Guid TEXT, Name TEXT);
+CREATE TABLE TY_Winnerdist (Guid TEXT);
+-- 活动设置 frmSetActivity：活动导出（tblactivity_his）、节目导出模板（page1_example）
+CREATE TABLE tblactivity_his (fcount INTEGER, ffactivityId TEXT, fstatus TEXT, fauCount INTEGER, fauName TEXT, fisActive INTEGER, fisInnerGrade INTEGER, fuserName TEXT, ftime TEXT, fisdel INTEGER, fctime TEXT, fdtime TEXT, fcreateid TEXT, fdeleteid TEXT);
+CREATE TABLE tbluser (fid TEXT, fcnname TEXT);
+CREATE TABLE page1_example (Name TEXT);
+-- 活动设置 frmSetActivity：项目导入（lottery_activity）
+CREATE TABLE lottery_activity (GUID TEXT, GroupGUID TEXT, ActivityName TEXT, ActivityNo TEXT, DisplayIndex TEXT, AddFixDayAfterPass TEXT, MapCode TEXT, FixDayFlag TEXT, AllowRaw TEXT, PickupBeginFlag TEXT, PickupEndFlag TEXT, DrawEndFlag TEXT, WinRateFlag TEXT, AllowPickup TEXT, DrawBeginFlag TEXT, PickupOnly TEXT, RewardBase TEXT, LotteryType TEXT, Once TEXT, Column25 TEXT, XID INTEGER, BeginTime TEXT, EndTime TEXT, DisplayType TEXT, BonusRule TEXT, Column24 TEXT, IncomeRule TEXT, Column24Copy TEXT, Column27 TEXT, Column28 TEXT, Column29 TEXT, Column31 TEXT, Column30 TEXT, Column32 TEXT);
+-- 活动设置 frmSetActivity：奖金设定的导入/导出（tbUser、tbLotteryRule、tbActivity、tbXML、tbLotteryActivityPrize）
+CREATE TABLE tbUser (ID TEXT, UserName TEXT);
+CREATE TABLE tbLotteryRule (ID TEXT, RuleName TEXT);
+CREATE TABLE tbActivity (ID TEXT, LotteryRuleID TEXT, Number TEXT);
+CREATE TABLE tbXML (ID TEXT, ParentID TEXT, Project TEXT, StraightMoney INTEGER, GroupMoney INTEGER, ActivityID TEXT, XMLCount INTEGER, AwardID TEXT, UserID TEXT);
+CREATE TABLE tbLotteryActivityPrize (ID TEXT, ActivityID TEXT, LotteryRuleAwardID TEXT, AwardName TEXT, AwardText TEXT);
+-- 活动设置 frmSetActivity：项目导出的标签与选手（[lanriRel_TM_Staff].[dbo].tb_*）
+CREATE TABLE tb_activity (ATCode TEXT, AID TEXT, ActivityCode TEXT, ActivityName TEXT, StratDate TEXT, EndDate TEXT);
+CREATE TABLE tb_activity_player (ATCode TEXT, pid TEXT, regtime TEXT, state INTEGER, nChoose TEXT, index1 INTEGER);
+CREATE TABLE tb_player_Activity (pid TEXT, AID TEXT, Code TEXT, IdCard TEXT, Name TEXT, UserName TEXT, CompanyName TEXT, Nation TEXT, KeepPhotoPhoneUrl TEXT);
+CREATE TABLE tb_tag_activity_player (pid TEXT, TagCode TEXT);
+CREATE TABLE tb_tag (state INTEGER, type INTEGER, TagName TEXT, TagCode TEXT, CategoryCode TEXT, UserID TEXT);
+CREATE TABLE tb_category (CategoryCode TEXT, CompanyName TEXT, NodeId TEXT, TeemName TEXT);
+CREATE TABLE tb_user (userId TEXT, account TEXT, UserLogin TEXT, CategoryCode TEXT, TeemCode TEXT, UserName TEXT, Nation TEXT, Gender TEXT, KeepPhotoPhoneUrl TEXT);
+CREATE TABLE tb_toolUser (UserName TEXT);
+CREATE TABLE tb_toolUserload (LoadTag TEXT, AID TEXT, UserID TEXT, iNo TEXT, TagCode TEXT, Nation TEXT);
+-- 活动设置 frmSetActivity：节目保存前的主要信息配置数量检查（program_MainpartCheck）；默认要求 0 个，检查通过
+CREATE TABLE program_Mainpart (Group_Object TEXT);
+CREATE TABLE group_object_MainPart (GroupNo TEXT, QTY INTEGER);
+CREATE TABLE group_Object_Detail (GroupNo TEXT);
+INSERT INTO group_object_MainPart (GroupNo, QTY) VALUES ('', 0);
+-- 活动设置 frmSetActivity：新建活动的默认主办信息（301 主办单位 302 联系人 303 手机 304 电话 305 传真 306 地址 307 邮编 308 主页 309 邮箱）、
+-- 选择并分配用户模块（203）、奖品图片的最大宽高（408/409）
+INSERT OR IGNORE INTO Sys_MyParameters (id, value) VALUES (203, '0');
+INSERT OR IGNORE INTO Sys_MyParameters (id, value) VALUES (301, '');
+INSERT OR IGNORE INTO Sys_MyParameters (id, value) VALUES (302, '');
+INSERT OR IGNORE INTO Sys_MyParameters (id, value) VALUES (303, '');
+INSERT OR IGNORE INTO Sys_MyParameters (id, value) VALUES (304, '');
+INSERT OR IGNORE INTO Sys_MyParameters (id, value) VALUES (305, '');
+INSERT OR IGNORE INTO Sys_MyParameters (id, value) VALUES (306, '');
+INSERT OR IGNORE INTO Sys_MyParameters (id, value) VALUES (307, '');
+INSERT OR IGNORE INTO Sys_MyParameters (id, value) VALUES (308, '');
+INSERT OR IGNORE INTO Sys_MyParameters (id, value) VALUES (309, '');
+INSERT OR IGNORE INTO Sys_MyParameters (id, value) VALUES (408, '100');
+INSERT OR IGNORE INTO Sys_MyParameters (id, value) VALUES (409, '100');
+-- 活动设置 frmSetActivity：滚动公告移动方向的标题（units.program_RollingNoticeDirectDataTable）
+INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value, lr_type) SELECT '2052', 'Information', '不移动', '不移动', 'Text' WHERE NOT EXISTS (SELECT 1 FROM ut_locallanguage WHERE lang_id = '2052' AND lr_form_name = 'Information' AND lr_name = '不移动');
+INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value, lr_type) SELECT '2052', 'Information', '向左移动', '向左移动', 'Text' WHERE NOT EXISTS (SELECT 1 FROM ut_locallanguage WHERE lang_id = '2052' AND lr_form_name = 'Information' AND lr_name = '向左移动');
+INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value, lr_type) SELECT '2052', 'Information', '向右移动', '向右移动', 'Text' WHERE NOT EXISTS (SELECT 1 FROM ut_locallanguage WHERE lang_id = '2052' AND lr_form_name = 'Information' AND lr_name = '向右移动');
+INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value, lr_type) SELECT '2052', 'Information', '向上移动', '向上移动', 'Text' WHERE NOT EXISTS (SELECT 1 FROM ut_locallanguage WHERE lang_id = '2052' AND lr_form_name = 'Information' AND lr_name = '向上移动');
+-- 多语言（LangHelper.ReadResource）：活动设置 frmSetActivity 的提示与导入列名（字符串表中的 frmSetActivity_80_* 键及各片段的中文键）、项目人员名单 frmItemuser 的标题
+INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value, lr_type) SELECT v.column1, v.column2, v.column3, v.column4, 'Text' FROM (VALUES
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_8925', '你没有选择活动,请选择活动后再进行操作!'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_9022', '请输入节目名称!'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_9026', '请选择主要信息!'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_9031', '开始遮罩位要小于结束遮罩位'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_9036', '星号不能为空'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_9041', '滚动间隔时间要在1到1000之间!'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_9046', '滚动公告的间隔时间要在50到2000之间!'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_9050', '自动结束的秒数要大于等于3!'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_9055', '滚动公告每批人数不能小于0!'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_9077', '已经存在名称相同的节目!'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_9311', '添加节目成功!'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_9316', '添加节目失败!'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_9326', '已经存在名称相同的节目!'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_9565', '修改节目成功!'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_9570', '修改节目失败!'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_11167', '活动名称'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_11172', '节目名称'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_11207', '第'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_11212', '行,活动'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_11217', '不存在,跳过
+'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_11222', '行,节目名称'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_11374', '已存在,跳过
+'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_11404', '行,保存失败,跳过
+'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_130440', '主要信息'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_130492', '主要信息最大长度'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_130544', '主要信息默认显示'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_130596', '姓名默认显示'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_130648', '奖品默认显示'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_130700', '主要信息等待时显示'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_130752', '姓名等待时显示'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_130804', '奖品等待时显示'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_130856', '是否显示星号'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_130908', '星号开始位'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_130960', '星号结束位'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_131012', '星号字符'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_131064', '是否打开开始音乐'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_131116', '开始音乐'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_131168', '是否打开结束音乐'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_131220', '结束音乐'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_131272', '背景图片'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_131324', '是否显示恭喜图片'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_131376', '恭喜图片'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_131428', '允许重复抽取本项目'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_131480', '允许重复抽取其它项目'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_131532', '是否显示获奖次数'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_131584', '获奖次数格式'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_131636', '是否显示滚动公告'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_131688', '滚动公告移动方向'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_131740', '滚动公告标题格式'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_131792', '滚动公告内容格式'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_131844', '滚动公告人员格式'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_131896', '滚动公告人员列数'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_131948', '滚动公告按项目顺序'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_132000', '滚动公告按项目倒序'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_132052', '滚动公告分批显示'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_132104', '滚动公告每批人数'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_132156', '滚动间隔时间'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_132208', '滚动公告间隔时间'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_132260', '自动结束秒数'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_132312', '节目导入模板'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_132486', '行,主要信息不存在,跳过
+'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_132538', '行,开始遮罩位要小于结束遮罩位,跳过
+'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_132590', '行,星号不能为空,跳过
+'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_132642', '行,滚动间隔时间要在1到1000之间,跳过
+'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_132694', '行,滚动公告的间隔时间要在50到2000之间,跳过
+'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_132746', '行,自动结束的秒数要大于等于3,跳过
+'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_132798', '行,滚动公告每批人数不能小于0,跳过
+'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_132850', '行,主要信息'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_132902', '的值有重复,请检查人员的'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_132954', ',跳过
+'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_133006', '行,检查主要信息失败,跳过
+'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_133214', '行,节目名称为空,跳过
+'),
+    ('2052', 'frmSetActivity', 'frmSetActivity_80_133358', '成功导入{0}条,错误{1}条
+{2}'),
+    ('2052', 'frmSetActivity', '编号', '编号'),
+    ('2052', 'frmSetActivity', '姓名', '姓名'),
+    ('2052', 'frmSetActivity', '部门', '部门'),
+    ('2052', 'frmSetActivity', '职务', '职务'),
+    ('2052', 'frmSetActivity', '公司', '公司'),
+    ('2052', 'frmSetActivity', '手机', '手机'),
+    ('2052', 'frmSetActivity', '座机', '座机'),
+    ('2052', 'frmSetActivity', '邮箱', '邮箱'),
+    ('2052', 'frmSetActivity', '身份证', '身份证'),
+    ('2052', 'frmSetActivity', ',彩种规则名', ',彩种规则名'),
+    ('2052', 'frmSetActivity', ',用户名', ',用户名'),
+    ('2052', 'frmSetActivity', 'Int32 优先级', 'Int32 优先级'),
+    ('2052', 'frmSetActivity', 'Int32 单张面额使用限制', 'Int32 单张面额使用限制'),
+    ('2052', 'frmSetActivity', 'NVarChar 使用门店', 'NVarChar 使用门店'),
+    ('2052', 'frmSetActivity', 'String 五舍六入', 'String 五舍六入'),
+    ('2052', 'frmSetActivity', 'String 活动编码', 'String 活动编码'),
+    ('2052', 'frmSetActivity', 'String 赠品U8code', 'String 赠品U8code'),
+    ('2052', 'frmSetActivity', 'String 销售U8Code', 'String 销售U8Code'),
+    ('2052', 'frmSetActivity', '上调{0}次数成功', '上调{0}次数成功'),
+    ('2052', 'frmSetActivity', '下调{0}次数成功', '下调{0}次数成功'),
+    ('2052', 'frmSetActivity', '不使用', '不使用'),
+    ('2052', 'frmSetActivity', '不匹配！', '不匹配！'),
+    ('2052', 'frmSetActivity', '不存在,跳过
+', '不存在,跳过
+'),
+    ('2052', 'frmSetActivity', '中奖名单<东西>', '中奖名单<东西>'),
+    ('2052', 'frmSetActivity', '中奖率(‱)', '中奖率(‱)'),
+    ('2052', 'frmSetActivity', '会员价', '会员价'),
+    ('2052', 'frmSetActivity', '你没有选择活动,请选择活动后再进行操作!', '你没有选择活动,请选择活动后再进行操作!'),
+    ('2052', 'frmSetActivity', '促销活动模板', '促销活动模板'),
+    ('2052', 'frmSetActivity', '促销活动模板_', '促销活动模板_'),
+    ('2052', 'frmSetActivity', '保存', '保存'),
+    ('2052', 'frmSetActivity', '修改失败!', '修改失败!'),
+    ('2052', 'frmSetActivity', '修改成功!', '修改成功!'),
+    ('2052', 'frmSetActivity', '允许博彩', '允许博彩'),
+    ('2052', 'frmSetActivity', '允许领取未抽取', '允许领取未抽取'),
+    ('2052', 'frmSetActivity', '公式说明1', '公式说明1'),
+    ('2052', 'frmSetActivity', '公式说明2', '公式说明2'),
+    ('2052', 'frmSetActivity', '公式说明3', '公式说明3'),
+    ('2052', 'frmSetActivity', '公式（单品）', '公式（单品）'),
+    ('2052', 'frmSetActivity', '关于计算方式的说明', '关于计算方式的说明'),
+    ('2052', 'frmSetActivity', '冻结天数', '冻结天数'),
+    ('2052', 'frmSetActivity', '删除全部活动和活动下的节目奖项项目完毕!', '删除全部活动和活动下的节目奖项项目完毕!'),
+    ('2052', 'frmSetActivity', '删除全部活动和活动下的节目奖项项目没有执行!', '删除全部活动和活动下的节目奖项项目没有执行!'),
+    ('2052', 'frmSetActivity', '删除活动和活动下的节目奖项项目只执行了一半!', '删除活动和活动下的节目奖项项目只执行了一半!'),
+    ('2052', 'frmSetActivity', '删除活动和活动下的节目奖项项目完毕!', '删除活动和活动下的节目奖项项目完毕!'),
+    ('2052', 'frmSetActivity', '删除项目', '删除项目'),
+    ('2052', 'frmSetActivity', '单位奖金', '单位奖金'),
+    ('2052', 'frmSetActivity', '原价\无折扣', '原价\无折扣'),
+    ('2052', 'frmSetActivity', '取价格（**ALBEZO_12元**）', '取价格（**ALBEZO_12元**）'),
+    ('2052', 'frmSetActivity', '同级个数', '同级个数'),
+    ('2052', 'frmSetActivity', '和活动期号', '和活动期号'),
+    ('2052', 'frmSetActivity', '固定价', '固定价'),
+    ('2052', 'frmSetActivity', '地图编号', '地图编号'),
+    ('2052', 'frmSetActivity', '复制成功', '复制成功'),
+    ('2052', 'frmSetActivity', '天数（100）', '天数（100）'),
+    ('2052', 'frmSetActivity', '奖金设定导入模板', '奖金设定导入模板'),
+    ('2052', 'frmSetActivity', '奖金设定导出记录', '奖金设定导出记录'),
+    ('2052', 'frmSetActivity', '奖项名称', '奖项名称'),
+    ('2052', 'frmSetActivity', '已存在,跳过', '已存在,跳过'),
+    ('2052', 'frmSetActivity', '已存在！', '已存在！'),
+    ('2052', 'frmSetActivity', '已经存在标题相同的项目!', '已经存在标题相同的项目!'),
+    ('2052', 'frmSetActivity', '平级金额', '平级金额'),
+    ('2052', 'frmSetActivity', '年会不是狂欢节,不是联欢晚会,更不是华而不实的舞台表演。那于万众期待之中各项节目的推出,其中必有一幅引人入胜的精彩图案!', '年会不是狂欢节,不是联欢晚会,更不是华而不实的舞台表演。那于万众期待之中各项节目的推出,其中必有一幅引人入胜的精彩图案!'),
+    ('2052', 'frmSetActivity', '开始位要大于0', '开始位要大于0'),
+    ('2052', 'frmSetActivity', '开始抽取时间', '开始抽取时间'),
+    ('2052', 'frmSetActivity', '开始时间', '开始时间'),
+    ('2052', 'frmSetActivity', '开始遮罩位不能为0', '开始遮罩位不能为0'),
+    ('2052', 'frmSetActivity', '开始遮罩位要小于结束遮罩位', '开始遮罩位要小于结束遮罩位'),
+    ('2052', 'frmSetActivity', '开始领取时间', '开始领取时间'),
+    ('2052', 'frmSetActivity', '当前只有唯一一个项目，不需要排序', '当前只有唯一一个项目，不需要排序'),
+    ('2052', 'frmSetActivity', '当前是最大数字的项目，不能再向下移动', '当前是最大数字的项目，不能再向下移动'),
+    ('2052', 'frmSetActivity', '当前是最小数字的项目，不能再向上移动', '当前是最小数字的项目，不能再向上移动'),
+    ('2052', 'frmSetActivity', '彩种规则名', '彩种规则名'),
+    ('2052', 'frmSetActivity', '您确认删除全部活动吗?', '您确认删除全部活动吗?'),
+    ('2052', 'frmSetActivity', '您确认删除该活动吗?', '您确认删除该活动吗?'),
+    ('2052', 'frmSetActivity', '成功更新{0}条,错误{1}条', '成功更新{0}条,错误{1}条'),
+    ('2052', 'frmSetActivity', '所有', '所有'),
+    ('2052', 'frmSetActivity', '批发价', '批发价'),
+    ('2052', 'frmSetActivity', '折扣', '折扣'),
+    ('2052', 'frmSetActivity', '折扣（% 表示）', '折扣（% 表示）'),
+    ('2052', 'frmSetActivity', '操作完成，成功！
+
+请尽快与开发人员联系，而且请暂勿操作！', '操作完成，成功！
+
+请尽快与开发人员联系，而且请暂勿操作！'),
+    ('2052', 'frmSetActivity', '新建', '新建'),
+    ('2052', 'frmSetActivity', '新节目', '新节目'),
+    ('2052', 'frmSetActivity', '时间（09:00:00）', '时间（09:00:00）'),
+    ('2052', 'frmSetActivity', '星号不能为空', '星号不能为空'),
+    ('2052', 'frmSetActivity', '是数字，1,50,100', '是数字，1,50,100'),
+    ('2052', 'frmSetActivity', '是整数（越大优', '是整数（越大优'),
+    ('2052', 'frmSetActivity', '更新', '更新'),
+    ('2052', 'frmSetActivity', '未查询到模板文件', '未查询到模板文件'),
+    ('2052', 'frmSetActivity', '正在抽取，带{0}第{1}个奖项！', '正在抽取，带{0}第{1}个奖项！'),
+    ('2052', 'frmSetActivity', '每行槽数不能大于展示位数!', '每行槽数不能大于展示位数!'),
+    ('2052', 'frmSetActivity', '每行槽数不能大于每轮抽出人数!', '每行槽数不能大于每轮抽出人数!'),
+    ('2052', 'frmSetActivity', '每轮抽出人数不能大于展示位数!', '每轮抽出人数不能大于展示位数!'),
+    ('2052', 'frmSetActivity', '没有找到选择的信息', '没有找到选择的信息'),
+    ('2052', 'frmSetActivity', '活动ID', '活动ID'),
+    ('2052', 'frmSetActivity', '活动参数模板', '活动参数模板'),
+    ('2052', 'frmSetActivity', '活动名称', '活动名称'),
+    ('2052', 'frmSetActivity', '活动导入成功 {0} 个,{1} 个失败。{2}', '活动导入成功 {0} 个,{1} 个失败。{2}'),
+    ('2052', 'frmSetActivity', '活动序号', '活动序号'),
+    ('2052', 'frmSetActivity', '活动期号', '活动期号'),
+    ('2052', 'frmSetActivity', '活动期奖项ID', '活动期奖项ID'),
+    ('2052', 'frmSetActivity', '活动期奖项名', '活动期奖项名'),
+    ('2052', 'frmSetActivity', '活动编号', '活动编号'),
+    ('2052', 'frmSetActivity', '活动项目：{0}删除失败，请联系管理员！', '活动项目：{0}删除失败，请联系管理员！'),
+    ('2052', 'frmSetActivity', '活动项目：{0}已被成功删除！', '活动项目：{0}已被成功删除！'),
+    ('2052', 'frmSetActivity', '消费规则', '消费规则'),
+    ('2052', 'frmSetActivity', '添加', '添加'),
+    ('2052', 'frmSetActivity', '添加成功!', '添加成功!'),
+    ('2052', 'frmSetActivity', '用户名', '用户名'),
+    ('2052', 'frmSetActivity', '确认操作!', '确认操作!'),
+    ('2052', 'frmSetActivity', '确认要对活动下中奖人的主要信息自动设置字体大小么？
+
+注意：大量数据时，耗时可能较长，请勿擅自中断操作，执行完毕后，将有提示！
+且最好在无人操作时执行（主要针对第三方在线报名活动！）', '确认要对活动下中奖人的主要信息自动设置字体大小么？
+
+注意：大量数据时，耗时可能较长，请勿擅自中断操作，执行完毕后，将有提示！
+且最好在无人操作时执行（主要针对第三方在线报名活动！）'),
+    ('2052', 'frmSetActivity', '租赁价', '租赁价'),
+    ('2052', 'frmSetActivity', '移动的位置超出总数范围', '移动的位置超出总数范围'),
+    ('2052', 'frmSetActivity', '第', '第'),
+    ('2052', 'frmSetActivity', '等待', '等待'),
+    ('2052', 'frmSetActivity', '红利规则', '红利规则'),
+    ('2052', 'frmSetActivity', '结束抽取时间', '结束抽取时间'),
+    ('2052', 'frmSetActivity', '结束时间', '结束时间'),
+    ('2052', 'frmSetActivity', '结束领取时间', '结束领取时间'),
+    ('2052', 'frmSetActivity', '编码', '编码'),
+    ('2052', 'frmSetActivity', '编码（用"，")分隔）', '编码（用"，")分隔）'),
+    ('2052', 'frmSetActivity', '自动设置主要信息字号', '自动设置主要信息字号'),
+    ('2052', 'frmSetActivity', '行,LotteryType不能大于PickupOnly！', '行,LotteryType不能大于PickupOnly！'),
+    ('2052', 'frmSetActivity', '行,Once不能大于LotteryType！', '行,Once不能大于LotteryType！'),
+    ('2052', 'frmSetActivity', '行,Once不能大于PickupOnly！', '行,Once不能大于PickupOnly！'),
+    ('2052', 'frmSetActivity', '行,保存失败,跳过', '行,保存失败,跳过'),
+    ('2052', 'frmSetActivity', '行,保存失败！', '行,保存失败！'),
+    ('2052', 'frmSetActivity', '行,单位奖金', '行,单位奖金'),
+    ('2052', 'frmSetActivity', '行,单位奖金为空,跳过', '行,单位奖金为空,跳过'),
+    ('2052', 'frmSetActivity', '行,同级个数乘以平级金额大于中奖金额,跳过', '行,同级个数乘以平级金额大于中奖金额,跳过'),
+    ('2052', 'frmSetActivity', '行,奖项的平级金额乘以同级个数不等于中奖金额,跳过', '行,奖项的平级金额乘以同级个数不等于中奖金额,跳过'),
+    ('2052', 'frmSetActivity', '行,平级金额与中奖等级不匹配,跳过', '行,平级金额与中奖等级不匹配,跳过'),
+    ('2052', 'frmSetActivity', '行,彩种规则名', '行,彩种规则名'),
+    ('2052', 'frmSetActivity', '行,活动名称', '行,活动名称'),
+    ('2052', 'frmSetActivity', '行,活动名称不能为空！', '行,活动名称不能为空！'),
+    ('2052', 'frmSetActivity', '行,活动序号在活动表中不存在！', '行,活动序号在活动表中不存在！'),
+    ('2052', 'frmSetActivity', '行,活动期号', '行,活动期号'),
+    ('2052', 'frmSetActivity', '行,活动编号在活动表中不存在！', '行,活动编号在活动表中不存在！'),
+    ('2052', 'frmSetActivity', '行,用户名', '行,用户名'),
+    ('2052', 'frmSetActivity', '行,等级小于0,跳过', '行,等级小于0,跳过'),
+    ('2052', 'frmSetActivity', '行,金额小于1,跳过', '行,金额小于1,跳过'),
+    ('2052', 'frmSetActivity', '设置成功', '设置成功'),
+    ('2052', 'frmSetActivity', '该操作比较重要，需要管理员登录！
+
+是否需要现在登录？', '该操作比较重要，需要管理员登录！
+
+是否需要现在登录？'),
+    ('2052', 'frmSetActivity', '该活动没有开奖金设定，无需导出', '该活动没有开奖金设定，无需导出'),
+    ('2052', 'frmSetActivity', '请先创建或选择项目组!', '请先创建或选择项目组!'),
+    ('2052', 'frmSetActivity', '请先创建新活动或选择要编辑的活动！', '请先创建新活动或选择要编辑的活动！'),
+    ('2052', 'frmSetActivity', '请先选择要删除的项目！', '请先选择要删除的项目！'),
+    ('2052', 'frmSetActivity', '请先选择要操作的项目！', '请先选择要操作的项目！'),
+    ('2052', 'frmSetActivity', '请输入展示位数!', '请输入展示位数!'),
+    ('2052', 'frmSetActivity', '请输入数字', '请输入数字'),
+    ('2052', 'frmSetActivity', '请输入模拟器每行槽数!', '请输入模拟器每行槽数!'),
+    ('2052', 'frmSetActivity', '请输入每轮抽出人数!', '请输入每轮抽出人数!'),
+    ('2052', 'frmSetActivity', '请输入项目标题!', '请输入项目标题!'),
+    ('2052', 'frmSetActivity', '请选择一个图像文件(*.gif;*.jpg;*.bmp;*.png)', '请选择一个图像文件(*.gif;*.jpg;*.bmp;*.png)'),
+    ('2052', 'frmSetActivity', '请选择一个选项', '请选择一个选项'),
+    ('2052', 'frmSetActivity', '请选择要复制的奖项', '请选择要复制的奖项'),
+    ('2052', 'frmSetActivity', '请问您是否要删除活动项目：{0}？
+
+删除后不能恢复，而且该项目下的flv视频、图片等资源不会被删除！！！
+
+如果要删除文件，请到数据库备份目录下批量操作！！！', '请问您是否要删除活动项目：{0}？
+
+删除后不能恢复，而且该项目下的flv视频、图片等资源不会被删除！！！
+
+如果要删除文件，请到数据库备份目录下批量操作！！！'),
+    ('2052', 'frmSetActivity', '进入管理员区域', '进入管理员区域'),
+    ('2052', 'frmSetActivity', '适应字号成功', '适应字号成功'),
+    ('2052', 'frmSetActivity', '选择并分配用户模块', '选择并分配用户模块'),
+    ('2052', 'frmSetActivity', '选择并分配用户模块需要编程！
+若分配，则使用该模块写工号，否则使用程序默认方式写工号
+
+是否继续？', '选择并分配用户模块需要编程！
+若分配，则使用该模块写工号，否则使用程序默认方式写工号
+
+是否继续？'),
+    ('2052', 'frmSetActivity', '选项（1日期/天数）', '选项（1日期/天数）'),
+    ('2052', 'frmSetActivity', '选项（日期时分/时分）', '选项（日期时分/时分）'),
+    ('2052', 'frmSetActivity', '选项（是/否）', '选项（是/否）'),
+    ('2052', 'frmSetActivity', '选项（类型解释）', '选项（类型解释）'),
+    ('2052', 'frmSetActivity', '限定游戏', '限定游戏'),
+    ('2052', 'frmSetActivity', '零售价', '零售价'),
+    ('2052', 'frmSetActivity', '额外取用户信息中的手机（**USER_13800000000**）', '额外取用户信息中的手机（**USER_13800000000**）'),
+    ('2052', 'frmSetActivity', '额外获取单品信息的SaleNote（**SALENOTE**）', '额外获取单品信息的SaleNote（**SALENOTE**）'),
+    ('2052', 'frmSetActivity', '（复制）', '（复制）'),
+    ('2052', 'frmSetActivity', '，与活动序号', '，与活动序号'),
+    ('2052', 'frmSetActivity', 'jpg|*.jpg|bmp|*.bmp|jpeg|*.jpeg|gif|*.gif|png|*.png|tif|*.tif|all|*.*', 'jpg|*.jpg|bmp|*.bmp|jpeg|*.jpeg|gif|*.gif|png|*.png|tif|*.tif|all|*.*'),
+    ('2052', 'frmSetActivity', 'wma|*.wma|wav|*.wav|avi|*.avi|mpg|*.mpg|mp3|*.mp3||*.wmv', 'wma|*.wma|wav|*.wav|avi|*.avi|mpg|*.mpg|mp3|*.mp3||*.wmv'),
+    ('2052', 'frmSetActivity', '；', '；'),
+    ('2052', 'frmItemuser', '禁止中奖人员', '禁止中奖人员'),
+    ('2052', 'frmItemuser', '参与人员编号', '参与人员编号'),
+    ('2052', 'frmItemuser', '指定中奖人员', '指定中奖人员')
+) AS v WHERE NOT EXISTS (SELECT 1 FROM ut_locallanguage u WHERE u.lang_id = v.column1 AND lower(u.lr_form_name) = lower(v.column2) AND lower(u.lr_name) = lower(v.column3));

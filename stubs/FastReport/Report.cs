@@ -118,24 +118,36 @@ namespace FastReport
         /// <summary>Shows the prepared report in a simple window.</summary>
         public void ShowPrepared()
         {
+            ShowPrepared(true, null);
+        }
+
+        /// <summary>Shows the prepared report in a simple window owned by the given form; modal waits until it is closed.</summary>
+        public void ShowPrepared(bool modal, Form owner)
+        {
             if (preparedText == null)
             {
                 Prepare();
             }
-            using (Form form = new Form())
+            Form form = new Form();
+            TextBox textBox = new TextBox();
+            textBox.Multiline = true;
+            textBox.ReadOnly = true;
+            textBox.ScrollBars = ScrollBars.Both;
+            textBox.WordWrap = false;
+            textBox.Dock = DockStyle.Fill;
+            textBox.Text = preparedText.Replace("\r\n", "\n").Replace("\n", "\r\n");
+            form.Text = Path.GetFileNameWithoutExtension(fileName);
+            form.Size = new System.Drawing.Size(800, 600);
+            form.StartPosition = FormStartPosition.CenterScreen;
+            form.Controls.Add(textBox);
+            if (modal)
             {
-                TextBox textBox = new TextBox();
-                textBox.Multiline = true;
-                textBox.ReadOnly = true;
-                textBox.ScrollBars = ScrollBars.Both;
-                textBox.WordWrap = false;
-                textBox.Dock = DockStyle.Fill;
-                textBox.Text = preparedText.Replace("\r\n", "\n").Replace("\n", "\r\n");
-                form.Text = Path.GetFileNameWithoutExtension(fileName);
-                form.Size = new System.Drawing.Size(800, 600);
-                form.StartPosition = FormStartPosition.CenterScreen;
-                form.Controls.Add(textBox);
-                form.ShowDialog();
+                form.ShowDialog(owner);
+                form.Dispose();
+            }
+            else
+            {
+                form.Show(owner);
             }
         }
 

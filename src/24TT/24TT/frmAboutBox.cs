@@ -19,6 +19,7 @@ namespace albezo
 
         private void frmAboutBox_Load(object sender, EventArgs e)
         {
+            LangHelper.lang = LangHelper.GetDefaultLangID();
             Langt = LangHelper.ReadResource(this.Name);
             this.Text = LangHelper.GetValue(Langt, "关于") + " " + units.AssemblyTitle;
             this.labelProductName.Text = units.AssemblyProduct;

@@ -19,6 +19,7 @@ namespace albezo
 
         private void frmCertification_Load(object sender, EventArgs e)
         {
+            LangHelper.lang = LangHelper.GetDefaultLangID();
             Langt = LangHelper.ReadResource(this.Name);
             this.Text = LangHelper.GetValue(Langt, "软件注册") + " - " + units.AssemblyTitle;
             this.lblRegState.Text = LangHelper.GetValue(Langt, "注册状态：") + LangHelper.GetValue(Langt, "未注册");

@@ -29,6 +29,7 @@ namespace albezo
         /// </summary>
         private void frmLottery_Load(object sender, EventArgs e)
         {
+            LangHelper.lang = LangHelper.GetDefaultLangID();
             Langt = LangHelper.ReadResource(this.Name);
 
             //每次抽奖后自动打印的设置（与 PrintByFastReport 读取的参数相同）

@@ -27,6 +27,7 @@ namespace albezo
 
         private void frmMessageBox_Load(object sender, EventArgs e)
         {
+            LangHelper.lang = LangHelper.GetDefaultLangID();
             Langt = LangHelper.ReadResource(this.Name);
             switch (buttons)
             {

@@ -294,44 +294,44 @@ namespace albezo
 			{
 				if (this.txtclass_Guids.Tag != null)
 				{
-					text = text + " and user.class_Guid in('" + this.txtclass_Guids.Tag.ToString() + "')";
+					text = text + " and u.class_Guid in('" + this.txtclass_Guids.Tag.ToString() + "')";
 				}
 			}
 			if (this.txtuser_Nos.Text != "")
 			{
-				text = text + " and user.user_Nos like '%" + this.txtuser_Nos.Text.Replace("'", "''") + "%'";
+				text = text + " and u.user_No like '%" + this.txtuser_Nos.Text.Replace("'", "''") + "%'";
 			}
 			if (this.txtuser_Names.Text != "")
 			{
-				text = text + " and user.user_Names like '%" + this.txtuser_Names.Text.Replace("'", "''") + "%'";
+				text = text + " and u.user_Name like '%" + this.txtuser_Names.Text.Replace("'", "''") + "%'";
 			}
 			if (this.txtuser_Depts.Text != "")
 			{
-				text = text + " and user.user_Depts like '%" + this.txtuser_Depts.Text.Replace("'", "''") + "%'";
+				text = text + " and u.user_Dept like '%" + this.txtuser_Depts.Text.Replace("'", "''") + "%'";
 			}
 			if (this.txtuser_Posts.Text != "")
 			{
-				text = text + " and user.user_Posts like '%" + this.txtuser_Posts.Text.Replace("'", "''") + "%'";
+				text = text + " and u.user_Post like '%" + this.txtuser_Posts.Text.Replace("'", "''") + "%'";
 			}
 			if (this.txtuser_Companys.Text != "")
 			{
-				text = text + " and user.user_Companys like '%" + this.txtuser_Companys.Text.Replace("'", "''") + "%'";
+				text = text + " and u.user_Company like '%" + this.txtuser_Companys.Text.Replace("'", "''") + "%'";
 			}
 			if (this.txtuser_IDCards.Text != "")
 			{
-				text = text + " and user.user_IDCards like '%" + this.txtuser_IDCards.Text.Replace("'", "''") + "%'";
+				text = text + " and u.user_IDCard like '%" + this.txtuser_IDCards.Text.Replace("'", "''") + "%'";
 			}
 			if (this.txtuser_Mobiles.Text != "")
 			{
-				text = text + " and user.user_Mobiles like '%" + this.txtuser_Mobiles.Text.Replace("'", "''") + "%'";
+				text = text + " and u.user_Mobile like '%" + this.txtuser_Mobiles.Text.Replace("'", "''") + "%'";
 			}
 			if (this.txtuser_Phones.Text != "")
 			{
-				text = text + " and user.user_Phones like '%" + this.txtuser_Phones.Text.Replace("'", "''") + "%'";
+				text = text + " and u.user_Phone like '%" + this.txtuser_Phones.Text.Replace("'", "''") + "%'";
 			}
 			if (this.txtuser_Emails.Text != "")
 			{
-				text = text + " and user.user_Emails like '%" + this.txtuser_Emails.Text.Replace("'", "''") + "%'";
+				text = text + " and u.user_Email like '%" + this.txtuser_Emails.Text.Replace("'", "''") + "%'";
 			}
 			return text;
 		}

@@ -4,7 +4,6 @@ using System.Data;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 using System.Drawing;
 using albezo.Code;
 using WeifenLuo.WinFormsUI.Docking;

@@ -9,7 +9,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using ZXing;
-using Microsoft.VisualBasic.Devices;
 
 namespace albezo
 {
