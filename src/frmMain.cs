@@ -66,7 +66,7 @@ namespace albezo
         }
 
         /// <summary>
-        /// 打开子窗口，已打开的激活
+        /// 打开子窗口，已打开的（同一窗口、同一参数）激活
         /// </summary>
         public void OpenChildForm(string typeName)
         {
@@ -77,7 +77,7 @@ namespace albezo
         {
             foreach (Form child in this.MdiChildren)
             {
-                if (child.GetType().FullName == typeName)
+                if (child.GetType().FullName == typeName && child.Tag is string[] && ((string[])child.Tag)[2] == tag[2])
                 {
                     child.Activate();
                     return;
