@@ -256,15 +256,13 @@ namespace albezo
                 if (MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0)
                 {
                     DataTable dtemp;
-                    if (class_Ptr.Length > 0)
+                    //查找父类型及其子类型的最大顺序值（无父类型时为全部类型的），新类型排在其后，其后的类型顺序值后移
+                    dtemp = MyHelper.ExecuteDataTable("SELECT max(Class_OrderID) as Class_OrderID FROM _albezo_cls_CLSFirst where Channel_Id=" + channel_ID.ToString() + " and Class_Guid<>'" + units.SafeSqlLiteral(class_Guid) + "'" + (class_Ptr.Length > 0 ? " and (Class_Ptr='" + units.SafeSqlLiteral(class_Ptr) + "' or Class_Guid='" + units.SafeSqlLiteral(class_Ptr) + "')" : ""));
+                    if (dtemp.Rows[0]["Class_OrderID"].ToString() != "")
                     {
-                        //查找父类型中的当前层序号最大值 
-                        dtemp = MyHelper.ExecuteDataTable("SELECT max(Class_OrderID) as Class_OrderID FROM _albezo_cls_CLSFirst where Channel_Id=" + channel_ID.ToString() + " and Class_Ptr='" + units.SafeSqlLiteral(class_Ptr) + "'");
-                        if (dtemp.Rows.Count > 0)
-                        {
-                            class_OrderID = int.Parse(dtemp.Rows[0]["Class_OrderID"].ToString()) + 1;
-                        }
+                        class_OrderID = int.Parse(dtemp.Rows[0]["Class_OrderID"].ToString()) + 1;
                     }
+                    MyHelper.ExecuteNonQuery("update _albezo_cls_CLSFirst set Class_OrderID=Class_OrderID+1 where Channel_Id=" + channel_ID.ToString() + " and Class_OrderID>=" + class_OrderID.ToString() + " and Class_Guid<>'" + units.SafeSqlLiteral(class_Guid) + "'");
                     if (class_Ptr.Length == 0)
                     {
                         sbSQL = new StringBuilder("SELECT top 1 * FROM _albezo_cls_CLSFirst where Channel_Id=" + channel_ID.ToString() + " and Class_Guid not in (select Class_Guid from _albezo_cls_CLSFirst where Class_Guid= '" + units.SafeSqlLiteral(class_Guid) + "') and Class_Ptr=''");

@@ -258,7 +258,7 @@ namespace albezo
                 {
                     try
                     {
-                        string ctrname = "lblPrizeNo" + (j + 1).ToString();
+                        string ctrname = "user_No" + (j + 1).ToString();
                         Label prizeno = base.Controls.Find(ctrname, true)[0] as Label;
 
                         prizeno.Text = ""; ;
@@ -267,7 +267,7 @@ namespace albezo
 
                     try
                     {
-                        string ctrname = "lblPrizeValue" + (j + 1).ToString();
+                        string ctrname = "mainpart" + (j + 1).ToString();
                         Label PrizeValue = base.Controls.Find(ctrname, true)[0] as Label;
                         PrizeValue.Text = program_MainPartDefaultXX;
                     }
@@ -276,7 +276,7 @@ namespace albezo
 
                     try
                     {
-                        string ctrname = "lblPrizeTitle" + (j + 1).ToString();
+                        string ctrname = "user_Name" + (j + 1).ToString();
                         Label PrizePrecincts = base.Controls.Find(ctrname, true)[0] as Label;
                         PrizePrecincts.Text = program_user_NameDefaultXX;
                     }
@@ -286,7 +286,7 @@ namespace albezo
                     {
                         try
                         {
-                            string ctrname = "pbxAwards" + (j + 1).ToString();
+                            string ctrname = "user_pic" + (j + 1).ToString();
                             PictureBox PrizePic = base.Controls.Find(ctrname, true)[0] as PictureBox;
                             if (PrizePic.Image != null)
                             {
@@ -323,13 +323,13 @@ namespace albezo
             {
                 for (int j = 0; j < item_EveryTurn; j++)
                 {
-                    string ctrname1 = "lblPrizeNo" + (j + 1).ToString();
+                    string ctrname1 = "user_No" + (j + 1).ToString();
                     Label prizeno = base.Controls.Find(ctrname1, true)[0] as Label;
 
-                    string ctrname2 = "lblPrizeValue" + (j + 1).ToString();
+                    string ctrname2 = "mainpart" + (j + 1).ToString();
                     Label PrizeValue = base.Controls.Find(ctrname2, true)[0] as Label;
 
-                    string ctrname3 = "lblPrizeTitle" + (j + 1).ToString();
+                    string ctrname3 = "user_Name" + (j + 1).ToString();
                     Label PrizeTitle = base.Controls.Find(ctrname3, true)[0] as Label;
 
                     if (everyTurnNoDesign[j] != null && everyTurnNoDesign[j] != "")
@@ -370,7 +370,7 @@ namespace albezo
 
                     if (item_IsUserPicShow)
                     {
-                        string ctrname = "pbxAwards" + (j + 1).ToString();
+                        string ctrname = "user_pic" + (j + 1).ToString();
                         PictureBox PrizePic = base.Controls.Find(ctrname, true)[0] as PictureBox;
                         //设置中奖者照片
                         if (PrizePic.Image != null)
@@ -436,7 +436,7 @@ namespace albezo
 
                         //更新此项的 排除人员ID LockList(id1,id2,...)
 
-                        sbSQL = new StringBuilder("update Item set LockList=isnull(Item.LockList,'')+','+x.Award_ID from Item inner join (select '" + SqlEscape(item_Guid) + "' as Item_Guid,'" + SqlEscape(everyTurnNo[j]) + "' as Award_ID) x on Item.Item_Guid=x.Item_Guid");
+                        sbSQL = new StringBuilder("update Item set LockList=isnull(LockList,'')+','+'" + SqlEscape(everyTurnNo[j]) + "' where Item_Guid='" + SqlEscape(item_Guid) + "'");
                         MyHelper.ExecuteNonQuery(sbSQL.ToString());
                         prizelog = prizelog + "【得奖工号：" + everyTurnNo[j] + "，得奖工号的奖项：" + everyTurnmainpart[j] + "】";
                     }

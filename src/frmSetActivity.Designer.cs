@@ -505,6 +505,7 @@ namespace albezo
             this.lbxActivity.Size = new System.Drawing.Size(185, 436);
             this.lbxActivity.TabIndex = 1;
             this.lbxActivity.Click += new System.EventHandler(this.lbxActivity_Click);
+            this.lbxActivity.SelectedIndexChanged += new System.EventHandler(this.listBox1_SelectedIndexChanged);
             // 
             // btnactivityAdd
             // 

@@ -1,5 +1,3 @@
-using System;
-
 namespace albezo.Code
 {
     /// <summary>
@@ -8,29 +6,13 @@ namespace albezo.Code
     public class ExcelHelper
     {
         /// <summary>
-        /// 将列索引转换为列名（1 → A，27 → AA），与 Files.IndexToColumn 相同
+        /// 将列索引转换为列名（1 → A，27 → AA）
         /// </summary>
         /// <param name="index">从 1 开始的列索引</param>
         /// <returns>列名</returns>
         public static string IndexToColumn(int index)
         {
-            if (index <= 0)
-            {
-                throw new Exception("Invalid parameter");
-            }
-            index--;
-            string column = string.Empty;
-            do
-            {
-                if (column.Length > 0)
-                {
-                    index--;
-                }
-                column = ((char)(index % 26 + (int)'A')).ToString() + column;
-                index = (int)((index - index % 26) / 26);
-            } while (index > 0);
-
-            return column;
+            return Files.IndexToColumn(index);
         }
     }
 }

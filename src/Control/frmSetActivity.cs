@@ -176,14 +176,14 @@ namespace albezo
             {
                 string name = lbxItem.SelectedItem.ToString();
                 string programguid = txtprogram_Guid.Text.ToString();
-                string sql = "SELECT * FROM t_item WHERE item_Name='" + name.Replace("'", "''") + "' AND item_Programguid=" + programguid + ";";
+                string sql = "SELECT * FROM TItem WHERE item_Title='" + name.Replace("'", "''") + "' AND program_Guid='" + programguid.Replace("'", "''") + "';";
                 DataTable dt = MyHelper.ExecuteDataTable(sql);  //第二层扩展操作
 
                 string item_id = dt.Rows[0]["item_Guid"].ToString();
                 txtitem_Guid.Text = item_id;
                 btnitemSave.Text = LangHelper.GetValue(Langt,"Save");
 
-                txtitem_Title.Text = dt.Rows[0]["item_Name"].ToString();
+                txtitem_Title.Text = dt.Rows[0]["item_Title"].ToString();
                 txtitem_PlaceNum.Text = dt.Rows[0]["item_PlaceNum"].ToString();
                 txtitem_EveryTurn.Text = dt.Rows[0]["item_EveryTurn"].ToString();
                 txtitem_ColumnsNum.Text = dt.Rows[0]["item_ColumnsNum"].ToString();
@@ -192,21 +192,21 @@ namespace albezo
                 chbitem_IsPrizeShow.Checked = (dt.Rows[0]["item_IsPrizeShow"].ToString() == "1" ? true : false);
                 chbitem_IsPrizePicShow.Checked = (dt.Rows[0]["item_IsPrizePicShow"].ToString() == "1" ? true : false);
                 chbitem_IsPrizeRand.Checked = (dt.Rows[0]["item_IsPrizeRand"].ToString() == "1" ? true : false);
-                chbitem_Isuser_NoShow.Checked = (dt.Rows[0]["item_showCode"].ToString() == "1" ? true : false);
-                chbitem_Isuser_NoRolling.Checked = (dt.Rows[0]["item_IsCodeRolling"].ToString() == "1" ? true : false);
-                chbitem_Isuser_NameShow.Checked = (dt.Rows[0]["item_showName"].ToString() == "1" ? true : false);
-                chbitem_Isuser_NameRolling.Checked = (dt.Rows[0]["item_IsNameRolling"].ToString() == "1" ? true : false);
-                chbitem_IsUserPicShow.Checked = (dt.Rows[0]["item_IsPicShow"].ToString() == "1" ? true : false);
-                chbitem_IsUserPicRolling.Checked = (dt.Rows[0]["item_IsPicRolling"].ToString() == "1" ? true : false);
+                chbitem_Isuser_NoShow.Checked = (dt.Rows[0]["item_Isuser_NoShow"].ToString() == "1" ? true : false);
+                chbitem_Isuser_NoRolling.Checked = (dt.Rows[0]["item_Isuser_NoRolling"].ToString() == "1" ? true : false);
+                chbitem_Isuser_NameShow.Checked = (dt.Rows[0]["item_Isuser_NameShow"].ToString() == "1" ? true : false);
+                chbitem_Isuser_NameRolling.Checked = (dt.Rows[0]["item_Isuser_NameRolling"].ToString() == "1" ? true : false);
+                chbitem_IsUserPicShow.Checked = (dt.Rows[0]["item_IsUserPicShow"].ToString() == "1" ? true : false);
+                chbitem_IsUserPicRolling.Checked = (dt.Rows[0]["item_IsUserPicRolling"].ToString() == "1" ? true : false);
                 chbitem_IsListPrizePicShow.Checked = (dt.Rows[0]["item_IsListPrizePicShow"].ToString() == "1" ? true : false);
                 chbitem_IsListPrizePicRolling.Checked = (dt.Rows[0]["item_IsListPrizePicRolling"].ToString() == "1" ? true : false);
                 chbitem_IsListPrizeTitleShow.Checked = (dt.Rows[0]["item_IsListPrizeTitleShow"].ToString() == "1" ? true : false);
                 chbitem_IsListPrizeTitleRolling.Checked = (dt.Rows[0]["item_IsListPrizeTitleRolling"].ToString() == "1" ? true : false);
                 txtitem_BackgroundImage.Text = dt.Rows[0]["item_BackgroundImage"].ToString();
                 txtitem_Remark.Text = dt.Rows[0]["item_remark"].ToString();
-                chbitem_Isitem_RemarkShow.Checked = (dt.Rows[0]["item_Isremark"].ToString() == "1" ? true : false);
-                chbitem_Isitem_TitleShow.Checked = (dt.Rows[0]["item_Istitle"].ToString()=="1"?true:false);
-                chbitem_IsOnlySignin.Checked = (dt.Rows[0]["item_IsScene"].ToString() == "1" ? true : false);
+                chbitem_Isitem_RemarkShow.Checked = (dt.Rows[0]["item_Isitem_RemarkShow"].ToString() == "1" ? true : false);
+                chbitem_Isitem_TitleShow.Checked = (dt.Rows[0]["item_Isitem_TitleShow"].ToString()=="1"?true:false);
+                chbitem_IsOnlySignin.Checked = (dt.Rows[0]["item_IsOnlySignin"].ToString() == "1" ? true : false);
                 chbitem_IsSubstring.Checked = (dt.Rows[0]["item_IsSubstring"].ToString() == "1" ? true : false);
                 rbtitem_IsSubstringLeft.Checked = (dt.Rows[0]["item_IsSubstringLeft"].ToString() == "1" ? true : false);
                 rbtitem_IsSubstringCenter.Checked = (dt.Rows[0]["item_IsSubstringCenter"].ToString() == "1" ? true : false);
@@ -247,12 +247,12 @@ namespace albezo
 
                     NewItemReset();
 
-                    string sql = "SELECT * FROM t_item,t_program WHERE item_Programguid=pro_Guid AND item_Programguid=" + program_Guid + " ORDER BY item_Sequence;";
+                    string sql = "SELECT * FROM TItem WHERE program_Guid='" + program_Guid.Replace("'", "''") + "' ORDER BY item_orderby;";
                     DataTable dt = MyHelper.ExecuteDataTable(sql);
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         txtitem_Guid.Text = dt.Rows[0]["item_Guid"].ToString();
-                        lbxItem.Items.Add(dt.Rows[i]["item_Name"].ToString());
+                        lbxItem.Items.Add(dt.Rows[i]["item_Title"].ToString());
                         lbxItem.SelectedIndex = 0;
                     }
 

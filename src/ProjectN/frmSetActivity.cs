@@ -380,8 +380,8 @@ namespace albezo
 
             this.chbprogram_IsShowStar.Checked = false;
             this.txtprogram_StarChar.Text = "*";
-            this.txtprogram_StarBegin.Text = "***";
-            this.txtprogram_StarEnd.Text = "***不能中";
+            this.txtprogram_StarBegin.Text = "4";
+            this.txtprogram_StarEnd.Text = "7";
             this.chbprogram_IsOpenBeginMusic.Checked = true;
             this.txtprogram_BeginMusic.Text = "music/bgbegin.mp3";
             this.chbprogram_IsOpenEndMusic.Checked = true;
@@ -394,10 +394,10 @@ namespace albezo
             this.txtprogram_user_NameDefaultWait.Text = "";
 
             this.txtprogram_Interval.Text = "3";
-            this.txtprogram_EndSeconds.Text = "2";
+            this.txtprogram_EndSeconds.Text = "0";
             this.chbprogram_IsShowRollingNotice.Checked = false;
             this.txtprogram_RollingNoticeBatchNum.Text = "50";
-            this.txtprogram_RollingNoticeInterval.Text = "0";
+            this.txtprogram_RollingNoticeInterval.Text = "100";
             this.cmbprogram_RollingNoticeDirect.SelectedValue = "ToLeft";
             this.chbprogram_IsRollingNoticeBatch.Checked = false;
             this.chbprogram_IsRollingNoticeItemAsc.Checked = true;

@@ -183,7 +183,7 @@ namespace albezo
                                                 }
                                             }                                    
                                         }
-                                        sbSQL = new StringBuilder("INSERT INTO H_USER (");
+                                        sbSQL = new StringBuilder("INSERT INTO userTable (");
                                         sbSQL.Append(@"class_Guid" + ",");
                                         sbSQL.Append(@"user_No" + ",");
                                         sbSQL.Append(@"user_Name" + ",");
@@ -304,9 +304,9 @@ namespace albezo
                             {
                                 user_pic = user_No;
                             }
-                            if (!units.chksameUser(user_No))
+                            if (units.chksameUser(user_No))
                             {
-                                sbSQL = new StringBuilder(@"UPDATE H_USER SET ");
+                                sbSQL = new StringBuilder(@"UPDATE userTable SET ");
                                 sbSQL.Append(@"user_Pic='" + units.SafeSqlLiteral(user_pic) + @"'");
                                 sbSQL.Append(@" WHERE user_No='" + units.SafeSqlLiteral(user_No) + @"'");
                                 sbSQL.Append(@" AND class_Guid in ('" + class_Guidlist + @"')");

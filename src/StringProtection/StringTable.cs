@@ -180,7 +180,7 @@ namespace StringProtection
             { 177594, "http://vendor.example/" },
             { 177642, "/changelog.html?to=" },
             { 206976, "selecttabindex=" },
-            { 207010, "userTable u left join sys_class c on u.class_Guid=c.class_Guid" },
+            { 207010, "userTable u left join _albezo_cls_CLSFirst c using(class_Guid)" },
             { 207138, "u.class_Guid,c.class_Title as " },
             { 207202, "lbUserListClassTitle" },
             { 207246, "lbUserListUserNumber" },

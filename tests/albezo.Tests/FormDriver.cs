@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -15,7 +16,13 @@ namespace albezo.Tests
     public sealed class FormDriver : IDisposable
     {
         private readonly Timer timer = new Timer { Interval = 200 };
+        private readonly List<KeyValuePair<Type, Action<Form>>> dialogs = new List<KeyValuePair<Type, Action<Form>>>();
         public readonly List<string> Messages = new List<string>();
+
+        /// <summary>
+        /// Answer the message boxes with their first button (OK, Yes) instead of closing them.
+        /// </summary>
+        public bool Agree;
 
         public FormDriver()
         {
@@ -25,8 +32,27 @@ namespace albezo.Tests
                 {
                     if (form.GetType().Name.Contains("MessageBox") && form.Visible)
                     {
-                        Messages.Add(string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)) + form.Text);
-                        form.Close();
+                        FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        Messages.Add((text == null ? "" : text.GetValue(form) + " ") + string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)) + form.Text);
+                        Button first = Agree ? form.Controls.OfType<Button>().OrderBy(b => b.TabIndex).FirstOrDefault() : null;
+                        if (first != null)
+                        {
+                            first.PerformClick();
+                        }
+                        else
+                        {
+                            form.Close();
+                        }
+                    }
+                    else if (form.Visible)
+                    {
+                        KeyValuePair<Type, Action<Form>> dialog = dialogs.FirstOrDefault(d => d.Key.IsInstanceOfType(form));
+                        if (dialog.Value != null)
+                        {
+                            // once, after the tick, inside the dialog's own message loop
+                            dialogs.Remove(dialog);
+                            form.BeginInvoke(dialog.Value, form);
+                        }
                     }
                 }
             };
@@ -42,6 +68,59 @@ namespace albezo.Tests
         {
             Find<Button>(parent, name).PerformClick();
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// When a window of type T shows (e.g. a modal dialog a job opens), hand it once to the action.
+        /// </summary>
+        public void WhenShown<T>(Action<T> action) where T : Form
+        {
+            dialogs.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), form => action((T)form)));
+        }
+
+        /// <summary>
+        /// Clicks a menu item (found by name in the form's menus).
+        /// </summary>
+        public static void ClickMenu(Form form, string name)
+        {
+            FindMenu(form.Controls.Cast<Control>(), name).PerformClick();
+            Application.DoEvents();
+        }
+
+        private static ToolStripItem FindMenu(IEnumerable<Control> controls, string name)
+        {
+            foreach (Control control in controls)
+            {
+                ToolStripItem item = control is ToolStrip ? ((ToolStrip)control).Items.Find(name, true).FirstOrDefault() : FindMenu(control.Controls.Cast<Control>(), name);
+                if (item != null)
+                {
+                    return item;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Double-clicks a control (raises the DoubleClick event its designer wires).
+        /// </summary>
+        public static void DoubleClick(Control parent, string name)
+        {
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Find<Control>(parent, name), new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Lets the program run (its threads, timers and Invoke calls) until the condition holds or ten seconds pass.
+        /// </summary>
+        public static bool WaitFor(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!condition() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return condition();
         }
 
         public static T Open<T>() where T : Form

@@ -587,10 +587,10 @@ namespace albezo
                         for (int i = 0; i < item_EveryTurn; i++)
                         {
                             //主标题
-                            string strlblMainPart = "lblMainPart" + (i + 1).ToString() + "";
+                            string strlblMainPart = "mainpart" + (i + 1).ToString() + "";
                             Label lblMainPart = ((Label)this.Controls.Find(strlblMainPart, true)[0]);
                             //辅标题
-                            string strlblMainPartNull = "lblMainPartNull" + (i + 1).ToString() + "";
+                            string strlblMainPartNull = "user_No" + (i + 1).ToString() + "";
                             Label lblMainPartNull = ((Label)this.Controls.Find(strlblMainPartNull, true)[0]);
                             lblMainPartNull.Text = "";
 
@@ -609,7 +609,7 @@ namespace albezo
 
                             }
 
-                            string stUserName = "lblUserName" + (i + 1).ToString() + "";
+                            string stUserName = "user_Name" + (i + 1).ToString() + "";
                             Label lblUserName  = ((Label)this.Controls.Find(stUserName, true)[0]);
                             if (item_Isuser_NameShow)
                             {
@@ -629,7 +629,7 @@ namespace albezo
                             if (item_IsUserPicShow)
                             {
                                 #region -是否显示用户照片
-                                string strpbxPhotoProgram1 = "pbxPhotoProgram1" + (i + 1).ToString() + "";
+                                string strpbxPhotoProgram1 = "user_pic" + (i + 1).ToString() + "";
                                 PictureBox pbxPhotoProgram = ((PictureBox)this.Controls.Find(strpbxPhotoProgram1, true)[0]);
                                 //释放图片资源 
                                 if (pbxPhotoProgram.Image != null)
@@ -659,7 +659,7 @@ namespace albezo
                             if (item_IsListPrizePicShow)
                             {
                                 #region -是否显示中奖列表-奖品图片-
-                                string strpbxPhotoListPrize1 = "pbxPhotoListPrize" + (i + 1).ToString() + "";
+                                string strpbxPhotoListPrize1 = "LayoutPrizePic" + (i + 1).ToString() + "";
                                 PictureBox pbxPhotoListPrize = ((PictureBox)this.Controls.Find(strpbxPhotoListPrize1, true)[0]);
                                 //释放图片资源 
                                 if (pbxPhotoListPrize.Image != null)
@@ -685,7 +685,7 @@ namespace albezo
                             if (item_IsListPrizeTitleShow)
                             {
                                 #region -是否显示中奖列表-奖品名称-
-                                string strlblNameListPrize1 = "lblNameListPrize" + (i + 1).ToString() + "";
+                                string strlblNameListPrize1 = "item_PrizeTitle" + (i + 1).ToString() + "";
                                 Label lblNameListPrize = ((Label)this.Controls.Find(strlblNameListPrize1, true)[0]);
                                 if (item_IsListPrizeTitleShow)
                                 {

@@ -190,7 +190,7 @@ namespace albezo
         {
             for (int i = 0; i < _everyTurn_Original; i++)
             {
-                string pi = "every_" + (i + 1);
+                string pi = "LayoutPrizePic" + (i + 1);
                 try
                 {
                     this.Controls.RemoveByKey(pi);
@@ -198,7 +198,7 @@ namespace albezo
                 catch
                 {
                 }
-                string pm = "close_" + (i + 1);
+                string pm = "item_PrizeTitle" + (i + 1);
                 try
                 {
                     this.Controls.RemoveByKey(pm);
@@ -206,7 +206,7 @@ namespace albezo
                 catch
                 {
                 }
-                string picClose = "picClose_" + (i + 1);
+                string picClose = "user_pic" + (i + 1);
                 try
                 {
                     this.Controls.RemoveByKey(picClose);
@@ -214,7 +214,7 @@ namespace albezo
                 catch
                 {
                 }
-                string picClosePB = "picClosePB"+(i + 1);
+                string picClosePB = "user_No"+(i + 1);
                 try
                 {
                     this.Controls.RemoveByKey(picClosePB);
@@ -223,12 +223,12 @@ namespace albezo
                 {
                 }
 
-                string ledi = "led_" + (i + 1);
+                string ledi = "mainpart" + (i + 1);
                 try{
                     this.Controls.RemoveByKey(ledi);}
                 catch
                 {}		
-                string ledn = "ledname_" + (i + 1);
+                string ledn = "user_Name" + (i + 1);
                 try{
                     this.Controls.RemoveByKey(ledn);}
                 catch

@@ -84,7 +84,7 @@ namespace albezo{
         everyTurnmainpart[i]=dt_user.Rows[n][1].ToString();
        }
        //判断是否允许重抽
-       string NameToCheck="lblNo"+(i+1).ToString();
+       string NameToCheck="user_No"+(i+1).ToString();
        Label lblno=this.Controls.Find(NameToCheck,true)[0] as Label;
        if(! program_IsAllowRepickSameitem){
         //如果当前抽的和上次抽的不一样，就把刚刚抽的这个人删除，上次抽的加回来
@@ -103,17 +103,17 @@ namespace albezo{
        lblno.Text=everyTurnNo[i];
 
        if(item_Isuser_NoRolling==true){
-        string nametocheck="lblmainpart"+(i+1).ToString();//就是点名词
+        string nametocheck="mainpart"+(i+1).ToString();//就是点名词
         Label lblmainpart=this.Controls.Find(nametocheck,true)[0] as Label;
         lblmainpart.Text=program_IsShowStar?units.StrReplaceByStars(everyTurnmainpart[i],program_StarBegin,program_StarEnd,program_StarCharShow):everyTurnmainpart[i];
        }
        if(item_Isuser_NameRolling==true){
-        string nametocheck2="lblName"+(i+1).ToString();
+        string nametocheck2="user_Name"+(i+1).ToString();
         Label lblName=this.Controls.Find(nametocheck2,true)[0] as Label;
         lblName.Text=everyTurnName[i];
        }
        if(item_IsUserPicShow && item_IsUserPicRolling){
-        string nametocheck="pbxUser"+(i+1).ToString();
+        string nametocheck="user_pic"+(i+1).ToString();
         PictureBox pbxUser=this.Controls.Find(nametocheck,true)[0] as PictureBox;
         //下面实现转动
         if(pbxUser.Image!=null){//需要加，不然不行
@@ -166,7 +166,7 @@ namespace albezo{
         }
         //根据mainpart的对应值，指定学号或名称
         //判断是否允许重抽
-        string NameToCheck="lblNo"+(turnIntSumAppend+t+1).ToString();
+        string NameToCheck="user_No"+(turnIntSumAppend+t+1).ToString();
         Label lblno=this.Controls.Find(NameToCheck,true)[0] as Label;
         if(! program_IsAllowRepickSameitem){
          //如果当前抽的和上次抽的不一样，就把刚刚抽的这个人删除，上次抽的加回来
@@ -184,18 +184,18 @@ namespace albezo{
         }
         lblno.Text=everyTurnNo[turnIntSumAppend+t];
         if(item_Isuser_NoRolling==true){
-         string labelToShowID="lblmainpart"+(turnIntSumAppend+t+1).ToString();
+         string labelToShowID="mainpart"+(turnIntSumAppend+t+1).ToString();
          Label lblmainpart=this.Controls.Find(labelToShowID,true)[0] as Label;
          lblmainpart.Text=program_IsShowStar?units.StrReplaceByStars(everyTurnmainpart[turnIntSumAppend+t],program_StarBegin,program_StarEnd,program_StarCharShow):everyTurnmainpart[turnIntSumAppend+t];
         }
         if(item_Isuser_NameRolling==true){
-         string nametocheck2="lblName"+(turnIntSumAppend+t+1).ToString();
+         string nametocheck2="user_Name"+(turnIntSumAppend+t+1).ToString();
          Label lblName=this.Controls.Find(nametocheck2,true)[0] as Label;
          lblName.Text=everyTurnName[turnIntSumAppend+t];
         }
         //转到用户图片
         if(item_IsUserPicShow && item_IsUserPicRolling){
-         string nametocheck="pbxUser"+(turnIntSumAppend+t+1).ToString();
+         string nametocheck="user_pic"+(turnIntSumAppend+t+1).ToString();
          PictureBox pbxUser=this.Controls.Find(nametocheck,true)[0] as PictureBox;
          //下面实现转动
          if(pbxUser.Image!=null){//需要加，不然不行
@@ -261,14 +261,14 @@ namespace albezo{
      DBHelper MyHelper=new DBHelper();
      string sqlcommand="";
      sqlcommand=" Select Count(*) From t_class,t_program";
-     sqlcommand+=" Where t_class." + this.program_MainPart + " is not null";
+     sqlcommand+=" Where t_class.class_Guid is not null";
      sqlcommand+=" And t_class.activity_Guid = t_program.activity_Guid";
      int classAllNum = 0;//班级总数，获得复制给classAllNum(班级总数)，是为了下一个判定当抽取量大于总数时，提示奖项量不合格
      DataTable dt = null;
      dt=MyHelper.ExecuteDataTable(sqlcommand);
      classAllNum=dt.Rows.Count;
-     sqlcommand=" Select program_SerialNum From t_program";
-     sqlcommand+=" Where " + this.program_MainPart + " is not null";
+     sqlcommand=" Select ifnull(max(program_SerialNum),0) From t_class,t_program";
+     sqlcommand+=" Where program_SerialNum is not null";
      sqlcommand+=" And t_class.activity_Guid = t_program.activity_Guid";
      int program_SerialNum=0;
      DataTable dtp = null;
@@ -278,7 +278,7 @@ namespace albezo{
       MessageBox.Show(this.Owner, LangHelper.GetValue(Langt,"当前活动没有那么多班级参加，您可以到【参加活动抽奖管理】中的班级私有化或（和）班级奖项设置管理启用班级名单后恢复，") + units.program_MainpartTitleGet(program_MainPart) +LangHelper.GetValue(Langt,"即使恢复，抽取的")+ units.program_MainpartTitleGet(program_MainPart) +LangHelper.GetValue(Langt,"量"), LangHelper.GetValue(Langt,"操作警告"));
       return null;
      }else{
-      sqlcommand=" Select user_GuiD From t_user";
+      sqlcommand=" With t_user As (Select u.*,u.user_No As user_Guid,u.user_No As userNO,u.user_Name As userName,Null As item_Guid From userTable u) Select user_GuiD," + this.program_MainPart + ",userNO,userName From t_user";//参与人员即 userTable
       if (program_MainPart == "userNO" || program_MainPart == "userName"){
        sqlcommand += " Where user_GuiD is not null";
       }else{
@@ -310,7 +310,7 @@ namespace albezo{
         if(MySerial){conditionAppend+=" or 1=1 ";
         }
        }
-       sqlcommand= sqlcommand + " [" +conditionAppend + "] ";
+       sqlcommand= sqlcommand + " And (1=1" +conditionAppend + ") ";
        if(item_IsOnlySignin){
         sqlcommand += "And item_Guid in (Select item_Guid From t_userAllowed Where activity_Guid = '" + SqlQuote(activity_Guid) + "')";
        }
@@ -360,7 +360,7 @@ if(!program_IsAllowRepickSameitem || ! program_IsallowRepickAnotheritem){
          sqlcommand = sqlcommand + " And class_Guid = '" + SqlQuote(class_Guid) + "'";
         }
         if (class_Guid == "list_unawardAndisallowrepick"){//所有班级
-         sqlcommand = sqlcommand + " And class_Guid IN(select class_Guid from t_class)";
+         sqlcommand = sqlcommand + " And class_Guid IN(select class_Guid from userTable)";
         }
         try{
          dt_user =null;

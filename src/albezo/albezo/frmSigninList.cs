@@ -450,7 +450,7 @@ namespace albezo
         private void dgvSigninList_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             SolidBrush v_SolidBrush = new SolidBrush(Color.Black);
-            e.Graphics.DrawString(Convert.ToString(e.RowIndex + 1), e.InheritedRowStyle.Font, v_SolidBrush, e.RowBounds.X + 10, e.RowBounds.Y + 1);
+            e.Graphics.DrawString(Convert.ToString(e.RowIndex + 1), e.InheritedRowStyle.Font ?? dgvSigninList.Font, v_SolidBrush, e.RowBounds.X + 10, e.RowBounds.Y + 1);
         }
         //查询按钮
         private void btnSearchsignin_Click(object sender, EventArgs e)
@@ -532,7 +532,7 @@ namespace albezo
         private void dgvAwardCount_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             SolidBrush v_SolidBrush = new SolidBrush(Color.Black);
-            e.Graphics.DrawString(Convert.ToString(e.RowIndex + 1), e.InheritedRowStyle.Font, v_SolidBrush, e.RowBounds.X + 10, e.RowBounds.Y + 1);
+            e.Graphics.DrawString(Convert.ToString(e.RowIndex + 1), e.InheritedRowStyle.Font ?? dgvAwardCount.Font, v_SolidBrush, e.RowBounds.X + 10, e.RowBounds.Y + 1);
         }
 
         private void cmbactivity_SelectedIndexChanged(object sender, EventArgs e)

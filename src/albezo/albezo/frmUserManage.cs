@@ -56,10 +56,10 @@ namespace albezo
 					string text4 = "";
 					for (int i = 0; i < this.dgvUser.Rows.Count; i++)
 					{
-						string text5 = this.dgvUser.Rows[i].Cells[LangHelper.GetValue(this.Langt, "name00156")].Value.ToString();
+						string text5 = this.dgvUser.Rows[i].Cells[LangHelper.GetValue(this.Langt, "UserID")].Value.ToString();
 						if (!this.chbIsDelPhotoOnly.Checked)
 						{
-							this.sbSQL = new StringBuilder("delete from t_user where user_Guid='");
+							this.sbSQL = new StringBuilder("delete from userTable where user_No='");
 							this.sbSQL.Append(text5.Replace("'", "''") + "'");
 							if (MyHelper.ExecuteNonQuery(this.sbSQL.ToString()) > 0)
 							{
@@ -128,7 +128,7 @@ namespace albezo
 					{
 						try
 						{
-							this.sbSQL = new StringBuilder("truncate table t_user");
+							this.sbSQL = new StringBuilder("truncate table userTable");
 							MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
 							MessageBox.Show(LangHelper.GetValue(this.Langt, "panel000159"));
 							this.Bind_DG();
@@ -140,7 +140,7 @@ namespace albezo
 					}
 					else
 					{
-						this.sbSQL = new StringBuilder("delete from t_user");
+						this.sbSQL = new StringBuilder("delete from userTable");
 						if (MyHelper.ExecuteNonQuery(this.sbSQL.ToString()) > 0)
 						{
 							MessageBox.Show(LangHelper.GetValue(this.Langt, "panel000160"));
@@ -268,7 +268,7 @@ namespace albezo
 				LangHelper.GetValue(this.Langt, "my0000206"),
 				"',user.user_Emails '",
 				LangHelper.GetValue(this.Langt, "my0000207"),
-				"' from t_user user left join t_class class on user.class_Guid=class.class_Guid"
+				"' from (select user_No as user_Nos,user_No as user_Guid,user_Name as user_Names,user_Dept as user_Depts,user_Post as user_Posts,user_Company as user_Companys,user_IDCard as user_IDCards,user_Mobile as user_Mobiles,user_Phone as user_Phones,user_Email as user_Emails,class_Guid from userTable) user left join _albezo_cls_CLSFirst class on user.class_Guid=class.Class_Guid"
 			});
 			DataTable dataTable = MyHelper.ExecuteDataTable(text);
 			if (dataTable.Rows.Count == 0)
@@ -427,7 +427,7 @@ namespace albezo
 		private void txtNumMaxLength_TextChanged(object sender, EventArgs e)
 		{
 			string text = this.txtNumMaxLength.Text;
-			if (!units.ValidateUserInput(text, 2))
+			if (!units.ValidateUserInput(text, 8))
 			{
 				MessageBox.Show(LangHelper.GetValue(this.Langt, "my0000431"));
 				this.txtNumMaxLength.Text = "";
@@ -502,7 +502,7 @@ namespace albezo
 		private void dgvUser_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
 		{
 			SolidBrush brush = new SolidBrush(Color.Black);
-			e.Graphics.DrawString(Convert.ToString(e.RowIndex + 1), e.InheritedRowStyle.Font, brush, (float)(e.RowBounds.X + 10), (float)(e.RowBounds.Y + 1));
+			e.Graphics.DrawString(Convert.ToString(e.RowIndex + 1), e.InheritedRowStyle.Font ?? this.dgvUser.Font, brush, (float)(e.RowBounds.X + 10), (float)(e.RowBounds.Y + 1));
 		}
 
 		private void btnOpenFileTXT_Click(object sender, EventArgs e)

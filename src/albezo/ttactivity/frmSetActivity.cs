@@ -158,8 +158,8 @@ namespace albezo
 			}
 			if (text.Length == 0)
 			{
-				this.sbSQL = new StringBuilder("select a.Guid from Activity a where ifnull(a.DeleteMark,0)=0 and ifnull(Isprivate,0)=0 and Title=");
-				this.sbSQL.Append(text2 + " limit 1");
+				this.sbSQL = new StringBuilder("select a.Activity_Guid from Activity a where ifnull(a.DeleteMark,0)=0 and ifnull(Isprivate,0)=0 and Activity_Title='");
+				this.sbSQL.Append(text2 + "' limit 1");
 				if (MyHelper.ExecuteDataTable(this.sbSQL.ToString()).Rows.Count > 0)
 				{
 					MessageBox.Show(LangHelper.GetValue(this.Langt, "{#s_setactivity_tip_saveactivity_have}"));
@@ -168,7 +168,7 @@ namespace albezo
 				}
 				if (text22 == "1")
 				{
-					MyHelper.ExecuteNonQuery("update Activity set IsDefault=0;");
+					MyHelper.ExecuteNonQuery("update Activity set Activity_IsDefault=0;");
 				}
 				int num = 1;
 				this.sbSQL = new StringBuilder("select max(cast(MakeCode as int)) from Activity where ifnull(DeleteMark,0)=0 and ifnull(Isprivate,0)=0;");
@@ -185,93 +185,93 @@ namespace albezo
 					}
 				}
 				string newGuid = units.GetNewGuid();
-				this.sbSQL = new StringBuilder("insert into Activity(Guid,Title,FirstCouplet,SecondCouplet,BackgroundImage,SigninBackgroundImage,BackMusic,XinyunBangdanText,IsDefault,MakeCode,BeginTextBegin,BeginTextEnd,BeginTextLoading,BeginTextDrawing,BeginTextEnding,BeginTextFull");
-				this.sbSQL.Append(",Subhead");
-				this.sbSQL.Append(",IsShowTitle");
-				this.sbSQL.Append(",IsShowSubhead");
-				this.sbSQL.Append(",IsShowCouplet");
-				this.sbSQL.Append(",IsShowXinyunBangdan");
-				this.sbSQL.Append(",IsShowBegin");
-				this.sbSQL.Append(",BeginTime");
-				this.sbSQL.Append(",EndTime");
-				this.sbSQL.Append(",Contact");
-				this.sbSQL.Append(",Tel");
-				this.sbSQL.Append(",Mobile");
-				this.sbSQL.Append(",Fax");
-				this.sbSQL.Append(",Address");
-				this.sbSQL.Append(",Postcode");
-				this.sbSQL.Append(",HostOrganizer");
-				this.sbSQL.Append(",CoOrganizer");
-				this.sbSQL.Append(",Email");
-				this.sbSQL.Append(",Homepage");
-				this.sbSQL.Append(",IsShowSigninTitle");
-				this.sbSQL.Append(",IsShowSigninSubhead");
-				this.sbSQL.Append(",IsOpenBackMusic");
-				this.sbSQL.Append(",IsShowTicketTitle");
-				this.sbSQL.Append(",SigninTitle");
-				this.sbSQL.Append(",SigninSubhead");
-				this.sbSQL.Append(",TicketTitle");
-				this.sbSQL.Append(")values(");
+				this.sbSQL = new StringBuilder("insert into Activity(Activity_Guid,Activity_Title,Activity_FirstCouplet,Activity_SecondCouplet,Activity_BackgroundImage,Activity_SigninBackgroundImage,Activity_BackMusic,Activity_XinyunBangdanText,Activity_IsDefault,MakeCode,Activity_BeginTextBegin,Activity_BeginTextEnd,Activity_BeginTextLoading,Activity_BeginTextDrawing,Activity_BeginTextEnding,Activity_BeginTextFull");
+				this.sbSQL.Append(",Activity_Subhead");
+				this.sbSQL.Append(",Activity_IsShowTitle");
+				this.sbSQL.Append(",Activity_IsShowSubhead");
+				this.sbSQL.Append(",Activity_IsShowCouplet");
+				this.sbSQL.Append(",Activity_IsShowXinyunBangdan");
+				this.sbSQL.Append(",Activity_IsShowBegin");
+				this.sbSQL.Append(",Activity_BeginTime");
+				this.sbSQL.Append(",Activity_EndTime");
+				this.sbSQL.Append(",Activity_Contact");
+				this.sbSQL.Append(",Activity_Tel");
+				this.sbSQL.Append(",Activity_Mobile");
+				this.sbSQL.Append(",Activity_Fax");
+				this.sbSQL.Append(",Activity_Address");
+				this.sbSQL.Append(",Activity_Postcode");
+				this.sbSQL.Append(",Activity_HostOrganizer");
+				this.sbSQL.Append(",Activity_CoOrganizer");
+				this.sbSQL.Append(",Activity_Email");
+				this.sbSQL.Append(",Activity_Homepage");
+				this.sbSQL.Append(",Activity_IsShowSigninTitle");
+				this.sbSQL.Append(",Activity_IsShowSigninSubhead");
+				this.sbSQL.Append(",Activity_IsOpenBackMusic");
+				this.sbSQL.Append(",Activity_IsShowTicketTitle");
+				this.sbSQL.Append(",Activity_SigninTitle");
+				this.sbSQL.Append(",Activity_SigninSubhead");
+				this.sbSQL.Append(",Activity_TicketTitle");
+				this.sbSQL.Append(")values('");
 				this.sbSQL.Append(string.Concat(new string[]
 				{
 					newGuid,
-					",",
+					"','",
 					text2,
-					",",
+					"','",
 					text3,
-					",",
+					"','",
 					text4,
-					",",
+					"','",
 					text18,
-					",",
+					"','",
 					text19,
-					",",
+					"','",
 					text20,
-					",",
+					"','",
 					text21,
-					",",
+					"','",
 					text22,
-					",",
+					"','",
 					num.ToString(),
-					",",
+					"','",
 					text23,
-					",",
+					"','",
 					text27,
-					",",
+					"','",
 					text24,
-					",",
+					"','",
 					text25,
-					",",
+					"','",
 					text26,
-					",",
+					"','",
 					text28
 				}));
-				this.sbSQL.Append("," + text5);
-				this.sbSQL.Append("," + text6);
-				this.sbSQL.Append("," + text7);
-				this.sbSQL.Append("," + text8);
-				this.sbSQL.Append("," + text9);
-				this.sbSQL.Append("," + text10);
-				this.sbSQL.Append("," + text29);
-				this.sbSQL.Append("," + text30);
-				this.sbSQL.Append("," + text31);
-				this.sbSQL.Append("," + text32);
-				this.sbSQL.Append("," + text33);
-				this.sbSQL.Append("," + text34);
-				this.sbSQL.Append("," + text35);
-				this.sbSQL.Append("," + text36);
-				this.sbSQL.Append("," + text37);
-				this.sbSQL.Append("," + text38);
-				this.sbSQL.Append("," + text39);
-				this.sbSQL.Append("," + text40);
-				this.sbSQL.Append("," + text11);
-				this.sbSQL.Append("," + text12);
-				this.sbSQL.Append("," + text13);
-				this.sbSQL.Append("," + text14);
-				this.sbSQL.Append("," + text15);
-				this.sbSQL.Append("," + text16);
-				this.sbSQL.Append("," + text17);
-				this.sbSQL.Append(");");
+				this.sbSQL.Append("\',\'" + text5);
+				this.sbSQL.Append("\',\'" + text6);
+				this.sbSQL.Append("\',\'" + text7);
+				this.sbSQL.Append("\',\'" + text8);
+				this.sbSQL.Append("\',\'" + text9);
+				this.sbSQL.Append("\',\'" + text10);
+				this.sbSQL.Append("\',\'" + text29);
+				this.sbSQL.Append("\',\'" + text30);
+				this.sbSQL.Append("\',\'" + text31);
+				this.sbSQL.Append("\',\'" + text32);
+				this.sbSQL.Append("\',\'" + text33);
+				this.sbSQL.Append("\',\'" + text34);
+				this.sbSQL.Append("\',\'" + text35);
+				this.sbSQL.Append("\',\'" + text36);
+				this.sbSQL.Append("\',\'" + text37);
+				this.sbSQL.Append("\',\'" + text38);
+				this.sbSQL.Append("\',\'" + text39);
+				this.sbSQL.Append("\',\'" + text40);
+				this.sbSQL.Append("\',\'" + text11);
+				this.sbSQL.Append("\',\'" + text12);
+				this.sbSQL.Append("\',\'" + text13);
+				this.sbSQL.Append("\',\'" + text14);
+				this.sbSQL.Append("\',\'" + text15);
+				this.sbSQL.Append("\',\'" + text16);
+				this.sbSQL.Append("\',\'" + text17);
+				this.sbSQL.Append("');");
 				if (MyHelper.ExecuteNonQuery(this.sbSQL.ToString()) > 0)
 				{
 					this.txtactivity_Guid.Text = "";
@@ -296,8 +296,8 @@ namespace albezo
 			}
 			else
 			{
-				this.sbSQL = new StringBuilder("select a.Guid from Activity a where ifnull(a.DeleteMark,0)=0 and ifnull(Isprivate,0)=0 and Title=");
-				this.sbSQL.Append(text2 + " and Guid<>" + text + " limit 1");
+				this.sbSQL = new StringBuilder("select a.Activity_Guid from Activity a where ifnull(a.DeleteMark,0)=0 and ifnull(Isprivate,0)=0 and Activity_Title='");
+				this.sbSQL.Append(text2 + "' and Activity_Guid<>'" + text + "' limit 1");
 				if (MyHelper.ExecuteDataTable(this.sbSQL.ToString()).Rows.Count > 0)
 				{
 					MessageBox.Show(LangHelper.GetValue(this.Langt, "{#s_setactivity_tip_updateactivity_have}"));
@@ -305,51 +305,51 @@ namespace albezo
 					return;
 				}
 				this.sbSQL = new StringBuilder("update Activity set ");
-				this.sbSQL.Append("Title=" + text2 + ",");
-				this.sbSQL.Append("FirstCouplet=" + text3 + ",");
-				this.sbSQL.Append("SecondCouplet=" + text4 + ",");
-				this.sbSQL.Append("BackgroundImage=" + text18 + ",");
-				this.sbSQL.Append("SigninBackgroundImage=" + text19 + ",");
-				this.sbSQL.Append("BackMusic=" + text20 + ",");
-				this.sbSQL.Append("XinyunBangdanText=" + text21 + ",");
-				this.sbSQL.Append("BeginTextBegin=" + text23 + ",");
-				this.sbSQL.Append("BeginTextDrawing=" + text25 + ",");
-				this.sbSQL.Append("BeginTextLoading=" + text24 + ",");
-				this.sbSQL.Append("BeginTextEnding=" + text26 + ",");
-				this.sbSQL.Append("BeginTextFull=" + text28 + ",");
-				this.sbSQL.Append("BeginTextEnd=" + text27 + ",");
-				this.sbSQL.Append("IsDefault=" + text22 + ",");
-				this.sbSQL.Append("Subhead=" + text5 + ",");
-				this.sbSQL.Append("IsShowTitle=" + text6 + ",");
-				this.sbSQL.Append("IsShowSubhead=" + text7 + ",");
-				this.sbSQL.Append("IsShowCouplet=" + text8 + ",");
-				this.sbSQL.Append("IsShowXinyunBangdan=" + text9 + ",");
-				this.sbSQL.Append("IsShowBegin=" + text10 + ",");
-				this.sbSQL.Append("BeginTime=" + text29 + ",");
-				this.sbSQL.Append("EndTime=" + text30 + ",");
-				this.sbSQL.Append("Contact=" + text31 + ",");
-				this.sbSQL.Append("Tel=" + text32 + ",");
-				this.sbSQL.Append("Mobile=" + text33 + ",");
-				this.sbSQL.Append("Fax=" + text34 + ",");
-				this.sbSQL.Append("Address=" + text35 + ",");
-				this.sbSQL.Append("Postcode=" + text36 + ",");
-				this.sbSQL.Append("HostOrganizer=" + text37 + ",");
-				this.sbSQL.Append("CoOrganizer=" + text38 + ",");
-				this.sbSQL.Append("Email=" + text39 + ",");
-				this.sbSQL.Append("Homepage=" + text40 + ",");
-				this.sbSQL.Append("IsShowSigninTitle=" + text11 + ",");
-				this.sbSQL.Append("IsShowSigninSubhead=" + text12 + ",");
-				this.sbSQL.Append("IsOpenBackMusic=" + text13 + ",");
-				this.sbSQL.Append("IsShowTicketTitle=" + text14 + ",");
-				this.sbSQL.Append("SigninTitle=" + text15 + ",");
-				this.sbSQL.Append("SigninSubhead=" + text16 + ",");
-				this.sbSQL.Append("TicketTitle=" + text17 + " ");
-				this.sbSQL.Append("where guid=" + text);
+				this.sbSQL.Append("Activity_Title='" + text2 + "',");
+				this.sbSQL.Append("Activity_FirstCouplet='" + text3 + "',");
+				this.sbSQL.Append("Activity_SecondCouplet='" + text4 + "',");
+				this.sbSQL.Append("Activity_BackgroundImage='" + text18 + "',");
+				this.sbSQL.Append("Activity_SigninBackgroundImage='" + text19 + "',");
+				this.sbSQL.Append("Activity_BackMusic='" + text20 + "',");
+				this.sbSQL.Append("Activity_XinyunBangdanText='" + text21 + "',");
+				this.sbSQL.Append("Activity_BeginTextBegin='" + text23 + "',");
+				this.sbSQL.Append("Activity_BeginTextDrawing='" + text25 + "',");
+				this.sbSQL.Append("Activity_BeginTextLoading='" + text24 + "',");
+				this.sbSQL.Append("Activity_BeginTextEnding='" + text26 + "',");
+				this.sbSQL.Append("Activity_BeginTextFull='" + text28 + "',");
+				this.sbSQL.Append("Activity_BeginTextEnd='" + text27 + "',");
+				this.sbSQL.Append("Activity_IsDefault='" + text22 + "',");
+				this.sbSQL.Append("Activity_Subhead='" + text5 + "',");
+				this.sbSQL.Append("Activity_IsShowTitle='" + text6 + "',");
+				this.sbSQL.Append("Activity_IsShowSubhead='" + text7 + "',");
+				this.sbSQL.Append("Activity_IsShowCouplet='" + text8 + "',");
+				this.sbSQL.Append("Activity_IsShowXinyunBangdan='" + text9 + "',");
+				this.sbSQL.Append("Activity_IsShowBegin='" + text10 + "',");
+				this.sbSQL.Append("Activity_BeginTime='" + text29 + "',");
+				this.sbSQL.Append("Activity_EndTime='" + text30 + "',");
+				this.sbSQL.Append("Activity_Contact='" + text31 + "',");
+				this.sbSQL.Append("Activity_Tel='" + text32 + "',");
+				this.sbSQL.Append("Activity_Mobile='" + text33 + "',");
+				this.sbSQL.Append("Activity_Fax='" + text34 + "',");
+				this.sbSQL.Append("Activity_Address='" + text35 + "',");
+				this.sbSQL.Append("Activity_Postcode='" + text36 + "',");
+				this.sbSQL.Append("Activity_HostOrganizer='" + text37 + "',");
+				this.sbSQL.Append("Activity_CoOrganizer='" + text38 + "',");
+				this.sbSQL.Append("Activity_Email='" + text39 + "',");
+				this.sbSQL.Append("Activity_Homepage='" + text40 + "',");
+				this.sbSQL.Append("Activity_IsShowSigninTitle='" + text11 + "',");
+				this.sbSQL.Append("Activity_IsShowSigninSubhead='" + text12 + "',");
+				this.sbSQL.Append("Activity_IsOpenBackMusic='" + text13 + "',");
+				this.sbSQL.Append("Activity_IsShowTicketTitle='" + text14 + "',");
+				this.sbSQL.Append("Activity_SigninTitle='" + text15 + "',");
+				this.sbSQL.Append("Activity_SigninSubhead='" + text16 + "',");
+				this.sbSQL.Append("Activity_TicketTitle='" + text17 + "' ");
+				this.sbSQL.Append("where Activity_Guid='" + text + "'");
 				if (MyHelper.ExecuteNonQuery(this.sbSQL.ToString()) > 0)
 				{
 					if (text22 == "1")
 					{
-						MyHelper.ExecuteNonQuery("update Activity set IsDefault=0 where Guid<>" + text + ";");
+						MyHelper.ExecuteNonQuery("update Activity set Activity_IsDefault=0 where Activity_Guid<>'" + text + "';");
 					}
 					int selectedIndex = this.lbxActivity.SelectedIndex;
 					this.lbxActivity.Items.RemoveAt(selectedIndex);

@@ -1173,7 +1173,7 @@ namespace albezo.Code
         }
         public static bool chksameUser(string user_No)
         {
-            StringBuilder sbSQL = new StringBuilder("select user_No from UserOfClass where user_No='");
+            StringBuilder sbSQL = new StringBuilder("select user_No from userTable where user_No='");
             sbSQL.Append(user_No + "'");
             DBHelper myHelper = new DBHelper();
             if (myHelper.ExecuteDataTable(sbSQL.ToString()).Rows.Count > 0)
@@ -1236,7 +1236,7 @@ namespace albezo.Code
                         sbSQL = new StringBuilder("insert into chkUserOfClass(item_Guid,fatherID,class_Order__Order,unit_Guid,class_Title,unitName_All,class_Date,description,class_Agent,memberList_Index,auditCWIP,sortnum) values(");
                         sbSQL.Append("N");
                         sbSQL.Append("'" + tempClass + "'");//1.
-                        sbSQL.Append("," + fatherID);//继属于系统的内置组织架构组
+                        sbSQL.Append(",N'" + fatherID + "'");//继属于系统的内置组织架构组
                         sbSQL.Append("," + class_Order__Order.ToString());
                         sbSQL.Append(",N'" + unit_Guid + "'");
                         sbSQL.Append(",N'" + class_Title + "'");
@@ -1266,7 +1266,7 @@ namespace albezo.Code
                     }
 
                 }
-                sbSQL = new StringBuilder("insert into UserOfClass(user_No,user_Name,user_Dept,user_Post,user_Company,user_Mobile,user_Phone,user_Email,user_IDCard,class_Title) values(N'");
+                sbSQL = new StringBuilder("insert into userTable(user_No,user_Name,user_Dept,user_Post,user_Company,user_Mobile,user_Phone,user_Email,user_IDCard,class_Guid) values(N'");
                 sbSQL.Append(user_No + "',N'" + user_Name + "',N'");
                 sbSQL.Append(user_Dept + "',N'" + user_Post + "',N'" + user_Company + "',N'");
                 sbSQL.Append(user_Mobile + "',N'" + user_Phone + "',N'");

@@ -511,7 +511,7 @@ namespace albezo
         private void dgvExcelUserInfo_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             SolidBrush brush = new SolidBrush(Color.Black);
-            e.Graphics.DrawString(Convert.ToString(e.RowIndex + 1), e.InheritedRowStyle.Font, brush, e.RowBounds.X + 10, e.RowBounds.Y + 1);
+            e.Graphics.DrawString(Convert.ToString(e.RowIndex + 1), e.InheritedRowStyle.Font ?? dgvExcelUserInfo.Font, brush, e.RowBounds.X + 10, e.RowBounds.Y + 1);
         }
 
         private void chbuser_Post_CheckedChanged(object sender, EventArgs e)

@@ -305,7 +305,7 @@ namespace albezo
                         string user_No = dgvUser.SelectedRows[i].Cells[LangHelper.GetValue(Langt, "rfRc3wV8lM25cO:2516")].Value.ToString(); // "编号"
                         if (!chbIsDelPhotoOnly.Checked)
                         {
-                            sbSQL = new StringBuilder("delete from 考勤机用户信息 where 编号='"); // "delete from 考勤机用户信息 where 编号='"
+                            sbSQL = new StringBuilder("delete from userTable where user_No='"); // "delete from 考勤机用户信息 where 编号='"
                             sbSQL.Append(user_No.Replace("'", "''") + "'");
 
                             if (MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0)
@@ -389,13 +389,13 @@ namespace albezo
                         new_dr.Add(dgvUser.SelectedRows[i]);
                         string user_No = dgvUser.SelectedRows[i].Cells[LangHelper.GetValue(Langt, "rfRc3wV8lM25cO:2516")].Value.ToString(); // "编号"
 
-                        sbSQL = new StringBuilder("update 考勤机用户信息 set 部门guid = '" + seleccted_class_Guid.Replace("'", "''") + "' where 编号='"); // "update 考勤机用户信息 set 部门guid = '"
+                        sbSQL = new StringBuilder("update userTable set class_Guid = '" + seleccted_class_Guid.Replace("'", "''") + "' where user_No='"); // "update 考勤机用户信息 set 部门guid = '"
                         sbSQL.Append(user_No.Replace("'", "''") + "'");
 
                         if (MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0)
                         {
                             dgvUser.SelectedRows[i].Cells[LangHelper.GetValue(Langt, "rfRc3wV8lM25cO:3225")].Value = seleccted_class_Name; // "部门"
-                            dgvUser.SelectedRows[i].Cells["部门guid"].Value = seleccted_class_Guid;
+                            dgvUser.SelectedRows[i].Cells["class_Guid"].Value = seleccted_class_Guid;
                             Moved += 1;
                         }
                         else

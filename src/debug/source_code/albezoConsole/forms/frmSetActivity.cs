@@ -13,6 +13,14 @@ namespace albezo
 
         #region frmSetActivity
 
+        /// <summary>
+        /// 活动(lbxActivity)选中项改变时显示该活动
+        /// </summary>
+        private void listBox1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            activitySelectedIndexChanged();
+        }
+
         private void activitySelectedIndexChanged()
         {
             try
@@ -38,7 +46,7 @@ namespace albezo
                 txtactivity_BackMusic.Text = DT.Rows[0]["Activity_BackMusic"].ToString();
                 txtactivity_XinyunBangdanText.Text = DT.Rows[0]["Activity_XinyunBangdanText"].ToString();
 
-                chbactivity_IsDefault.Checked = (DT.Rows[0]["Activity_IsDefault"].ToString() == "True" ? true : false);
+                chbactivity_IsDefault.Checked = (DT.Rows[0]["Activity_IsDefault"].ToString() == "1" ? true : false);
 
                 txtactivity_BeginTextBegin.Text = DT.Rows[0]["Activity_BeginTextBegin"].ToString();
                 txtactivity_BeginTextLoading.Text = DT.Rows[0]["Activity_BeginTextLoading"].ToString();
@@ -47,16 +55,16 @@ namespace albezo
 
                 txtactivity_Subhead.Text = DT.Rows[0]["Activity_Subhead"].ToString();
 
-                chbactivity_IsShowTitle.Checked = (DT.Rows[0]["Activity_IsShowTitle"].ToString() == "True" ? true : false);
-                chbactivity_IsShowSubhead.Checked = (DT.Rows[0]["Activity_IsShowSubhead"].ToString() == "True" ? true : false);
-                chbactivity_IsShowCouplet.Checked = (DT.Rows[0]["Activity_IsShowCouplet"].ToString() == "True" ? true : false);
-                chbactivity_IsShowXinyunBangdan.Checked = (DT.Rows[0]["Activity_IsShowXinyunBangdan"].ToString() == "True" ? true : false);
-                chbactivity_IsShowBegin.Checked = (DT.Rows[0]["Activity_IsShowBegin"].ToString() == "True" ? true : false);
+                chbactivity_IsShowTitle.Checked = (DT.Rows[0]["Activity_IsShowTitle"].ToString() == "1" ? true : false);
+                chbactivity_IsShowSubhead.Checked = (DT.Rows[0]["Activity_IsShowSubhead"].ToString() == "1" ? true : false);
+                chbactivity_IsShowCouplet.Checked = (DT.Rows[0]["Activity_IsShowCouplet"].ToString() == "1" ? true : false);
+                chbactivity_IsShowXinyunBangdan.Checked = (DT.Rows[0]["Activity_IsShowXinyunBangdan"].ToString() == "1" ? true : false);
+                chbactivity_IsShowBegin.Checked = (DT.Rows[0]["Activity_IsShowBegin"].ToString() == "1" ? true : false);
 
-                chbactivity_IsShowSigninTitle.Checked = (DT.Rows[0]["Activity_IsShowSigninTitle"].ToString() == "True" ? true : false);
-                chbactivity_IsShowSigninSubhead.Checked = (DT.Rows[0]["Activity_IsShowSigninSubhead"].ToString() == "True" ? true : false);
-                chbactivity_IsOpenBackMusic.Checked = (DT.Rows[0]["Activity_IsOpenBackMusic"].ToString() == "True" ? true : false);
-                chbactivity_IsShowTicketTitle.Checked = (DT.Rows[0]["Activity_IsShowTicketTitle"].ToString() == "True" ? true : false);
+                chbactivity_IsShowSigninTitle.Checked = (DT.Rows[0]["Activity_IsShowSigninTitle"].ToString() == "1" ? true : false);
+                chbactivity_IsShowSigninSubhead.Checked = (DT.Rows[0]["Activity_IsShowSigninSubhead"].ToString() == "1" ? true : false);
+                chbactivity_IsOpenBackMusic.Checked = (DT.Rows[0]["Activity_IsOpenBackMusic"].ToString() == "1" ? true : false);
+                chbactivity_IsShowTicketTitle.Checked = (DT.Rows[0]["Activity_IsShowTicketTitle"].ToString() == "1" ? true : false);
 
                 txtactivity_SigninTitle.Text = DT.Rows[0]["Activity_SigninTitle"].ToString();
                 txtactivity_SigninSubhead.Text = DT.Rows[0]["Activity_SigninSubhead"].ToString();

@@ -195,10 +195,10 @@ namespace albezo
                             a++;
                             if (ReNumUpdate == 1)
                             {
-                                sbSQL = new StringBuilder("delete from t_user where guid = '" + sqlNum + "'");
+                                sbSQL = new StringBuilder("delete from userTable where user_No = '" + sqlNum + "'");
                                 MyHelper.ExecuteNonQuery(sbSQL.ToString());
                                 sbSQL = new StringBuilder();
-                                sbSQL.Append("insert into t_user(num_guid,guid,code,pass,createdate,authents,remark) values('" + sqlGuid + "','" + sqlNum + "','" + sqlNum + "','123456',getdate(),'1','')");
+                                sbSQL.Append("insert into userTable(class_Guid,user_No) values('" + sqlGuid + "','" + sqlNum + "')");
                                 MyHelper.ExecuteNonQuery(sbSQL.ToString());
                                 strReNumUpdate = LangHelper.GetValue(Langt, "resUpdate") + a.ToString() + LangHelper.GetValue(Langt, "commNumber");
                             }
@@ -211,7 +211,7 @@ namespace albezo
                         {
                             b++;
                             sbSQL = new StringBuilder();
-                            sbSQL.Append("insert into t_user(num_guid,guid,code,pass,createdate,authents,remark) values('" + sqlGuid + "','" + sqlNum + "','" + sqlNum + "','123456',getdate(),'1','')");
+                            sbSQL.Append("insert into userTable(class_Guid,user_No) values('" + sqlGuid + "','" + sqlNum + "')");
                             MyHelper.ExecuteNonQuery(sbSQL.ToString());
                             str1 = LangHelper.GetValue(Langt, "resInsertD") + b.ToString() + LangHelper.GetValue(Langt, "commNumber");
                         }
@@ -220,7 +220,7 @@ namespace albezo
                     {
                         ///批量生成模式
                         b++;
-                        sbSQL = new StringBuilder("insert into t_user(num_guid,guid,code,pass,createdate,authents,remark) values('" + sqlGuid + "','" + sqlNum + "','" + sqlNum + "','123456',getdate(),'1','')");
+                        sbSQL = new StringBuilder("insert into userTable(class_Guid,user_No) values('" + sqlGuid + "','" + sqlNum + "')");
                         MyHelper.ExecuteNonQuery(sbSQL.ToString());
                         str1 = LangHelper.GetValue(Langt, "resInsertD") + b.ToString() + LangHelper.GetValue(Langt, "commNumber");
                     }

@@ -138,7 +138,7 @@ namespace albezo
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]private void dgvAwardList_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             SolidBrush b = new SolidBrush(Color.Black);
-            e.Graphics.DrawString(Convert.ToString(e.RowIndex + 1), e.InheritedRowStyle.Font, b, e.RowBounds.X + 10, e.RowBounds.Y + 1);
+            e.Graphics.DrawString(Convert.ToString(e.RowIndex + 1), e.InheritedRowStyle.Font ?? dgvAwardList.Font, b, e.RowBounds.X + 10, e.RowBounds.Y + 1);
         }
         #endregion
 
@@ -276,7 +276,7 @@ namespace albezo
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]private void dgvAwardCount_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             SolidBrush b = new SolidBrush(Color.Black);
-            e.Graphics.DrawString(Convert.ToString(e.RowIndex + 1), e.InheritedRowStyle.Font, b, e.RowBounds.X + 10, e.RowBounds.Y + 1);
+            e.Graphics.DrawString(Convert.ToString(e.RowIndex + 1), e.InheritedRowStyle.Font ?? dgvAwardCount.Font, b, e.RowBounds.X + 10, e.RowBounds.Y + 1);
         }
         #region 绑定combo
         /// <summary>
