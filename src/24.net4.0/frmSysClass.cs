@@ -948,7 +948,7 @@ namespace albezo
                             }
                             if (channel_ID == 1)
                             {
-                                sbSQL = new StringBuilder("delete from sys_class_menu where channel_ID=" + channel_ID.ToString() + " and (class_Guid='" + class_Guid + "' or class_ParentGuidEnd like '%" + class_Guid + "%') ");
+                                sbSQL = new StringBuilder("delete from sys_class_menu where class_Guid not in (select class_Guid from sys_class)");
                                 SysHelper.ExecuteNonQuery(sbSQL.ToString());
                             }
                             sbSQL = new StringBuilder("update sys_class set class_OrderID=class_OrderID-" + (class_OrderID - class_OrderID_OldEnd - 1).ToString() + " where channel_ID=" + channel_ID.ToString() + " and class_OrderID>=" + class_OrderID.ToString());

@@ -49,6 +49,10 @@ namespace albezo
                 int r = Update.GetUpdaterLocalInfo();
                 if (r > 0)
                 {
+                    lblLastTitle.Text = Update.LastTitle;
+                    txtLastMsg.Text = Update.LastMsg;
+                    lblLastUpdateTime.Text = Update.LastUpdateTime;
+                    lblLastSoftVersion.Text = Update.LastSoftVersion;
                     llblFullUrl.Tag = Update.FullUrl;
                     llblPackUrl.Tag = Update.PackUrl;
                     llblFullCHTUrl.Tag = Update.FullCHTUrl;

@@ -380,8 +380,8 @@ namespace albezo
 
             this.chbprogram_IsShowStar.Checked = false;
             this.txtprogram_StarChar.Text = "*";
-            this.txtprogram_StarBegin.Text = "4";
-            this.txtprogram_StarEnd.Text = "7";
+            this.txtprogram_StarBegin.Text = "***";
+            this.txtprogram_StarEnd.Text = "***不能中";
             this.chbprogram_IsOpenBeginMusic.Checked = true;
             this.txtprogram_BeginMusic.Text = "music/bgbegin.mp3";
             this.chbprogram_IsOpenEndMusic.Checked = true;

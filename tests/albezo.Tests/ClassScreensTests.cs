@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -23,7 +24,7 @@ namespace albezo.Tests
             return All(tree.Nodes).First(n => n.Text == title);
         }
 
-        private static System.Collections.Generic.IEnumerable<TreeNode> All(TreeNodeCollection nodes)
+        private static IEnumerable<TreeNode> All(TreeNodeCollection nodes)
         {
             foreach (TreeNode node in nodes)
             {
@@ -50,7 +51,10 @@ namespace albezo.Tests
             FormDriver.ClickMenu(form, "tsmiAddSave");
         }
 
-        private static void Select(frmClass form, string title)
+        /// <summary>
+        /// Selects a node of the form's tree (its AfterSelect loads the node into the fields).
+        /// </summary>
+        private static void Select(Form form, string title)
         {
             TreeView tree = FormDriver.Find<TreeView>(form, "trvClass");
             tree.SelectedNode = Node(tree, title);
@@ -135,7 +139,7 @@ namespace albezo.Tests
                 }
             }
         }
-    
+
         private const string SystemMenu = "10000000-0000-0000-0000-000000000002";
 
         private static string SysGuid(string title)
@@ -172,16 +176,10 @@ namespace albezo.Tests
             return form;
         }
 
-        private static void SelectSys(frmSysClass form, string title)
-        {
-            TreeView tree = FormDriver.Find<TreeView>(form, "trvClass");
-            tree.SelectedNode = All(tree.Nodes).First(n => n.Text == title);
-            Application.DoEvents();
-        }
-
         [Fact]
         public void AMenuNodeGivenAFormEntryShowsInTheSettingsMenuUntilItIsDeleted()
         {
+            string guid = null;
             using (FormDriver driver = new FormDriver())
             {
                 try
@@ -193,10 +191,10 @@ namespace albezo.Tests
                     driver.WhenShown<frmSysClassSelect>(select => All(FormDriver.Find<TreeView>(select, "trvClass").Nodes).First(n => n.Tag.ToString().Split('~')[0] == SystemMenu).Checked = true);
                     FormDriver.DoubleClick(form, "txtclass_ParentTitle");
                     FormDriver.ClickMenu(form, "tsmiAddSave");
-                    string guid = SysGuid("测试菜单");
+                    guid = SysGuid("测试菜单");
                     Assert.NotNull(guid);
 
-                    SelectSys(form, "测试菜单");
+                    Select(form, "测试菜单");
                     FormDriver.Click(form, "btnOpenExtendedAttribute");
                     frmSysClass_Menu menu = FormDriver.Open<frmSysClass_Menu>();
                     Assert.Equal(guid, FormDriver.Find<TextBox>(menu, "txtclass_GUID").Text);
@@ -212,7 +210,7 @@ namespace albezo.Tests
                     Assert.IsType<frmSetSys>(main.ActiveMdiChild);
                     main.Close();
 
-                    SelectSys(form, "测试菜单");
+                    Select(form, "测试菜单");
                     FormDriver.ClickMenu(form, "tsmiDel");
                     Assert.Null(SysGuid("测试菜单"));
                     Assert.Equal(0, new DBHelper("Center").ExecuteDataTable("select * from sys_class_Menu where class_GUID='" + guid + "'").Rows.Count);
@@ -221,7 +219,7 @@ namespace albezo.Tests
                 finally
                 {
                     DBHelper center = new DBHelper("Center");
-                    center.ExecuteNonQuery("delete from sys_class_Menu where class_GUID in (select class_Guid from sys_class where class_Title like '测试菜单%')");
+                    center.ExecuteNonQuery("delete from sys_class_Menu where class_GUID='" + guid + "'");
                     center.ExecuteNonQuery("delete from sys_class where class_Title like '测试菜单%'");
                 }
             }
@@ -238,7 +236,7 @@ namespace albezo.Tests
                 FormDriver.Find<TextBox>(form, "txtclass_Title").Text = "系统参数";
                 FormDriver.ClickMenu(form, "tsmiAddSave");
 
-                SelectSys(form, "系统");
+                Select(form, "系统");
                 FormDriver.ClickMenu(form, "tsmiDel");
 
                 Assert.Equal(1, new DBHelper("Center").ExecuteDataTable("select * from sys_class where class_Title='系统参数'").Rows.Count);

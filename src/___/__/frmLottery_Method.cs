@@ -475,7 +475,7 @@ namespace albezo
                 dt_Awards = MyHelper.ExecuteDataTable(strSql);
 
 
-                strSql = "select SUM(" + MyUtility.Program.TurnPlanTable + "_everynum) as " + MyUtility.Program.TurnPlanTable + "_everynum,class_Title From " + MyUtility.Program.TurnPlanTable + " : " + MyUtility.Program.SelectUserTypeTable + "  where " + MyUtility.Program.TurnPlanTable + "_pgid='" + txtprogram_Guid.Text.Replace("'", "''") + "' and " + MyUtility.Program.TurnPlanTable + "_isvalid=1 and " + MyUtility.Program.SelectUserTypeTable + "_id=turnplan_classid; ";
+                strSql = "select SUM(" + MyUtility.Program.TurnPlanTable + "_everynum) as " + MyUtility.Program.TurnPlanTable + "_everynum,class_Title From " + MyUtility.Program.TurnPlanTable + "," + MyUtility.Program.SelectUserTypeTable + "  where " + MyUtility.Program.TurnPlanTable + "_pgid='" + txtprogram_Guid.Text.Replace("'", "''") + "' and " + MyUtility.Program.TurnPlanTable + "_isvalid=1 and " + MyUtility.Program.SelectUserTypeTable + "_id=turnplan_classid; ";
                 DataTable dt1 = MyHelper.ExecuteDataTable(strSql);
 
                 //计算本期还差多少人

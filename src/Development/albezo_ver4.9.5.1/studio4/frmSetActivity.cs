@@ -283,7 +283,7 @@ namespace albezo
                 }
             }
 
-            if( nStarBegin == 0 )
+            if( is_show_star == "1" && nStarBegin == 0 )
             {
                 MessageBox.Show( LangHelper.GetValue(Langt, "开始遮罩位不能为0") );
                 txtprogram_StarBegin.Focus();

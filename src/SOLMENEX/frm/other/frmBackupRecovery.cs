@@ -121,7 +121,7 @@ namespace albezo
         {
             string fileComment = "吉报通版本" + units.AssemblyVersion + LangHelper.GetValue(Langt,"数据备份") + units.AssemblyTitle + "v" + units.AssemblyVersion + LangHelper.GetValue(Langt,"备份时间:") + DateTime.Now.ToString() + LangHelper.GetValue(Langt,"如非特殊情况不建议修改其中的数据");
             bool IsEncrypt = false;
-            string folderpath = AppDomain.CurrentDomain.BaseDirectory + "Data";
+            string folderpath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
             try
             {
                 ZipHelper.ZipFileDirectory(folderpath, rarPath.ToString(), "", fileComment, IsEncrypt);
@@ -175,7 +175,7 @@ namespace albezo
 
             //恢复
             string zipFile = this.txtRecoveryFromFile.Text;
-            string DataFolder=AppDomain.CurrentDomain.BaseDirectory + "Data";
+            string DataFolder=Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
 
                 try
                 {
