@@ -257,12 +257,13 @@ INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value, lr_typ
 INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value, lr_type) SELECT '2052', 'Information', '系统前期设置只允许超级工程师的本机操作，如您是超级工程师，则可使用超级工程师账号登入后按此按钮可进入', '系统前期设置只允许超级工程师的本机操作，如您是超级工程师，则可使用超级工程师账号登入后按此按钮可进入', 'Text' WHERE NOT EXISTS (SELECT 1 FROM ut_locallanguage WHERE lang_id = '2052' AND lr_form_name = 'Information' AND lr_name = '系统前期设置只允许超级工程师的本机操作，如您是超级工程师，则可使用超级工程师账号登入后按此按钮可进入');
 INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value, lr_type) SELECT '2052', 'Information', '提示', '提示', 'Text' WHERE NOT EXISTS (SELECT 1 FROM ut_locallanguage WHERE lang_id = '2052' AND lr_form_name = 'Information' AND lr_name = '提示');
 
--- 中奖名单 frmLuckyList：活动、项目、奖项、批次下拉框，取消中奖/重抽、签收（lt_* 表）
-CREATE TABLE lt_lt_activitys (activity_Guid TEXT, activity_name TEXT, activity_Use TEXT);
-CREATE TABLE lt_awards_programs (program_Guid TEXT, program_name TEXT, activity_Guid TEXT, program_Order INTEGER);
+-- 中奖名单 frmLuckyList：活动、项目、奖项、批次下拉框（lt_* 读活动设置与抽奖的表：Info_Activity、program、item、Prize 的中奖行），签收（lt_awards_presents_actions）
+CREATE VIEW lt_lt_activitys AS SELECT activity_Guid, activity_Title AS activity_name, CASE WHEN activity_IsDefault IN (1, '1', 'True') THEN 'True' ELSE 'False' END AS activity_Use FROM Info_Activity;
+CREATE VIEW lt_awards_programs AS SELECT program_Guid, program_title AS program_name, activity_Guid, program_OrderBy AS program_Order FROM program;
 CREATE TABLE lt_awards_programs_strategy (program_Guid TEXT);
-CREATE TABLE lt_awards_items_info (item_Guid TEXT, item_name TEXT, program_Guid TEXT, item_Order INTEGER);
-CREATE TABLE lt_awards_list_info (awards_Guid TEXT, activity_Guid TEXT, program_Guid TEXT, item_Guid TEXT, award_batch INTEGER, state TEXT, awards_Description TEXT);
+CREATE VIEW lt_awards_items_info AS SELECT Item_Guid AS item_Guid, item_title AS item_name, item_pgid AS program_Guid, rowid AS item_Order FROM item;
+CREATE VIEW lt_awards_list_info AS SELECT p.Prize_Guid AS awards_Guid, g.activity_Guid, p.Program_Guid AS program_Guid, p.Item_Guid AS item_Guid, p.Award_Batch AS award_batch, CASE WHEN p.Del_User IS NULL THEN '' ELSE 'G' END AS state, p.Del_Note AS awards_Description
+    FROM Prize p LEFT JOIN program g ON g.program_Guid = p.Program_Guid WHERE p.Award_ID IS NOT NULL;
 CREATE TABLE lt_awards_presents_actions (awards_Guid TEXT, prize_actualStatus INTEGER);
 CREATE TABLE lt_awards_persons_actions (awards_Guid TEXT);
 -- 中奖名单 frmLuckyList：导出全部中奖名单、活动标题（activity、awards 等；列名 activity.activity_XinyunBangdanText）
@@ -288,10 +289,17 @@ CREATE TABLE luckyList_tb (luckyList_Guid TEXT, activity_Guid TEXT, program_Guid
 CREATE TABLE program_tb (program_Guid TEXT, activity_title TEXT, activity_XinyunBangdanText TEXT, picTitle TEXT);
 CREATE TABLE prize_tb (prize_Guid TEXT, activity_Guid TEXT, code TEXT, prizeName TEXT, prizeCount INTEGER, acceptCount INTEGER, userCount INTEGER, delflag TEXT);
 CREATE TABLE userGiveprize_tb (prize_Guid TEXT, luckyList_Guid TEXT, userCode TEXT, userName TEXT);
--- 中奖名单 frmLuckyList：名单分页（View_Lottery 取自 tctouser）、不发奖、奖品下拉框（tbPrize）
+-- 中奖名单 frmLuckyList：不发奖、奖品下拉框（tctouser、tbPrize）
 CREATE TABLE tctouser (ID INTEGER PRIMARY KEY, Round INTEGER, RoundType INTEGER, CreateTime TEXT, IsInactive INTEGER, WinnerStatus TEXT);
 CREATE TABLE tbPrize (ID INTEGER PRIMARY KEY, Descr TEXT, Round INTEGER, Pic TEXT, IsInactive INTEGER);
-CREATE VIEW View_Lottery AS SELECT * FROM tctouser;
+-- 中奖名单 frmLuckyList：名单分页（View_Lottery：抽奖写入 Prize 的中奖行，人员姓名等取自 userTable，分类、节目、奖项、奖品名称；QueryCondition 以别名 awards 筛选）
+CREATE VIEW View_Lottery AS
+    SELECT p.Prize_Guid AS ID, p.Prize_Guid AS awards_Guid, g.activity_Guid AS activity_Id, g.activity_Guid AS activity_Guid, p.Program_Guid AS programs_Id, p.Item_Guid AS items_Id, p.Award_Batch AS awards_Batch, p.Award_Batch AS Round, p.Award_TurnNo AS RoundType, p.Award_Date AS CreateTime,
+        p.Award_ID AS users_No, u.user_Name AS users_Name, u.user_Dept AS users_Dept, u.user_Post AS users_Post, u.user_Company AS users_Company, u.user_IDCard AS users_IDCard, u.user_Mobile AS users_Mobile, u.user_Phone AS users_Phone, u.user_Email AS users_EMail,
+        u.class_Guid, c.Class_Title AS class_Title, g.program_title AS program_Title, i.item_title AS item_Title, d.prize_title AS prize_Title, p.Award_MainPart, p.Del_User, p.Del_Note
+    FROM Prize p LEFT JOIN userTable u ON u.user_No = p.Award_ID LEFT JOIN _albezo_cls_CLSFirst c ON c.Class_Guid = u.class_Guid LEFT JOIN program g ON g.program_Guid = p.Program_Guid
+        LEFT JOIN item i ON i.Item_Guid = p.Item_Guid LEFT JOIN Prize d ON d.prize_id = p.Prizing_Guid
+    WHERE p.Award_ID IS NOT NULL;
 
 -- 签到名单 frmSigninList：活动、签到记录、班级；列表视图 view_signin（人员资料取自 userTable）
 CREATE TABLE activity_Set (activity_Guid TEXT, activity_NameSc TEXT, activity_NameHk TEXT, activity_NameEn TEXT, activity_StartTime TEXT, activity_OverTime TEXT, activity_SignInStart TEXT, activity_SignInOver TEXT, activity_SignOutStart TEXT, activity_SignOutOver TEXT, activity_Local TEXT, localtion_Guids TEXT, activity_Pic TEXT, activity_Num INTEGER, out_Door INTEGER, is_Record INTEGER, is_LuckPer INTEGER, is_Lottery INTEGER, order_No INTEGER, enter_Man TEXT, enter_Time TEXT, edit_Man TEXT, edit_Time TEXT, is_ShowPC INTEGER, is_ShowMobile INTEGER, is_ShowPad INTEGER, is_Close INTEGER, open_QR INTEGER);
@@ -638,10 +646,10 @@ CREATE TABLE control_activity (control_activity_Guid TEXT, control_activity_del 
 -- 抽奖 frmLottery：中奖区各位置控件的默认排版（InitDeskPrize：编号/主要信息 user_No、姓名 user_Name、头像 user_pic、奖品图片 LayoutPrizePic、奖品名称 item_PrizeTitle）
 INSERT INTO control (control_Guid, control_Form_Name, control_Name, control_del, control_item_Guid, control_program_Guid, control_activity_Guid, control_Global, control_Belong, control_IsSys, control_Type, control_Title, control_IsXY, control_IsDefaultXY, control_Align, control_X, control_Y, control_IsWidthHeight, control_IsAutoSize, control_Width, control_Height, control_IsBackColor, control_BackColor, control_IsTransparent, control_Transparent, control_IsFont, control_IsForeColor, control_ForeColor, control_IsTextAlign, control_Font) VALUES
     ('30000000-0000-0000-0000-000000000001', 'frmLottery', 'user_No', 0, NULL, NULL, NULL, 1, 0, 1, 'Label', '编号', 0, 1, '中', 0, 0, 1, 0, 260, 70, 0, 0, 1, 1, 1, 1, -256, 1, '宋体,36,Point,True,False,False,False,134'),
-    ('30000000-0000-0000-0000-000000000002', 'frmLottery', 'user_Name', 0, NULL, NULL, NULL, 1, 0, 1, 'Label', '姓名', 0, 1, '中', 0, 0, 1, 0, 260, 40, 0, 0, 1, 1, 1, 1, -1, 1, '宋体,20,Point,True,False,False,False,134'),
+    ('30000000-0000-0000-0000-000000000002', 'frmLottery', 'user_Name', 0, NULL, NULL, NULL, 1, 0, 1, 'Label', '姓名', 0, 1, '中', 0, 0, 1, 0, 260, 40, 0, 0, 1, 1, 1, 1, -10496, 1, '宋体,20,Point,True,False,False,False,134'),
     ('30000000-0000-0000-0000-000000000003', 'frmLottery', 'user_pic', 0, NULL, NULL, NULL, 1, 0, 1, 'PictureBox', '头像', 0, 1, '中', 0, 0, 1, 0, 120, 150, 0, 0, 1, 1, 0, 0, 0, 0, ''),
     ('30000000-0000-0000-0000-000000000004', 'frmLottery', 'LayoutPrizePic', 0, NULL, NULL, NULL, 1, 0, 1, 'PictureBox', '奖品图片', 0, 1, '中', 0, 0, 1, 0, 120, 90, 0, 0, 1, 1, 0, 0, 0, 0, ''),
-    ('30000000-0000-0000-0000-000000000005', 'frmLottery', 'item_PrizeTitle', 0, NULL, NULL, NULL, 1, 0, 1, 'Label', '奖品名称', 0, 1, '中', 0, 0, 1, 0, 260, 30, 0, 0, 1, 1, 1, 1, -1, 1, '宋体,14,Point,False,False,False,False,134');
+    ('30000000-0000-0000-0000-000000000005', 'frmLottery', 'item_PrizeTitle', 0, NULL, NULL, NULL, 1, 0, 1, 'Label', '奖品名称', 0, 1, '中', 0, 0, 1, 0, 260, 30, 0, 0, 1, 1, 1, 1, -10496, 1, '宋体,14,Point,False,False,False,False,134');
 -- 抽奖 frmLottery：控件布局设置 ControlSet 保存（units_u、activities、units）与显示名称列表（units.control_TitleDataTable）
 CREATE TABLE units_u (UNITS_Guid TEXT, activity_Guid TEXT, program_Guid TEXT, item_Guid TEXT, control_Global TEXT, [Order] TEXT, form_Name TEXT, control_Name TEXT, ModelGuid TEXT, control_Title TEXT, TypeGuid TEXT, IsXY TEXT, IsDefaultXY TEXT, defaultX TEXT, defaultAlign TEXT, defaultY TEXT, IsWidthHeight TEXT, defaultWidth TEXT, defaultHeight TEXT, defaultAutoSize TEXT, defaultBackColor TEXT, IsBackColor TEXT, IsTransparent TEXT, defaultTransparent TEXT, IsForeColor TEXT, defaultForeColor TEXT, defaultFont TEXT, IsFont TEXT, defaultTextAlign TEXT, IsTextAlign TEXT, IsChanged TEXT, l_Title TEXT DEFAULT 'X24T');
 CREATE TABLE activities (l_Title TEXT DEFAULT 'X24T', form_Name TEXT, control_Name TEXT, activity_Guid TEXT, program_Guid TEXT, item_Guid TEXT, modify TEXT);

@@ -40,12 +40,7 @@ namespace albezo
             Config config = new Config();
             config.SetConfigName(xmlpath);
             string type = config.ReadConfig("DataBaseType");
-            string database = config.ReadConfig("DataBase");
-            if (type != "SQLServer" && database == "")
-            {
-                database = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "albezo.mdb");
-            }
-            Init(type, config.ReadConfig("Server"), database, config.ReadConfig("UID"), config.ReadConfig("Password"), out factory, out connection);
+            Init(type, config.ReadConfig("Server"), config.ReadConfig("DataBase"), config.ReadConfig("UID"), config.ReadConfig("Password"), out factory, out connection);
         }
 
         /// <summary>
@@ -62,7 +57,7 @@ namespace albezo
         }
 
         /// <summary>
-        /// 指定数据库：type 为 "SQLServer" 或 "access"
+        /// 指定数据库：type 为 "SQLServer" 或 "access"（本地文件）
         /// </summary>
         public DBHelper(string type, string server, string dataBase, string uid, string password)
         {
@@ -80,6 +75,11 @@ namespace albezo
             }
             else
             {
+                // 未指定文件时为程序目录下的 data\albezo.mdb
+                if (dataBase == "")
+                {
+                    dataBase = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "albezo.mdb");
+                }
                 dataBaseType = DataBaseType.OleDB;
                 connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dataBase + ";Jet OLEDB:Database Password=" + password;
             }
