@@ -463,7 +463,7 @@ namespace albezo
 
 		private void btnBorowser_Click(object sender, System.EventArgs e)
 		{
-			albezo.Code.units.BrowerOpenFile(albezo.Code.LangHelper.GetValue(Langt, "打开本地数据库:") , @"本地数据库文件(albezo.mdb)|albezo.mdb|所有文件(*.*)|*.*", txtDataBase);
+			albezo.Code.units.BrowerOpenFile(@"本地数据库文件(albezo.mdb)|albezo.mdb|所有文件(*.*)|*.*", albezo.Code.LangHelper.GetValue(Langt, "打开本地数据库:"), txtDataBase);
 			
 		}
 	}

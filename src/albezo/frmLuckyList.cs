@@ -221,9 +221,9 @@ namespace albezo
         private int Bind_DG()
         {
             PageData pd = new PageData();
-            pd.TableName = "View_Lottery ";
+            pd.TableName = "View_Lottery awards";
             pd.PrimaryKey = "ID";
-            pd.OrderStr = " order by RoundType,CreateTime desc ";
+            pd.OrderStr = "RoundType,CreateTime desc";
             pd.PageIndex = this.pager1.PageCurrent;
             pd.PageSize = this.pager1.PageSize;
             pd.QueryCondition = this.QueryCondition();
@@ -246,7 +246,7 @@ namespace albezo
                 showDelete = (showDelete + "'" + LangHelper.GetValue(Langt, "√") + "'");
             }
 
-            pd.QueryFieldName = " Select  " + LangHelper.GetValue(Langt, "主键On") + " as [isckSO] ,[" + LangHelper.GetValue(Langt, "ID") + "] ," + showColCH + " as [" + LangHelper.GetValue(Langt, "allow") + "] ,[" + LangHelper.GetValue(Langt, "check") + "] ," + showColEN + " 'id'=row_number()over(order by [RoundType],[CreateTime] desc) ,[" + LangHelper.GetValue(Langt, "序号") + "] ,[" + LangHelper.GetValue(Langt, "工号") + "] ,[" + LangHelper.GetValue(Langt, "姓名") + "] as [" + LangHelper.GetValue(Langt, "姓名") + "] ,[" + LangHelper.GetValue(Langt, "Round") + "] ,[" + LangHelper.GetValue(Langt, "RoundType") + "] ,[" + LangHelper.GetValue(Langt, "CreateTime") + "] ,[" + LangHelper.GetValue(Langt, "描述") + "] ,[" + LangHelper.GetValue(Langt, "奖品选中") + "] ,[" + LangHelper.GetValue(Langt, "奖品") + "] ," + showStatus + " as [" + LangHelper.GetValue(Langt, "中奖状态") + "] ," + showDelete + " as [" + LangHelper.GetValue(Langt, "删除") + "] ,[" + LangHelper.GetValue(Langt, "ID") + "] ";
+            pd.QueryFieldName = " " + LangHelper.GetValue(Langt, "主键On") + " as [isckSO] ,[ID] ,[awards_Guid] ,[Round] ,[RoundType] ,[users_No] as [" + LangHelper.GetValue(Langt, "工号") + "] ,[users_Name] as [" + LangHelper.GetValue(Langt, "姓名") + "] ,[class_Title] as [" + LangHelper.GetValue(Langt, "LuckyList_Class") + "] ,[program_Title] as [" + LangHelper.GetValue(Langt, "活动奖池") + "] ,[item_Title] as [" + LangHelper.GetValue(Langt, "奖池") + "] ,[awards_Batch] as [" + LangHelper.GetValue(Langt, "抽奖批次") + "] ,[prize_Title] as [" + LangHelper.GetValue(Langt, "奖品选中") + "] ,[Award_MainPart] as [" + LangHelper.GetValue(Langt, "描述") + "] ,[CreateTime] as [" + LangHelper.GetValue(Langt, "中奖登记日期") + "] ,case when [Del_User] is null then '" + LangHelper.GetValue(Langt, "有效") + "' else '" + LangHelper.GetValue(Langt, "停用") + "' end as [" + LangHelper.GetValue(Langt, "中奖状态") + "] ,case when [Del_User] is null then '' else '" + LangHelper.GetValue(Langt, "states6") + "' end as [" + LangHelper.GetValue(Langt, "dgvAwardList_StateHe") + "] ,case when [Del_User] is null then '' else '" + LangHelper.GetValue(Langt, "√") + "' end as [" + LangHelper.GetValue(Langt, "删除") + "] ";
             this.pager1.bindingSource.DataSource = pd.QueryDataTable().Tables[0];
             this.pager1.bindingNavigator.BindingSource = this.pager1.bindingSource;
             this.dgvAwardList.AutoGenerateColumns = true;

@@ -257,11 +257,11 @@ INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value, lr_typ
 INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value, lr_type) SELECT '2052', 'Information', '系统前期设置只允许超级工程师的本机操作，如您是超级工程师，则可使用超级工程师账号登入后按此按钮可进入', '系统前期设置只允许超级工程师的本机操作，如您是超级工程师，则可使用超级工程师账号登入后按此按钮可进入', 'Text' WHERE NOT EXISTS (SELECT 1 FROM ut_locallanguage WHERE lang_id = '2052' AND lr_form_name = 'Information' AND lr_name = '系统前期设置只允许超级工程师的本机操作，如您是超级工程师，则可使用超级工程师账号登入后按此按钮可进入');
 INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value, lr_type) SELECT '2052', 'Information', '提示', '提示', 'Text' WHERE NOT EXISTS (SELECT 1 FROM ut_locallanguage WHERE lang_id = '2052' AND lr_form_name = 'Information' AND lr_name = '提示');
 
--- 中奖名单 frmLuckyList：活动、项目、奖项、批次下拉框（lt_* 读活动设置与抽奖的表：Info_Activity、program、item、Prize 的中奖行），签收（lt_awards_presents_actions）
+-- 中奖名单 frmLuckyList：活动、项目、奖项、批次下拉框（lt_* 读活动设置与抽奖的表：Info_Activity、program、TItem、Prize 的中奖行），签收（lt_awards_presents_actions）
 CREATE VIEW lt_lt_activitys AS SELECT activity_Guid, activity_Title AS activity_name, CASE WHEN activity_IsDefault IN (1, '1', 'True') THEN 'True' ELSE 'False' END AS activity_Use FROM Info_Activity;
 CREATE VIEW lt_awards_programs AS SELECT program_Guid, program_title AS program_name, activity_Guid, program_OrderBy AS program_Order FROM program;
 CREATE TABLE lt_awards_programs_strategy (program_Guid TEXT);
-CREATE VIEW lt_awards_items_info AS SELECT Item_Guid AS item_Guid, item_title AS item_name, item_pgid AS program_Guid, rowid AS item_Order FROM item;
+CREATE VIEW lt_awards_items_info AS SELECT item_Guid, item_Title AS item_name, program_Guid, item_orderby AS item_Order FROM TItem;
 CREATE VIEW lt_awards_list_info AS SELECT p.Prize_Guid AS awards_Guid, g.activity_Guid, p.Program_Guid AS program_Guid, p.Item_Guid AS item_Guid, p.Award_Batch AS award_batch, CASE WHEN p.Del_User IS NULL THEN '' ELSE 'G' END AS state, p.Del_Note AS awards_Description
     FROM Prize p LEFT JOIN program g ON g.program_Guid = p.Program_Guid WHERE p.Award_ID IS NOT NULL;
 CREATE TABLE lt_awards_presents_actions (awards_Guid TEXT, prize_actualStatus INTEGER);
@@ -301,13 +301,23 @@ CREATE VIEW View_Lottery AS
         LEFT JOIN item i ON i.Item_Guid = p.Item_Guid LEFT JOIN Prize d ON d.prize_id = p.Prizing_Guid
     WHERE p.Award_ID IS NOT NULL;
 
--- 签到名单 frmSigninList：活动、签到记录、班级；列表视图 view_signin（人员资料取自 userTable）
-CREATE TABLE activity_Set (activity_Guid TEXT, activity_NameSc TEXT, activity_NameHk TEXT, activity_NameEn TEXT, activity_StartTime TEXT, activity_OverTime TEXT, activity_SignInStart TEXT, activity_SignInOver TEXT, activity_SignOutStart TEXT, activity_SignOutOver TEXT, activity_Local TEXT, localtion_Guids TEXT, activity_Pic TEXT, activity_Num INTEGER, out_Door INTEGER, is_Record INTEGER, is_LuckPer INTEGER, is_Lottery INTEGER, order_No INTEGER, enter_Man TEXT, enter_Time TEXT, edit_Man TEXT, edit_Time TEXT, is_ShowPC INTEGER, is_ShowMobile INTEGER, is_ShowPad INTEGER, is_Close INTEGER, open_QR INTEGER);
+-- 签到名单 frmSigninList：活动（activity_Set 即抽奖的活动 Info_Activity）、签到记录（signin_Info：每个参与人员在每个活动各一行，随人员、活动的新增自动建立）、班级（class_Info 即人员分类）；列表视图 view_signin（人员资料、分类取自 userTable，作废的记录按 signInType 显示）
+CREATE VIEW activity_Set AS SELECT activity_Guid, activity_Title AS activity_NameSc, NULL AS activity_NameHk, NULL AS activity_NameEn, NULL AS activity_StartTime, NULL AS activity_OverTime, NULL AS activity_SignInStart, NULL AS activity_SignInOver, NULL AS activity_SignOutStart, NULL AS activity_SignOutOver, NULL AS activity_Local, NULL AS localtion_Guids, NULL AS activity_Pic, NULL AS activity_Num, 0 AS out_Door, 0 AS is_Record, 0 AS is_LuckPer, 1 AS is_Lottery, NULL AS order_No, NULL AS enter_Man, NULL AS enter_Time, NULL AS edit_Man, NULL AS edit_Time, 1 AS is_ShowPC, 0 AS is_ShowMobile, 0 AS is_ShowPad, 0 AS is_Close, 0 AS open_QR FROM Info_Activity;
 CREATE TABLE signin_Info (signin_ID INTEGER PRIMARY KEY, activity_Guid TEXT, class_Guid TEXT, user_No TEXT, signInType TEXT DEFAULT '0', signInTime TEXT, signInRemark TEXT, signInEntourage TEXT, signOutTime TEXT, signOutRemark TEXT, signin_Del TEXT);
-CREATE TABLE class_Info (class_Guid TEXT, class_Name TEXT);
+CREATE TRIGGER userTable_signin_insert AFTER INSERT ON userTable BEGIN
+    INSERT INTO signin_Info (activity_Guid, class_Guid, user_No, signInType) SELECT activity_Guid, NEW.class_Guid, NEW.user_No, '0' FROM Info_Activity;
+END;
+CREATE TRIGGER userTable_signin_delete AFTER DELETE ON userTable BEGIN
+    DELETE FROM signin_Info WHERE user_No = OLD.user_No;
+END;
+CREATE TRIGGER Activity_signin_insert AFTER INSERT ON Activity BEGIN
+    INSERT INTO signin_Info (activity_Guid, class_Guid, user_No, signInType) SELECT a.activity_Guid, u.class_Guid, u.user_No, '0' FROM Info_Activity a, userTable u
+        WHERE NOT EXISTS (SELECT 1 FROM signin_Info s WHERE s.activity_Guid = a.activity_Guid);
+END;
+CREATE VIEW class_Info AS SELECT Class_Guid AS class_Guid, Class_Title AS class_Name FROM _albezo_cls_CLSFirst WHERE Channel_Id = 2;
 CREATE VIEW view_signin AS
-    SELECT s.signin_ID, a.activity_NameSc, s.class_Guid, s.activity_Guid, s.signInType, c.class_Name, s.user_No, u.user_Name, u.user_Dept, u.user_Company, u.user_IDCard, u.user_Mobile, u.user_Phone, u.user_Email, s.signInEntourage, s.signInTime, s.signInRemark, s.signOutTime, s.signOutRemark
-    FROM signin_Info s LEFT JOIN class_Info c ON s.class_Guid = c.class_Guid LEFT JOIN activity_Set a ON s.activity_Guid = a.activity_Guid LEFT JOIN userTable u ON s.user_No = u.user_No;
+    SELECT s.signin_ID, a.activity_NameSc, u.class_Guid, s.activity_Guid, CASE WHEN s.signin_Del = '1' THEN '1' ELSE IFNULL(s.signInType, '0') END AS signInType, c.class_Name, s.user_No, u.user_Name, u.user_Dept, u.user_Company, u.user_IDCard, u.user_Mobile, u.user_Phone, u.user_Email, s.signInEntourage, s.signInTime, s.signInRemark, s.signOutTime, s.signOutRemark
+    FROM signin_Info s LEFT JOIN userTable u ON s.user_No = u.user_No LEFT JOIN class_Info c ON u.class_Guid = c.class_Guid LEFT JOIN activity_Set a ON s.activity_Guid = a.activity_Guid;
 -- 多语言（LangHelper.ReadResource）：签到名单的界面文字（设计器文字为空）与列表的列别名
 INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value) VALUES
     ('2052', 'frmSigninList', 'frmSigninList', '签到名单'),
@@ -762,6 +772,8 @@ CREATE TABLE t_item (item_Guid TEXT, item_Programguid TEXT, item_Name TEXT, item
 CREATE TABLE T_ACTIVITY (activity_Guid TEXT, activity_MainpartFontSet TEXT);
 -- 活动设置 frmSetActivity：项目的保存（[TItem]）
 CREATE TABLE TItem (item_Guid TEXT, program_Guid TEXT, item_Title TEXT, item_IsPrizeRolling TEXT, item_IsPrizePicRolling TEXT, item_IsPrizeShow TEXT, item_IsPrizePicShow TEXT, item_IsPrizeRand TEXT, item_Isuser_NoShow TEXT, item_Isuser_NoRolling TEXT, item_Isuser_NameRolling TEXT, item_IsUserPicShow TEXT, item_IsUserPicRolling TEXT, item_Isuser_NameShow TEXT, item_PlaceNum INTEGER, item_OpenPrizeNum INTEGER, item_EveryTurn INTEGER, item_ColumnsNum INTEGER, item_BackgroundImage TEXT, item_orderby INTEGER, item_Remark TEXT, item_Isitem_RemarkShow TEXT, item_Isitem_TitleShow TEXT, item_IsListPrizeTitleRolling TEXT, item_IsListPrizePicRolling TEXT, item_IsListPrizeTitleShow TEXT, item_IsListPrizePicShow TEXT, item_IsOnlySignin TEXT, item_IsSubstring TEXT, item_IsSubstringLeft TEXT, item_IsSubstringCenter TEXT, item_IsSubstringRight TEXT, item_SubstringNum INTEGER, CreateTime TEXT, LockList TEXT, Number INTEGER);
+-- 活动设置 frmSetActivity：项目修改后的轮次顺序（units.SetUserTurnNo 读写 chkUserTurnOrder）
+CREATE TABLE chkUserTurnOrder (item_Guid TEXT, orderItem_Index INTEGER, orderItem_requireCount INTEGER, orderItem_processCount INTEGER, userTurn_No INTEGER, operator_Koncernperi INTEGER, userTurn_Koncernperi INTEGER, operator_Guid TEXT);
 -- 活动设置 frmSetActivity：项目删除、奖品的新建/保存/列表（NetLottery*）；项目人员名单 frmItemuser（NetLotteryItemUser，itemuser_TypeID 0=禁止中奖 1=参与人员 2=指定中奖）
 CREATE TABLE NetLotteryPrize (prize_Guid TEXT, item_Guid TEXT, prize_Title TEXT, prize_Num INTEGER, prize_EveryNum INTEGER, prize_PicPath TEXT, prize_ButtonID INTEGER);
 CREATE TABLE NetLotteryItem (item_Guid TEXT);

@@ -157,7 +157,7 @@ namespace albezo
                 {                        
                     if (dgvSigninList.SelectedRows[i].Cells[LangHelper.GetValue(Langt, "lbSignInState")].Value.ToString() != LangHelper.GetValue(Langt, "lbStateInvalid"))
                     {          
-                        sbSQL = new StringBuilder("UPDATE signin_Info SET signInType='"  + LangHelper.GetValue(Langt, "lbSignIn") + "'");
+                        sbSQL = new StringBuilder("UPDATE signin_Info SET signInTime=''");
                         sbSQL.Append(" WHERE signin_ID = " + dgvSigninList.SelectedRows[i].Cells["signin_ID"].Value.ToString() + "");
                         if (MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0)
                         {

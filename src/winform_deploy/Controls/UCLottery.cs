@@ -276,7 +276,7 @@ namespace albezo
                 }
 
 
-                string fontName1 = "lblNumber1" + i.ToString();
+                string fontName1 = "mainpart" + i.ToString();
                 Label lblcon = this.Controls.Find(fontName1, true)[0] as Label;
                 lblcon.Location = new Point(newLeft1 + intFor * item_user_NoWidth + intFor * intVerticalSpace
                                           , Hlocation + (LinesCount - 1) * item_user_NoHeight + (LinesCount - 1) * intHorizontalSpace + LinesCount * item_UserPicHeight + (LinesCount - 1) * item_user_NameHeight + LinesCount * item_PrizePic_control_Height + LinesCount * item_PrizeTitle_control_Height
@@ -284,7 +284,7 @@ namespace albezo
 
                 if (item_Isuser_NameShow)
                 {
-                    string fontName2 = "lblName1" + i.ToString();
+                    string fontName2 = "user_Name" + i.ToString();
                     Label lblcon2 = this.Controls.Find(fontName2, true)[0] as Label;
                     lblcon2.Location = new Point(newLeft + intFor * item_user_NameWidth + intFor * intVerticalSpace
                                        , Hlocation + (LinesCount - 1) * item_user_NameHeight + (LinesCount - 1) * intHorizontalSpace + LinesCount * item_UserPicHeight + LinesCount * item_user_NoHeight + LinesCount * item_PrizePic_control_Height + LinesCount * item_PrizeTitle_control_Height
@@ -293,7 +293,7 @@ namespace albezo
 
                 if (item_IsUserPicShow)
                 {
-                    string fontName3 = "picPrize" + i.ToString();
+                    string fontName3 = "user_pic" + i.ToString();
                     PictureBox lblcon3 = this.Controls.Find(fontName3, true)[0] as PictureBox;
                     lblcon3.Location = new Point(newLeft2 + intFor * item_UserPicWidth + intFor * intVerticalSpace
                                        , Hlocation + (LinesCount - 1) * item_UserPicHeight + (LinesCount - 1) * intHorizontalSpace + (LinesCount - 1) * item_user_NoHeight + (LinesCount - 1) * item_user_NameHeight + LinesCount * item_PrizeTitle_control_Height + LinesCount * item_PrizePic_control_Height
@@ -303,7 +303,7 @@ namespace albezo
                 //奖品预览
                 if (item_IsListPrizePicShow)
                 {
-                    string fontName4 = "pictPriz" + i.ToString();
+                    string fontName4 = "LayoutPrizePic" + i.ToString();
                     PictureBox lblcon4 = this.Controls.Find(fontName4, true)[0] as PictureBox;
                     lblcon4.Location = new Point(newLeft4 + intFor * item_PrizePic_control_Width + intFor * intVerticalSpace
                                        , Hlocation + (LinesCount - 1) * item_PrizePic_control_Height + (LinesCount - 1) * intHorizontalSpace + (LinesCount - 1) * item_PrizeTitle_control_Height + (LinesCount - 1) * item_UserPicHeight + (LinesCount - 1) * item_user_NoHeight + (LinesCount - 1) * item_user_NameHeight
@@ -313,7 +313,7 @@ namespace albezo
                 //奖品标题
                 if (item_IsListPrizeTitleShow)
                 {
-                    string fontName5 = "lblPri" + i.ToString();
+                    string fontName5 = "item_PrizeTitle" + i.ToString();
                     Label lblcon5 = this.Controls.Find(fontName5, true)[0] as Label;
                     lblcon5.Location = new Point(newLeft5 + intFor * item_PrizeTitle_control_Width + intFor * intVerticalSpace
                                       , Hlocation + (LinesCount - 1) * item_PrizeTitle_control_Height + (LinesCount - 1) * intHorizontalSpace + LinesCount * item_PrizePic_control_Height + (LinesCount - 1) * item_UserPicHeight + (LinesCount - 1) * item_user_NoHeight + (LinesCount - 1) * item_UserPicHeight + (LinesCount - 1) * item_user_NameHeight

@@ -471,11 +471,11 @@ namespace albezo
             //重抽后删除获奖人员记录
             if (DelState == 1)
             {
-                sbSQL = new StringBuilder("delete from lt_awards_list_info where awards_Guid = '" + SqlEscape(awards_Guid) + "'");
+                sbSQL = new StringBuilder("delete from Prize where Prize_Guid = '" + SqlEscape(awards_Guid) + "'");
             }
             else
             {
-                sbSQL = new StringBuilder("update lt_awards_list_info set state = 'G',awards_Description = '取消中奖' where awards_Guid = '" + SqlEscape(awards_Guid) + "'");
+                sbSQL = new StringBuilder("update Prize set Is_Del = 1,Del_User = '" + SqlEscape(albezo.Code.common.setLoginuser_No) + "',Del_Date = getdate(),Del_Note = '取消中奖' where Prize_Guid = '" + SqlEscape(awards_Guid) + "'");
             }
             if (MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0)
             {

@@ -191,15 +191,15 @@ namespace albezo
             }
             if (activity_Id.Length > 0)
             {
-                condition = condition + variable.CARRIAGE + "AND dbo.awards.activity_Id=" + activity_Id + ""; //活动
+                condition = condition + variable.CARRIAGE + "AND dbo.awards.activity_Id='" + activity_Id + "'"; //活动
             }
             if (programs_Id.Length > 0)
             {
-                condition = condition + variable.CARRIAGE + "AND dbo.awards.programs_Id=" + programs_Id + ""; //奖池
+                condition = condition + variable.CARRIAGE + "AND dbo.awards.programs_Id='" + programs_Id + "'"; //奖池
             }
             if (items_Id.Length > 0)
             {
-                condition = condition + variable.CARRIAGE + "AND dbo.awards.items_Id=" + items_Id + ""; //奖项
+                condition = condition + variable.CARRIAGE + "AND dbo.awards.items_Id='" + items_Id + "'"; //奖项
             }
             if (awards_Batch > 0)
             {
@@ -207,7 +207,7 @@ namespace albezo
             }
             if (txtclass_Guids.Text != "")
             {
-                if(txtclass_Guids.Tag != null) condition = condition + variable.CARRIAGE + "AND class.class_Guid= '" + txtclass_Guids.Tag?.ToString() + "'"; //车间
+                if(txtclass_Guids.Tag != null) condition = condition + variable.CARRIAGE + "AND awards.class_Guid= '" + txtclass_Guids.Tag?.ToString() + "'"; //车间
             }
             if (txtuser_Nos.Text != "")
             {
@@ -293,7 +293,7 @@ namespace albezo
             {
             }
             //项目改变 事件
-            string hSQL = variable.CARRIAGE + "SELECT * FROM dbo.activity WHERE activity_flag=1 and dbo.activity.activity_Id=" + cmbValue + "  ";
+            string hSQL = variable.CARRIAGE + "SELECT * FROM Info_Activity WHERE activity_Guid='" + cmbValue + "'  ";
             DataTable dtbid = MyHelper.ExecuteDataTable(hSQL);
             if (dtbid.Rows.Count == 1)
             {

@@ -56,7 +56,7 @@ namespace albezo
             else//不是是导出全部
             {
                 sbSQL = new StringBuilder("SELECT t1.class_Title as " + LangHelper.GetValue(Langt, "班次") + ",t1.user_No as " + LangHelper.GetValue(Langt, "员工编号") + ",t1.user_Name as " + LangHelper.GetValue(Langt, "员工姓名") + ",t1.user_Dept as " + LangHelper.GetValue(Langt, "部门") + ",t1.user_Post as " + LangHelper.GetValue(Langt, "职位") + ",t1.user_Mobile as " + LangHelper.GetValue(Langt, "手机号码") + ",t1.user_Phone as " + LangHelper.GetValue(Langt, "座机号码") + ",t1.user_Email as " + LangHelper.GetValue(Langt, "邮箱地址") + ",t1.user_Card as " + LangHelper.GetValue(Langt, "身份证号") + ",t1.user_Company as " + LangHelper.GetValue(Langt, "公司名称"));
-                sbSQL.Append(" FROM tt_UserInfo t1 ");
+                sbSQL.Append(" FROM tt_UserInfo t1 left join userTable u on u.user_No=t1.user_No ");
                 sbSQL.Append("WHERE 1=1 ");
                 sbSQL.Append(QueryCondition());
                 sbSQL.Append("ORDER BY t1.ID ; ");
