@@ -21,14 +21,14 @@ namespace albezo
                 DialogResult dr = MessageBox.Show(LangHelper.GetValue(Langt,"askDelProgram"), LangHelper.GetValue(Langt,"theHint"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                 if (dr == DialogResult.Yes)
                 { 
-                    string programguid = txtprogram_Guid.Text.ToString();
+                    string programguid = "'" + units.SafeSqlLiteral(txtprogram_Guid.Text.ToString()) + "'";
                     string activityguid = txtactivity_Guid.Text.ToString();
 
                     sbSQL = new StringBuilder(@" DELETE FROM t_record WHERE record_Programguid=" + programguid + @";");
                     MyHelper.ExecuteNonQuery(sbSQL.ToString());
 
-                    sbSQL = new StringBuilder(@" DELETE FROM t_program");
-                    sbSQL.Append(@" WHERE pro_Guid=" + programguid + @";");
+                    sbSQL = new StringBuilder(@" DELETE FROM Program");
+                    sbSQL.Append(@" WHERE Program_Guid=" + programguid + @";");
                     if (MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0)
                     {
                         sbSQL = new StringBuilder(@" DELETE FROM t_prize WHERE prize_Programguid");
@@ -102,7 +102,7 @@ namespace albezo
                 DialogResult dr = MessageBox.Show(LangHelper.GetValue(Langt,"askDelAllProgram"), LangHelper.GetValue(Langt,"theHint"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                 if (dr == DialogResult.Yes)
                 {
-                    string activityguid = txtactivity_Guid.Text.ToString();
+                    string activityguid = "'" + units.SafeSqlLiteral(txtactivity_Guid.Text.ToString()) + "'";
 
                     sbSQL = new StringBuilder(@" DELETE FROM t_rand WHERE rand_Programguid");
                     sbSQL.Append(@" IN (SELECT pro_Guid FROM t_program WHERE pro_Activityguid=" + activityguid + @");");
@@ -128,8 +128,8 @@ namespace albezo
                     sbSQL.Append(@" IN (SELECT pro_Guid FROM t_program WHERE pro_Activityguid=" + activityguid + @");");
                     MyHelper.ExecuteNonQuery(sbSQL.ToString());
 
-                    sbSQL = new StringBuilder(@" DELETE FROM t_program");
-                    sbSQL.Append(@" WHERE pro_Activityguid=" + activityguid + @";");
+                    sbSQL = new StringBuilder(@" DELETE FROM Program");
+                    sbSQL.Append(@" WHERE activity_Guid=" + activityguid + @";");
                     if (MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0)
                     {
                         try

@@ -31,7 +31,7 @@ namespace albezo
                     #region SQLString
 
                     //更改开启的活动
-                    sbSQL = new StringBuilder("update activity set isDefaultActivity ='0' where isDefaultActivity ='1' and activity_Guid ='" + Activity_Guids + "'");
+                    sbSQL = new StringBuilder("update activity set Activity_IsDefault ='0' where Activity_IsDefault ='1' and activity_Guid ='" + Activity_Guids + "'");
                     MyHelper.ExecuteNonQuery(sbSQL.ToString());
 
                     //删除当前选定的活动
@@ -48,7 +48,7 @@ namespace albezo
                         {
                             for (int i = 0; i < dt.Rows.Count; i++)
                             {
-                                if (dt.Rows[i]["isDefaultActivity"].ToString() == "1")
+                                if (dt.Rows[i]["Activity_IsDefault"].ToString() == "1")
                                 {
                                     IsBool = false;
                                     break;
@@ -58,7 +58,7 @@ namespace albezo
                             if (IsBool == true)
                             {
                                 guidD = dt.Rows[0]["activity_Guid"].ToString();
-                                sbSQL = new StringBuilder("update activity set isDefaultActivity ='1'");
+                                sbSQL = new StringBuilder("update activity set Activity_IsDefault ='1'");
                                 sbSQL.Append(" where activity_Guid ='" + guidD + "'");
                                 MyHelper.ExecuteNonQuery(sbSQL.ToString());
                             }
@@ -311,7 +311,7 @@ namespace albezo
                     this.btnitemSave.Text = LangHelper.GetValue(this.Langt,"新建");
                     this.btnprizeSave.Text = LangHelper.GetValue(this.Langt,"新建");
                     #region SQLString
-                    string sql = "select * from program where activity_Guid ='" + activity_Guid.Replace("'", "''") + "' order by Program_Guid";
+                    string sql = "select * from program where activity_Guid ='" + activity_Guid.Replace("'", "''") + "' order by program_OrderBy";
                     DataTable programDT = MyHelper.ExecuteDataTable(sql);
                     for (int i = 0; i < programDT.Rows.Count; i++)
                     {

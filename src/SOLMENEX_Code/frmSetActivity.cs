@@ -5,11 +5,11 @@ void btnprizeDel_Click(object sender,EventArgs e)
 if(dr==DialogResult.Yes)
 {string item_Guid=txtitem_Guid.Text.ToString();string prize_Guid=txtprize_Guid.Text.ToString().Replace("'","''");
 
-sbSQL=new StringBuilder("纰紧碥碥碥碥碘碥碥碲碹碦碹碎碱碞碬碱碶碶碸碣碸碥碣碸碥碣碬碱碵碹碴碶碼碲碬碧碥碤碣礁");sbSQL.Append(prize_Guid+"纰紧碍碎碭碹碥碤碤礁");
+sbSQL=new StringBuilder("delete from NetLotteryPrizeGet where prize_Guid='");sbSQL.Append(prize_Guid+"'");
 MyHelper.ExecuteNonQuery(sbSQL.ToString());
 
-sbSQL=new StringBuilder("纰紧碍碎碭碹碥碧碥碱碹碦碥碬碱碻碵碹碲碹碹碣碱碹碦碬碱碦碥碤碞碱碹碹碻碸碲礁");
-sbSQL.Append("纰紧碸碥碲碸碭碤碲礁"+prize_Guid+"纰紧碸碣碤碣礁");
+sbSQL=new StringBuilder("delete from NetLotteryPrize");
+sbSQL.Append(" where prize_Guid='"+prize_Guid+"'");
 if(MyHelper.ExecuteNonQuery(sbSQL.ToString())>0)
 {txtprize_Guid.Text="";int i=lbxPrize.SelectedIndex;lbxPrize.Items.RemoveAt(i);
 if(i>0){lbxPrize.SelectedIndex=(i-1);}else{if(lbxPrize.Items.Count>=1)lbxPrize.SelectedIndex=0;}
@@ -23,8 +23,8 @@ void btnprizeDelAll_Click(object sender,EventArgs e)
 {try{DialogResult dr=MessageBox.Show(LangHelper.GetValue(Langt,"纰紧碗碊碇碜碌碛碏碖碣碪碸碭碸碲碪碋碬碎接碊碍碼碸碲碤碨碩碲碪碋碥碳碗碹碲碲碗碪碫碸礁碧碣碸碳碃碤碨碷碨碼碶碩碝碸碲碥碬碉碸碶碱碻碭碹碫碣碃碤碸碧碤礁"),LangHelper.GetValue(Langt,"碎碉碉碃碰碤碩碃碬碱碹碹碇碃"),MessageBoxButtons.YesNo,MessageBoxIcon.Question,MessageBoxDefaultButton.Button2);
 if(dr==DialogResult.Yes)
 {string item_Guid=txtitem_Guid.Text.ToString().Replace("'","''");
-sbSQL=new StringBuilder("纰紧碍碎碭碹碥碧碥碱碹碦碥碬碱碻碵碹碲碹碹碣碱碹碦碬碱碦碥碤碞碱碹碹碻碸碲礁");
-sbSQL.Append("纰紧碸碥碲碱碲碤碠碞碤碶碵碤碤礁"+item_Guid+"纰紧碸碣碤碣礁");
+sbSQL=new StringBuilder("delete from NetLotteryPrize");
+sbSQL.Append(" where item_Guid='"+item_Guid+"'");
 if(MyHelper.ExecuteNonQuery(sbSQL.ToString())>0)
 {lbxPrize.Items.Clear();txtprize_Guid.Text="";
 try{frmLottery fl=(frmLottery)Owner;fl.item_SelectedIndexChanged();}catch{}
@@ -84,6 +84,6 @@ void chbuser_NameShow_CheckedChanged(object sender,EventArgs e)
 {if(!chbitem_Isuser_NameShow.Checked)
 {chbitem_Isuser_NameRolling.Checked=false;}}
 private void btnitemToFirst_Click(System.Object sender,System.EventArgs e)
-{string _Guid=txtitem_Guid.Text.ToString();infoMove(lbxItem,"纰紧卑诘卑契筝雇乇","纰紧卑诘卑契筝雇乇",_Guid,"往氢",0);}
+{string _Guid=txtitem_Guid.Text.ToString();infoMove(lbxItem,"item","program",_Guid,"up",0);}
 }
 }

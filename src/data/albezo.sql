@@ -262,7 +262,7 @@ CREATE VIEW lt_lt_activitys AS SELECT activity_Guid, activity_Title AS activity_
 CREATE VIEW lt_awards_programs AS SELECT program_Guid, program_title AS program_name, activity_Guid, program_OrderBy AS program_Order FROM program;
 CREATE TABLE lt_awards_programs_strategy (program_Guid TEXT);
 CREATE VIEW lt_awards_items_info AS SELECT item_Guid, item_Title AS item_name, program_Guid, item_orderby AS item_Order FROM TItem;
-CREATE VIEW lt_awards_list_info AS SELECT p.Prize_Guid AS awards_Guid, g.activity_Guid, p.Program_Guid AS program_Guid, p.Item_Guid AS item_Guid, p.Award_Batch AS award_batch, CASE WHEN p.Del_User IS NULL THEN '' ELSE 'G' END AS state, p.Del_Note AS awards_Description
+CREATE VIEW lt_awards_list_info AS SELECT p.Prize_Guid AS awards_Guid, g.activity_Guid, p.Program_Guid AS program_Guid, p.Item_Guid AS item_Guid, CAST(p.Award_Batch AS TEXT) AS award_batch, CASE WHEN p.Del_User IS NULL THEN '' ELSE 'G' END AS state, p.Del_Note AS awards_Description
     FROM Prize p LEFT JOIN program g ON g.program_Guid = p.Program_Guid WHERE p.Award_ID IS NOT NULL;
 CREATE TABLE lt_awards_presents_actions (awards_Guid TEXT, prize_actualStatus INTEGER);
 CREATE TABLE lt_awards_persons_actions (awards_Guid TEXT);
@@ -296,9 +296,9 @@ CREATE TABLE tbPrize (ID INTEGER PRIMARY KEY, Descr TEXT, Round INTEGER, Pic TEX
 CREATE VIEW View_Lottery AS
     SELECT p.Prize_Guid AS ID, p.Prize_Guid AS awards_Guid, g.activity_Guid AS activity_Id, g.activity_Guid AS activity_Guid, p.Program_Guid AS programs_Id, p.Item_Guid AS items_Id, p.Award_Batch AS awards_Batch, p.Award_Batch AS Round, p.Award_TurnNo AS RoundType, p.Award_Date AS CreateTime,
         p.Award_ID AS users_No, u.user_Name AS users_Name, u.user_Dept AS users_Dept, u.user_Post AS users_Post, u.user_Company AS users_Company, u.user_IDCard AS users_IDCard, u.user_Mobile AS users_Mobile, u.user_Phone AS users_Phone, u.user_Email AS users_EMail,
-        u.class_Guid, c.Class_Title AS class_Title, g.program_title AS program_Title, i.item_title AS item_Title, d.prize_title AS prize_Title, p.Award_MainPart, p.Del_User, p.Del_Note
+        u.class_Guid, c.Class_Title AS class_Title, g.program_title AS program_Title, i.item_title AS item_Title, w.prize_title AS prize_Title, p.Award_MainPart, p.Del_User, p.Del_Note
     FROM Prize p LEFT JOIN userTable u ON u.user_No = p.Award_ID LEFT JOIN _albezo_cls_CLSFirst c ON c.Class_Guid = u.class_Guid LEFT JOIN program g ON g.program_Guid = p.Program_Guid
-        LEFT JOIN item i ON i.Item_Guid = p.Item_Guid LEFT JOIN Prize d ON d.prize_id = p.Prizing_Guid
+        LEFT JOIN item i ON i.Item_Guid = p.Item_Guid LEFT JOIN Award w ON w.Prize_Guid = p.Prize_Guid
     WHERE p.Award_ID IS NOT NULL;
 
 -- 签到名单 frmSigninList：活动（activity_Set 即抽奖的活动 Info_Activity）、签到记录（signin_Info：每个参与人员在每个活动各一行，随人员、活动的新增自动建立）、班级（class_Info 即人员分类）；列表视图 view_signin（人员资料、分类取自 userTable，作废的记录按 signInType 显示）
@@ -388,16 +388,17 @@ INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value) VALUES
     ('2052', 'frmSigninList', 'NoLogin', '您还没有登录，是否现在登录？'),
     ('2052', 'frmSigninList', 'confirm', '确认');
 -- 名额设置 frmItemPlaceNum：活动（期别）、项目（玩法）、环节的名额/一期名额/栏码；轮次计划 frmItemPlanTurn 以 albezo_Activity / albezo_Program 读同两张表
-CREATE TABLE albezo_activity (activity_Guid TEXT, activity_Caption TEXT, Activity_Title TEXT, activity_addTime TEXT);
-CREATE TABLE albezo_program (program_Guid TEXT, program_activityGuid TEXT, activity_Guid TEXT, program_Caption TEXT, program_Title TEXT, program_OrderID INTEGER, program_addTime TEXT);
-CREATE TABLE albezo_item (item_Guid TEXT, program_Guid TEXT, item_OrderID INTEGER, item_Title TEXT, item_PlaceNum INTEGER DEFAULT 0, item_PlaceNumAdd INTEGER DEFAULT 0, item_EveryTurn INTEGER DEFAULT 0, item_ColumnsNum INTEGER DEFAULT 0, item_editTime TEXT);
--- 名额设置 frmItemPlaceNum 只写入增减名额 item_PlaceNumAdd：原名额 + 增减名额 = 新的名额
-CREATE TRIGGER albezo_item_PlaceNumAdd AFTER UPDATE OF item_PlaceNumAdd ON albezo_item WHEN NEW.item_PlaceNumAdd <> 0
+-- 即活动设置写入的活动（Activity）、方案（Program）、奖项（TItem），抽奖读取的也是这几张表
+CREATE VIEW albezo_activity AS SELECT Activity_Guid AS activity_Guid, Activity_Title AS activity_Caption, Activity_Title, MakeCode AS activity_addTime FROM Activity WHERE Activity_Guid IS NOT NULL;
+CREATE VIEW albezo_program AS SELECT Program_Guid AS program_Guid, activity_Guid AS program_activityGuid, activity_Guid, Program_Title AS program_Caption, Program_Title AS program_Title, program_OrderBy AS program_OrderID, NULL AS program_addTime FROM Program WHERE Program_Guid IS NOT NULL;
+CREATE VIEW albezo_item AS SELECT item_Guid, program_Guid, item_orderby AS item_OrderID, item_Title, IFNULL(item_PlaceNum, 0) AS item_PlaceNum, 0 AS item_PlaceNumAdd, IFNULL(item_EveryTurn, 0) AS item_EveryTurn, IFNULL(item_ColumnsNum, 0) AS item_ColumnsNum, CreateTime AS item_editTime FROM TItem;
+-- 名额设置 frmItemPlaceNum 只写入增减名额 item_PlaceNumAdd：原名额 + 增减名额 = 新的名额（与每轮人数、每行人数一起写入 TItem）
+CREATE TRIGGER albezo_item_PlaceNumAdd INSTEAD OF UPDATE ON albezo_item
 BEGIN
-    UPDATE albezo_item SET item_PlaceNum = item_PlaceNum + NEW.item_PlaceNumAdd, item_PlaceNumAdd = 0 WHERE rowid = NEW.rowid;
+    UPDATE TItem SET item_PlaceNum = IFNULL(item_PlaceNum, 0) + IFNULL(NEW.item_PlaceNumAdd, 0), item_EveryTurn = NEW.item_EveryTurn, item_ColumnsNum = NEW.item_ColumnsNum WHERE item_Guid = OLD.item_Guid;
 END;
--- 轮次计划 frmItemPlanTurn：环节、分组、选手、环节选手（每组每轮的名额）
-CREATE TABLE albezo_Entry (item_Guid TEXT, program_Guid TEXT, item_Num INTEGER, item_Title TEXT, item_PlanNum INTEGER DEFAULT 0, item_PlaceNum INTEGER DEFAULT 0, item_EveryTurn INTEGER DEFAULT 0);
+-- 轮次计划 frmItemPlanTurn：环节（即 TItem 的奖项：编号 item_orderby、名额 item_PlaceNum）、分组、选手、环节选手（每组每轮的名额）
+CREATE VIEW albezo_Entry AS SELECT item_Guid, program_Guid, item_orderby AS item_Num, item_Title, IFNULL(item_PlaceNum, 0) AS item_PlanNum, IFNULL(item_PlaceNum, 0) AS item_PlaceNum, IFNULL(item_EveryTurn, 0) AS item_EveryTurn FROM TItem;
 CREATE TABLE albezo_Class (class_Guid TEXT, class_No TEXT, class_Title TEXT);
 CREATE TABLE albezo_User (user_No TEXT, user_Num TEXT, user_Type INTEGER, user_TempNum INTEGER);
 CREATE TABLE albezo_Users (user_No TEXT);
@@ -562,7 +563,7 @@ INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value, lr_typ
     ('2052', 'frmBackupRecovery', '没有权限或未登陆，要进行登陆吗?（权限：Administrators）', '没有权限或未登陆，要进行登陆吗?（权限：Administrators）', 'Text'),
     ('2052', 'frmBackupRecovery', '提示', '提示', 'Text');
 
--- 抽奖 frmLottery：活动（Info_Activity 取自活动设置写入的 Activity 表 Activity_* 列；复选框 '1'/'True' 读作 'True'）
+-- 抽奖 frmLottery：活动（Info_Activity 取自活动设置写入的 Activity 表 Activity_* 列；复选框 '1'/'True' 读作 'True'；按活动设置排定的顺序）
 CREATE VIEW Info_Activity AS
     SELECT Activity_Guid AS activity_Guid, Activity_Title AS activity_Title, Activity_FirstCouplet AS activity_FirstCouplet, Activity_SecondCouplet AS activity_SecondCouplet, Activity_BackgroundImage AS activity_BackgroundImage, Activity_BackMusic AS activity_BackMusic, Activity_XinyunBangdanText AS activity_XinyunBangdanText, IFNULL(Activity_IsDefault, 0) AS activity_IsDefault,
         IFNULL(Activity_BeginTextBegin, '') AS activity_BeginTextBegin, IFNULL(Activity_BeginTextLoading, '') AS activity_BeginTextLoading, IFNULL(Activity_BeginTextDrawing, '') AS activity_BeginTextDrawing, IFNULL(Activity_BeginTextEnding, '') AS activity_BeginTextEnding, IFNULL(Activity_BeginTextEnd, '') AS activity_BeginTextEnd, IFNULL(Activity_BeginTextFull, '') AS activity_BeginTextFull, Activity_Subhead AS activity_Subhead,
@@ -572,7 +573,7 @@ CREATE VIEW Info_Activity AS
         CASE WHEN Activity_IsShowXinyunBangdan IN ('1', 'True') THEN 'True' ELSE 'False' END AS activity_IsShowXinyunBangdan,
         CASE WHEN Activity_IsShowBegin IN ('1', 'True') THEN 'True' ELSE 'False' END AS activity_IsShowBegin,
         CASE WHEN Activity_IsOpenBackMusic IN ('1', 'True') THEN 'True' ELSE 'False' END AS activity_IsOpenBackMusic
-    FROM Activity WHERE Activity_Guid IS NOT NULL;
+    FROM Activity WHERE Activity_Guid IS NOT NULL ORDER BY MakeCode;
 -- 抽奖 frmLottery：方案（program_SelectedIndexChanged 读取 Info_Program：即活动设置节目保存写入的 program 表；复选框 '1'/'True' 读作 'True'）
 CREATE VIEW Info_Program AS
     SELECT Program_Guid AS program_Guid, activity_Guid, Program_Title AS program_Title, program_RollingNoticeBatchNum, program_RollingNoticeInterval, program_RollingNoticeDirect, program_RollingNoticeTitleFormat, program_RollingNoticeConFormat, program_RollingNoticeUserFormat, program_AwardCountFormat, program_CongratulationsImage, program_BackgroundImage, program_BeginMusic, program_EndMusic, program_RollingNoticeUserColumnsNum, program_Interval, program_EndSeconds, program_MainPart, program_MainPartDefaultXX, program_user_NameDefaultXX, program_MainPartDefaultWait, program_user_NameDefaultWait, program_PrizeTitleDefaultXX, program_PrizeTitleDefaultWait, program_StarBegin, program_StarEnd, program_StarChar,
@@ -587,7 +588,7 @@ CREATE VIEW Info_Program AS
         CASE WHEN program_IsOpenBeginMusic IN ('1', 'True') THEN 'True' ELSE 'False' END AS program_IsOpenBeginMusic,
         CASE WHEN program_IsOpenEndMusic IN ('1', 'True') THEN 'True' ELSE 'False' END AS program_IsOpenEndMusic,
         CASE WHEN program_IsShowStar IN ('1', 'True') THEN 'True' ELSE 'False' END AS program_IsShowStar
-    FROM Program WHERE Program_Guid IS NOT NULL;
+    FROM Program WHERE Program_Guid IS NOT NULL ORDER BY program_OrderBy;
 -- 抽奖 frmLottery：奖项（MyUtility.Program.ItemTable = item：即活动设置项目保存写入的 TItem 表，item_* 列与 InitDeskPrize 读取的排版列；
 -- 中奖后更新 LockList、Number，删除项目（24TT 按 item_Guid、删除活动时按 Gift_Activity_Guid）都落到 TItem）
 CREATE VIEW item AS
@@ -601,7 +602,7 @@ CREATE VIEW item AS
         t.item_Isuser_NameShow AS Isuser_NameShow, t.item_Isuser_NameRolling AS Isuser_NameRolling, t.item_Isuser_NoShow AS Isuser_NoShow, t.item_Isuser_NoRolling AS Isuser_NoRolling,
         t.item_IsPrizePicRolling AS PrizePicIsRolling, t.item_IsPrizeRolling AS PrizeIsRolling, t.item_IsPrizeRand AS IsPrizeRand,
         t.item_Guid AS Item_Guid, t.LockList, t.Number, (SELECT p.activity_Guid FROM Program p WHERE p.Program_Guid = t.program_Guid) AS Gift_Activity_Guid
-    FROM TItem t;
+    FROM TItem t ORDER BY t.item_orderby;
 CREATE TRIGGER item_update INSTEAD OF UPDATE OF LockList, Number ON item BEGIN
     UPDATE TItem SET LockList = NEW.LockList, Number = NEW.Number WHERE item_Guid = OLD.item_id;
 END;
@@ -612,12 +613,12 @@ END;
 CREATE TABLE Prize (Prize_Guid TEXT, Award_ID TEXT, Award_MainPart TEXT, Program_Guid TEXT, Item_Guid TEXT, Prizing_Guid TEXT, Award_EveryNum INTEGER, Award_Batch INTEGER, Award_TurnNo INTEGER, type INTEGER, Award_Date TEXT, x_User_ID TEXT, Is_Lock INTEGER, Is_Del INTEGER, Del_Date TEXT, Del_User TEXT, Del_Note TEXT, prize_id TEXT, prize_title TEXT, prize_num INTEGER, prize_eachNum INTEGER, prize_picPath TEXT, prize_winNum INTEGER, prize_iid TEXT, prize_pgid TEXT, Gift_Activity_Guid TEXT);
 -- 抽奖 frmLottery：奖项的奖品顺序（FlowTable = flow）
 CREATE TABLE flow (flow_iid TEXT, flow_itid TEXT, flow_sortid INTEGER);
--- 抽奖 frmLottery：中奖记录（AwardsTable = Award，取自 Prize 的中奖行：批次、轮次、已中奖人员）
+-- 抽奖 frmLottery：中奖记录（AwardsTable = Award，取自 Prize 的中奖行：批次、轮次、已中奖人员；奖品名称取自活动设置写入的 NetLotteryPrize）
 CREATE VIEW Award AS
     SELECT p.Prize_Guid, p.Award_ID, p.Award_MainPart, p.Program_Guid, p.Item_Guid, p.Prizing_Guid, p.Award_EveryNum, p.Award_Batch, p.Award_TurnNo, p.type, p.Award_Date,
         p.Program_Guid AS Award_pgid, p.Item_Guid AS Award_iid, p.Item_Guid AS Award_itid, p.Award_ID AS Award_preid, CASE WHEN p.Del_User IS NULL THEN 1 ELSE 0 END AS Award_isvalid,
-        d.prize_title AS prize_title, p.Award_EveryNum AS prize_eachNum
-    FROM Prize p LEFT JOIN Prize d ON d.prize_id = p.Prizing_Guid WHERE p.Award_ID IS NOT NULL;
+        d.prize_Title AS prize_title, p.Award_EveryNum AS prize_eachNum
+    FROM Prize p LEFT JOIN NetLotteryPrize d ON d.prize_Guid = p.Prizing_Guid WHERE p.Award_ID IS NOT NULL;
 -- 抽奖 frmLottery：轮次计划（TurnPlanTable = turnplan）
 CREATE TABLE turnplan (turnplan_pgid TEXT, turnplan_classid TEXT, turnplan_everynum INTEGER, turnplan_turnno INTEGER, turnplan_orderno INTEGER, turnplan_isvalid INTEGER);
 -- 抽奖 frmLottery：指定中奖、奖项与方案、方案、签到、奖品发放、部门（getdesignateuser、PrintByFastReport）
@@ -633,7 +634,8 @@ CREATE TABLE dqs_schoolPrize (instId TEXT, grade_level TEXT);
 -- 抽奖 frmLottery：轮次条件、指定人员、未中奖统计（StartAwards、GetNextUserData、EndAwards、InitDeskPrize）
 CREATE TABLE albezo_Activity_Turn (turnplan_Guid TEXT, turnplan_TurnNo INTEGER, turnplan_class_Guid TEXT, turnplan_class_Title TEXT, turnplan_EveryTurn INTEGER);
 CREATE TABLE albezo_Activity_Designate (designate_project TEXT, designate_isuse INTEGER, designate_type INTEGER, designate_condition TEXT);
-CREATE TABLE albezo_Activity_AwardsNull (awardsnull_itemGuid TEXT, awardsnull_NoAwards INTEGER, awardsnull_PrizeCount INTEGER);
+-- 奖项已抽满（EndAwards）：每个有效的中奖行一行（抽奖写入 Prize 的中奖行，取消中奖的不算）
+CREATE VIEW albezo_Activity_AwardsNull AS SELECT Item_Guid AS awardsnull_itemGuid, 1 AS awardsnull_NoAwards, IFNULL(Award_EveryNum, 1) AS awardsnull_PrizeCount FROM Prize WHERE Award_ID IS NOT NULL AND Del_User IS NULL;
 CREATE TABLE albezo_content4turnplan (Item_Guid TEXT, turnplan_turnNo INTEGER, turnplan_class_OrderID INTEGER, turnplan_class_Title TEXT, turnplan_class_EveryTurn INTEGER);
 -- 抽奖 frmLottery：抽奖人员范围与重置（Set_UserCount、DeleteAwardListAll）
 CREATE TABLE t_program (program_Guid TEXT, activity_Guid TEXT, program_SerialNum INTEGER, pro_Guid TEXT, pro_Activityguid TEXT);
@@ -782,13 +784,32 @@ CREATE TABLE NetLotteryItemUser (item_Guid TEXT, program_Guid TEXT, user_No TEXT
 CREATE TABLE NetLotteryOpen (item_Guid TEXT);
 CREATE TABLE NetLotteryPrizeLimit (item_Guid TEXT, program_Guid TEXT);
 CREATE TABLE NetLotteryPrizeUser (item_Guid TEXT, program_Guid TEXT);
-CREATE TABLE NetLotteryPrizeGet (program_Guid TEXT);
+CREATE TABLE NetLotteryPrizeGet (program_Guid TEXT, prize_Guid TEXT);
 CREATE TABLE NetLotteryProgram (program_Guid TEXT, program_IsActivity INTEGER);
--- 活动设置 frmSetActivity：活动/节目/项目/奖品的排序（infoMove）
-CREATE TABLE tbSetLottery_activity (activity_Guid TEXT, activity_name TEXT, activity_number INTEGER, activity_visible INTEGER);
-CREATE TABLE tbSetLottery_program (program_Guid TEXT, program_name TEXT, program_number INTEGER, program_visible INTEGER, activity_Guid TEXT);
-CREATE TABLE tbSetLottery_item (item_Guid TEXT, item_name TEXT, item_number INTEGER, item_visible INTEGER, program_Guid TEXT);
-CREATE TABLE tbSetLottery_prize (prize_Guid TEXT, prize_name TEXT, prize_number INTEGER, prize_visible INTEGER, item_Guid TEXT);
+-- 活动设置 frmSetActivity：删除方案（活动的删除也先删方案）时删除其奖项，删除奖项时删除其奖品
+CREATE TRIGGER Program_delete_TItem AFTER DELETE ON Program BEGIN
+    DELETE FROM TItem WHERE program_Guid = OLD.Program_Guid;
+END;
+CREATE TRIGGER TItem_delete_NetLotteryPrize AFTER DELETE ON TItem BEGIN
+    DELETE FROM NetLotteryPrize WHERE item_Guid = OLD.item_Guid;
+END;
+-- 活动设置 frmSetActivity：活动/节目/项目/奖品的排序（infoMove）：即各列表排序所用的序号 Activity.MakeCode、Program.program_OrderBy、TItem.item_orderby、NetLotteryPrize.prize_ButtonID
+CREATE VIEW tbSetLottery_activity AS SELECT Activity_Guid AS activity_Guid, Activity_Title AS activity_name, IFNULL(MakeCode, 0) AS activity_number, 1 AS activity_visible FROM Activity WHERE Activity_Guid IS NOT NULL;
+CREATE VIEW tbSetLottery_program AS SELECT Program_Guid AS program_Guid, Program_Title AS program_name, IFNULL(program_OrderBy, 0) AS program_number, 1 AS program_visible, activity_Guid FROM Program WHERE Program_Guid IS NOT NULL;
+CREATE VIEW tbSetLottery_item AS SELECT item_Guid, item_Title AS item_name, IFNULL(item_orderby, 0) AS item_number, 1 AS item_visible, program_Guid FROM TItem;
+CREATE VIEW tbSetLottery_prize AS SELECT prize_Guid, prize_Title AS prize_name, IFNULL(prize_ButtonID, 0) AS prize_number, 1 AS prize_visible, item_Guid FROM NetLotteryPrize;
+CREATE TRIGGER tbSetLottery_activity_update INSTEAD OF UPDATE ON tbSetLottery_activity BEGIN
+    UPDATE Activity SET MakeCode = NEW.activity_number WHERE Activity_Guid = OLD.activity_Guid;
+END;
+CREATE TRIGGER tbSetLottery_program_update INSTEAD OF UPDATE ON tbSetLottery_program BEGIN
+    UPDATE Program SET program_OrderBy = NEW.program_number WHERE Program_Guid = OLD.program_Guid;
+END;
+CREATE TRIGGER tbSetLottery_item_update INSTEAD OF UPDATE ON tbSetLottery_item BEGIN
+    UPDATE TItem SET item_orderby = NEW.item_number WHERE item_Guid = OLD.item_Guid;
+END;
+CREATE TRIGGER tbSetLottery_prize_update INSTEAD OF UPDATE ON tbSetLottery_prize BEGIN
+    UPDATE NetLotteryPrize SET prize_ButtonID = NEW.prize_number WHERE prize_Guid = OLD.prize_Guid;
+END;
 -- 活动设置 frmSetActivity：活动导入（TY_*）
 CREATE TABLE TY_Activity (Guid TEXT, Name TEXT, prizedrawAutoFlag TEXT, prizedrawManualFlag TEXT, UseStartDate TEXT, UseendDate TEXT, StartTime TEXT, EndTime TEXT, FrontEndUrl TEXT, picurl TEXT, pic TEXT, picW TEXT, picH TEXT, dmurl TEXT, dmpic TEXT, hotelsurl TEXT, hotelspic TEXT, Remark TEXT, CreatedOn TEXT, Order1 INTEGER, period_on TEXT, prizeRange_on TEXT, BGPicFlag TEXT, NumFlag TEXT, VIPSet_Guid TEXT, GiftWalley TEXT, oncepay TEXT, onceget TEXT, IsBomb TEXT, MondayFlag TEXT, DayFlag TEXT, ymdFlag TEXT, WaveetylcardFlag TEXT, Buyc TEXT, RandomSeatPic TEXT, GameFlag TEXT, SMSsendFlag TEXT, Agio TEXT, Price TEXT, sendc TEXT, randompcl TEXT, LotteryGuid TEXT);
 CREATE TABLE TY_ActivityProgram (Guid TEXT, Activity_Guid TEXT, PrintOrder INTEGER);

@@ -79,6 +79,36 @@ namespace albezo.Tests
         }
 
         /// <summary>
+        /// Runs the action (e.g. a menu click) and returns the first new window it shows, closed again
+        /// (so that a modal dialog returns), or null when it shows none.
+        /// </summary>
+        public Form Opened(Action action)
+        {
+            List<Form> before = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+            Form opened = null;
+            EventHandler close = delegate
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !before.Contains(f) && !f.GetType().Name.Contains("MessageBox"));
+                if (opened == null && form != null)
+                {
+                    opened = form;
+                    form.Close();
+                }
+            };
+            timer.Tick += close;
+            try
+            {
+                action();
+                WaitFor(() => opened != null);
+            }
+            finally
+            {
+                timer.Tick -= close;
+            }
+            return opened;
+        }
+
+        /// <summary>
         /// Clicks a menu item (found by name in the form's menus).
         /// </summary>
         public static void ClickMenu(Form form, string name)
@@ -91,10 +121,24 @@ namespace albezo.Tests
         {
             foreach (Control control in controls)
             {
-                ToolStripItem item = control is ToolStrip ? ((ToolStrip)control).Items.Find(name, true).FirstOrDefault() : FindMenu(control.Controls.Cast<Control>(), name);
+                ToolStripItem item = control is ToolStrip ? FindMenuItem(((ToolStrip)control).Items, name) : FindMenu(control.Controls.Cast<Control>(), name);
                 if (item != null)
                 {
                     return item;
+                }
+            }
+            return null;
+        }
+
+        // mono's Items.Find(name, true) doesn't look into the drop-down items of a menu
+        private static ToolStripItem FindMenuItem(ToolStripItemCollection items, string name)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                ToolStripItem found = item.Name == name ? item : item is ToolStripDropDownItem ? FindMenuItem(((ToolStripDropDownItem)item).DropDownItems, name) : null;
+                if (found != null)
+                {
+                    return found;
                 }
             }
             return null;

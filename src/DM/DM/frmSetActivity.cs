@@ -110,7 +110,7 @@ namespace albezo
                         else
                         {
                             int item_orderby = 1;
-                            sbSQL = new StringBuilder("SELECT * FROM [TItem] WHERE [program_Guid]='" + programGuid + "'");
+                            sbSQL = new StringBuilder("SELECT max([item_orderby]) as item_orderby FROM [TItem] WHERE [program_Guid]='" + programGuid + "'");
                             DataTable dt = MyHelper.ExecuteDataTable(sbSQL.ToString());
                             if (dt.Rows.Count == 1)
                             {

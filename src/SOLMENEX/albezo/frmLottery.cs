@@ -724,7 +724,7 @@ namespace albezo
                         if (dgvPrizing.Rows.Count > 0 && !item_IsPrizeRand)
                         {
                             prizeCount = dgvPrizing.Rows.Count;
-                            tbxPrizingPic.Text = dgvPrizing.Rows[0].Cells["prizing_PrizePic"].Value.ToString();
+                            tbxPrizingPic.Text = dgvPrizing.Rows[0].Cells["dgvPrizingPrizePic"].Value.ToString();
                             //释放图片资源 
                             if (pbxprizingPic.Image != null)
                             {
@@ -733,7 +733,7 @@ namespace albezo
                             }
                             try
                             {
-                                using (FileStream fs = new FileStream(System.AppDomain.CurrentDomain.BaseDirectory + @"Resources/Image/prizing/" + dgvPrizing.Rows[0].Cells["prizing_PrizePic"].Value.ToString(), FileMode.Open, FileAccess.Read))
+                                using (FileStream fs = new FileStream(System.AppDomain.CurrentDomain.BaseDirectory + @"Resources/Image/prizing/" + dgvPrizing.Rows[0].Cells["dgvPrizingPrizePic"].Value.ToString(), FileMode.Open, FileAccess.Read))
                                 {
                                     pbxprizingPic.Image = Image.FromStream(fs);
                                     //关闭, 释放流占用的资源
@@ -755,8 +755,8 @@ namespace albezo
                             {
                                 GC.Collect();
                             }
-                            lblprizingTitle.Text = dgvPrizing.Rows[0].Cells["prizing_PrizeTitle"].Value.ToString();
-                            txtprizing_Guid.Text = dgvPrizing.Rows[0].Cells["prizing_Guid"].Value.ToString();
+                            lblprizingTitle.Text = dgvPrizing.Rows[0].Cells["dgvPrizingPrize"].Value.ToString();
+                            txtprizing_Guid.Text = dgvPrizing.Rows[0].Cells["dgvPrizingprize_Guid"].Value.ToString();
                         }
                         //随机抽取
                         else if (dgvPrizing.Rows.Count > 1 && item_IsPrizeRand && (item_IsPrizePicRolling || item_IsPrizeRolling))

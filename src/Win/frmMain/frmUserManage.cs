@@ -161,7 +161,7 @@ namespace albezo
 
                     countUser++;
                     //写入数据
-                    units.insertUser(ref countErr, ref countSuccess, userno, name, dept, post, company, mobile, phone, email, idcard, guid);
+                    units.insertUser(ref countSuccess, ref countErr, userno, name, dept, post, company, mobile, phone, email, idcard, guid);
 
                     //显示进度条
                     this.toolStripProgressBar1.Value = iRow * 100 / maxRow;

@@ -245,7 +245,7 @@ namespace albezo
             try
             {
                 string sql;
-                sql = "SELECT " + MyUtility.Program.ItemTable + "_title," + MyUtility.Program.PrizeTable + "_id," + MyUtility.Program.PrizeTable + "_num," + MyUtility.Program.PrizeTable + "_winNum from " + MyUtility.Program.PrizeTable + " : " + MyUtility.Program.ItemTable + " Where " + MyUtility.Program.ItemTable + "_id=" + MyUtility.Program.PrizeTable + "_iid And " + MyUtility.Program.PrizeTable + "_pgid='" + txtprogram_Guid.Text.Replace("'", "''") + "' group by " + MyUtility.Program.ItemTable + ".ROWID;";
+                sql = "SELECT " + MyUtility.Program.ItemTable + "_title," + MyUtility.Program.ItemTable + "_placeNum,(select count(*) from " + MyUtility.Program.AwardsTable + " where " + MyUtility.Program.AwardsTable + "_iid=" + MyUtility.Program.ItemTable + "_id and " + MyUtility.Program.AwardsTable + "_isvalid=1) as " + MyUtility.Program.PrizeTable + "_winNum from " + MyUtility.Program.ItemTable + " Where " + MyUtility.Program.ItemTable + "_pgid='" + txtprogram_Guid.Text.Replace("'", "''") + "';";
                 DataTable dt1 = MyHelper.ExecuteDataTable(sql);
 
                 for (int i = 0; i < dt1.Rows.Count; i++)
@@ -294,7 +294,7 @@ namespace albezo
                 prize_PicPath = "";
 
                 string strSql;
-                strSql = "select " + MyUtility.Program.PrizeTable + "_id," + MyUtility.Program.PrizeTable + "_title," + MyUtility.Program.PrizeTable + "_num," + MyUtility.Program.PrizeTable + "_eachNum," + MyUtility.Program.PrizeTable + "_picPath from " + MyUtility.Program.FlowTable + "," + MyUtility.Program.PrizeTable + " Where " + MyUtility.Program.FlowTable + "_iid=" + MyUtility.Program.PrizeTable + "_id and " + MyUtility.Program.FlowTable + "_itid='" + item_Guid.Replace("'", "''") + "' Order By " + MyUtility.Program.FlowTable + "_sortid";
+                strSql = "select prize_Guid as " + MyUtility.Program.PrizeTable + "_id,prize_Title as " + MyUtility.Program.PrizeTable + "_title,prize_Num as " + MyUtility.Program.PrizeTable + "_num,prize_EveryNum as " + MyUtility.Program.PrizeTable + "_eachNum,prize_PicPath as " + MyUtility.Program.PrizeTable + "_picPath from NetLotteryPrize Where item_Guid='" + item_Guid.Replace("'", "''") + "' Order By prize_ButtonID";
                 DataTable dt = MyHelper.ExecuteDataTable(strSql);
 
                 this.dgvPrize.Rows.Clear();
@@ -318,14 +318,14 @@ namespace albezo
                     string prizenum = dt.Rows[i][MyUtility.Program.PrizeTable + "_eachNum"].ToString() == "" ? "0" : dt.Rows[i][MyUtility.Program.PrizeTable + "_eachNum"].ToString();
                     for (int j = 0; j < dgvPrize.Rows.Count; j++)
                     {
-                        if (dgvPrize.Rows[j].Cells["dgvPrize_filed2"].Value.ToString() == dt.Rows[i][MyUtility.Program.PrizeTable + "_title"].ToString())
+                        if (dgvPrize.Rows[j].Cells["dgvPrizePrize"].Value.ToString() == dt.Rows[i][MyUtility.Program.PrizeTable + "_title"].ToString())
                         {
-                            string remainingbefore = dgvPrize.Rows[j].Cells["dgvPrize_filed5"].Value.ToString() == "" ? "0" : dgvPrize.Rows[j].Cells["dgvPrize_filed5"].Value.ToString();
-                            string prizecount = dgvPrize.Rows[j].Cells["dgvPrize_filed6"].Value.ToString() == "" ? "0" : dgvPrize.Rows[j].Cells["dgvPrize_filed6"].Value.ToString();
-                            string remainingcount = dgvPrize.Rows[j].Cells["dgvPrize_filed7"].Value.ToString() == "" ? "0" : dgvPrize.Rows[j].Cells["dgvPrize_filed7"].Value.ToString();
+                            string remainingbefore = dgvPrize.Rows[j].Cells["dgvPrizePrizingNum"].Value.ToString() == "" ? "0" : dgvPrize.Rows[j].Cells["dgvPrizePrizingNum"].Value.ToString();
+                            string prizecount = dgvPrize.Rows[j].Cells["dgvPrizePrizedNum"].Value.ToString() == "" ? "0" : dgvPrize.Rows[j].Cells["dgvPrizePrizedNum"].Value.ToString();
+                            string remainingcount = dgvPrize.Rows[j].Cells["dgvPrizePrizingNum"].Value.ToString() == "" ? "0" : dgvPrize.Rows[j].Cells["dgvPrizePrizingNum"].Value.ToString();
 
-                            dgvPrize.Rows[j].Cells["dgvPrize_filed6"].Value = Convert.ToString(Convert.ToDecimal(prizenum));
-                            dgvPrize.Rows[j].Cells["dgvPrize_filed7"].Value = Convert.ToString(Convert.ToDecimal(remainingbefore) - Convert.ToDecimal(prizenum));
+                            dgvPrize.Rows[j].Cells["dgvPrizePrizedNum"].Value = Convert.ToString(Convert.ToDecimal(prizecount) + Convert.ToDecimal(prizenum));
+                            dgvPrize.Rows[j].Cells["dgvPrizePrizingNum"].Value = Convert.ToString(Convert.ToDecimal(remainingbefore) - Convert.ToDecimal(prizenum));
                         }
                     }
                 }
@@ -334,13 +334,13 @@ namespace albezo
                 dgvPrizing.Rows.Clear();
                 for (int i = 0; i < dgvPrize.Rows.Count; i++)
                 {
-                    if (Convert.ToInt16(dgvPrize.Rows[i].Cells["dgvPrize_filed6"].Value) > 0)
+                    if (Convert.ToInt16(dgvPrize.Rows[i].Cells["dgvPrizePrizedNum"].Value) > 0)
                     {
-                        dgvPrized.Rows.Add(dgvPrize.Rows[i].Cells["dgvPrize_filed1"].Value, dgvPrize.Rows[i].Cells["dgvPrize_filed2"].Value, dgvPrize.Rows[i].Cells["dgvPrize_filed3"].Value, dgvPrize.Rows[i].Cells["dgvPrize_filed6"].Value, prize_EveryNum);
+                        dgvPrized.Rows.Add(dgvPrize.Rows[i].Cells["dgvPrizeprize_Guid"].Value, dgvPrize.Rows[i].Cells["dgvPrizePrize"].Value, dgvPrize.Rows[i].Cells["dgvPrizePrizePic"].Value, dgvPrize.Rows[i].Cells["dgvPrizePrizedNum"].Value, dgvPrize.Rows[i].Cells["dgvPrizePrizeEveryNum"].Value);
                     }
-                    if (Convert.ToInt16(dgvPrize.Rows[i].Cells["dgvPrize_filed7"].Value) > 0)
+                    if (Convert.ToInt16(dgvPrize.Rows[i].Cells["dgvPrizePrizingNum"].Value) > 0)
                     {
-                        dgvPrizing.Rows.Add(dgvPrize.Rows[i].Cells["dgvPrize_filed1"].Value, dgvPrize.Rows[i].Cells["dgvPrize_filed2"].Value, dgvPrize.Rows[i].Cells["dgvPrize_filed3"].Value, dgvPrize.Rows[i].Cells["dgvPrize_filed7"].Value, prize_EveryNum);
+                        dgvPrizing.Rows.Add(dgvPrize.Rows[i].Cells["dgvPrizeprize_Guid"].Value, dgvPrize.Rows[i].Cells["dgvPrizePrize"].Value, dgvPrize.Rows[i].Cells["dgvPrizePrizePic"].Value, dgvPrize.Rows[i].Cells["dgvPrizePrizingNum"].Value, dgvPrize.Rows[i].Cells["dgvPrizePrizeEveryNum"].Value);
                     }
                 }
             }
@@ -359,11 +359,11 @@ namespace albezo
                     {
                         dgvPrizing.Rows[0].Selected = true;
 
-                        this.txtprizing_Guid.Text = dgvPrizing.SelectedRows[0].Cells["dgvPrizing_filed5"].Value.ToString();
+                        this.txtprizing_Guid.Text = dgvPrizing.SelectedRows[0].Cells["dgvPrizingprize_Guid"].Value.ToString();
                         if (item_IsPrizeShow)
                         {
                             lblprizingTitle.Visible = true;
-                            lblprizingTitle.Text = dgvPrizing.SelectedRows[0].Cells["dgvPrizing_filed2"].Value.ToString();
+                            lblprizingTitle.Text = dgvPrizing.SelectedRows[0].Cells["dgvPrizingPrize"].Value.ToString();
                         }
                         else
                         {
@@ -371,7 +371,7 @@ namespace albezo
                         }
                         if (item_IsPrizePicShow)
                         {
-                            if (dgvPrizing.SelectedRows[0].Cells["dgvPrizing_filed3"].Value.ToString().Length > 0)
+                            if (dgvPrizing.SelectedRows[0].Cells["dgvPrizingPrizePic"].Value.ToString().Length > 0)
                             {
                                 if (pbxprizingPic.Image != null)
                                 {
@@ -382,7 +382,7 @@ namespace albezo
                                 {
                                     try
                                     {
-                                        using (FileStream fs = new FileStream(System.AppDomain.CurrentDomain.BaseDirectory + @"设计器\奖品\" + dgvPrizing.SelectedRows[0].Cells["dgvPrizing_filed3"].Value.ToString(), FileMode.Open, FileAccess.Read))
+                                        using (FileStream fs = new FileStream(System.AppDomain.CurrentDomain.BaseDirectory + @"设计器\奖品\" + dgvPrizing.SelectedRows[0].Cells["dgvPrizingPrizePic"].Value.ToString(), FileMode.Open, FileAccess.Read))
                                         {
                                             pbxprizingPic.Image = Image.FromStream(fs);
                                             fs.Close();

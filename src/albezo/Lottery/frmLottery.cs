@@ -39,7 +39,7 @@ namespace albezo{
        DialogResult result= MessageBox.Show(string.Format(LangHelper.GetValue(Langt,"您确定要删除抽奖活动项目《{0}》{1}？请认真考虑删除后的后果，此过程无法恢复。"),this.program_Title,delmean),LangHelper.GetValue(Langt,"操作警告"),MessageBoxButtons.YesNo,MessageBoxIcon.Question,MessageBoxDefaultButton.Button2);
        if (result == DialogResult.Yes){
         if(DelState==1){
-         sbSQL =new StringBuilder("delete from t_award_record where program_Guid = ");//删除抽奖记录
+         sbSQL =new StringBuilder("delete from Prize where Award_ID is not null and Item_Guid = '" + SqlQuote(item_Guid) + "' and Program_Guid = ");//删除抽奖记录
         }else{
          sbSQL =new StringBuilder("update t_user set  t_user.item_Guid =null where activity_Guid in(select  activity_Guid from t_program where program_Guid='");//删除奖项用户
         }
@@ -228,14 +228,14 @@ namespace albezo{
      if(dgvPrizing.Rows.Count >0){
       count = dgvPrizing.Rows.Count;
       RandKey = ran.Next(count);
-      txtprizing_Guid.Text =dgvPrizing.Rows[RandKey].Cells["prize_Guid"].Value.ToString();//记录当前的奖品Guid以便后来确定奖项对应的奖品，没配置则为空
-      tbxPrizingPic.Text =dgvPrizing.Rows[RandKey].Cells["prizePic"].Value.ToString();//+++左边图片+++
+      txtprizing_Guid.Text =dgvPrizing.Rows[RandKey].Cells["dgvPrizingprize_Guid"].Value.ToString();//记录当前的奖品Guid以便后来确定奖项对应的奖品，没配置则为空
+      tbxPrizingPic.Text =dgvPrizing.Rows[RandKey].Cells["dgvPrizingPrizePic"].Value.ToString();//+++左边图片+++
       if(item_IsPrizePicRolling==true){
        if(pbxprizingPic.Image!=null){//需要加，不然不行
         pbxprizingPic.Image.Dispose();pbxprizingPic.Image=null;
        }
        try{
-        using (FileStream prizeStream=new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"data\prize\" + dgvPrizing.Rows[RandKey].Cells["prizePic"].Value.ToString(), FileMode.Open, FileAccess.Read)){
+        using (FileStream prizeStream=new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"data\prize\" + dgvPrizing.Rows[RandKey].Cells["dgvPrizingPrizePic"].Value.ToString(), FileMode.Open, FileAccess.Read)){
          pbxprizingPic.Image = Image.FromStream(prizeStream);
          prizeStream.Close();prizeStream.Dispose();
         }
@@ -250,7 +250,7 @@ namespace albezo{
        }
       }
       if(item_IsPrizeRolling==true){
-       lblprizingTitle.Text = dgvPrizing.Rows[RandKey].Cells["prizeTitle"].Value.ToString();
+       lblprizingTitle.Text = dgvPrizing.Rows[RandKey].Cells["dgvPrizingPrize"].Value.ToString();
       }
      }
     }

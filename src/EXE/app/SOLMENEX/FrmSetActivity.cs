@@ -422,7 +422,7 @@ namespace albezo
             try
             {
                 lbxActivity.Items.Clear();
-                DataTable dtActivity = MyHelper.ExecuteDataTable("select Activity_Title,Activity_IsDefault from Activity order by Activity_Guid");
+                DataTable dtActivity = MyHelper.ExecuteDataTable("select Activity_Title,Activity_IsDefault from Activity order by MakeCode");
                 int defaultIndex = 0;
                 for (int i = 0; i < dtActivity.Rows.Count; i++)
                 {

@@ -31,12 +31,12 @@ namespace albezo
                 string str = "";
                 string str2 = "";
                 int num = 0;
-                this.sbSQL = new StringBuilder(@"select * from tbSetLottery_" + _info + @" order by " + _info + @"_name");
+                this.sbSQL = new StringBuilder(@"select * from tbSetLottery_" + _info + @" where 1=1");
                 if (!string.IsNullOrEmpty(_infoparent))
                 {
-                    this.sbSQL.Append(@", " + _infoparent + @"_Guid");
+                    this.sbSQL.Append(@" and " + _infoparent + @"_Guid is not null");
                 }
-                this.sbSQL.Append(@" where " + _info + @" where " + _info + @"_Guid=""" + SqlValue(_info_Guid) + @"""");
+                this.sbSQL.Append(@" and " + _info + @"_Guid=""" + SqlValue(_info_Guid) + @"""");
                 DataTable table = this.MyHelper.ExecuteDataTable(this.sbSQL.ToString());
                 if (table.Rows.Count == 1)
                 {
@@ -54,12 +54,12 @@ namespace albezo
                 }
                 int num2 = 0;
                 int num3 = 1;
-                this.sbSQL = new StringBuilder(@"select * from tbSetLottery_" + _info + @" with (nolock) where " + _info + @" " + _info + @" ");
+                this.sbSQL = new StringBuilder(@"select * from tbSetLottery_" + _info + @" with (nolock) where 1=1");
                 if (!string.IsNullOrEmpty(_infoparent))
                 {
-                    this.sbSQL.Append(@" " + _infoparent + @"_Guid=""" + SqlValue(str2) + @"""");
+                    this.sbSQL.Append(@" and " + _infoparent + @"_Guid=""" + SqlValue(str2) + @"""");
                 }
-                this.sbSQL.Append("  " + _info + @"_visible=1");
+                this.sbSQL.Append("  and " + _info + @"_visible=1 order by " + _info + @"_number");
                 table = this.MyHelper.ExecuteDataTable(this.sbSQL.ToString());
                 num3 = table.Rows.Count;
                 string[] strArray = new string[num3];
@@ -103,12 +103,12 @@ namespace albezo
                     }
                     if ((moveType == @"up") && (moveStepNum == 0))
                     {
-                        this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + _info + @" where ");
+                        this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + _info + @"_number+1 where 1=1");
                         if (!string.IsNullOrEmpty(_infoparent))
                         {
-                            this.sbSQL.Append(@" " + _infoparent + @"_Guid=""" + SqlValue(str2) + @"""");
+                            this.sbSQL.Append(@" and " + _infoparent + @"_Guid=""" + SqlValue(str2) + @"""");
                         }
-                        this.sbSQL.Append(@" " + _info + @"_number=" + num.ToString() + @" " + _info + @"_number=" + num5.ToString());
+                        this.sbSQL.Append(@" and " + _info + @"_number<" + num.ToString() + @" and " + _info + @"_number>=" + num5.ToString());
                         this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
                         this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + _info + @"_number+" + (num5 - num).ToString() + @" where " + _info + @"_Guid=""" + SqlValue(_info_Guid) + @"""");
                         this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
@@ -127,17 +127,17 @@ namespace albezo
                     }
                     else if ((moveType == @"down") && (moveStepNum == 0))
                     {
-                        this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + _info + @" where ");
+                        this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + _info + @"_number-1 where 1=1");
                         if (!string.IsNullOrEmpty(_infoparent))
                         {
-                            this.sbSQL.Append(@" " + _infoparent + @"_Guid=""" + SqlValue(str2) + @"""");
+                            this.sbSQL.Append(@" and " + _infoparent + @"_Guid=""" + SqlValue(str2) + @"""");
                         }
-                        this.sbSQL.Append(@" " + _info + @"_number=" + num.ToString() + @" " + _info + @"_number=" + num6.ToString());
+                        this.sbSQL.Append(@" and " + _info + @"_number>" + num.ToString() + @" and " + _info + @"_number<=" + num6.ToString());
                         this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
                         this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + _info + @"_number-" + (num - num6).ToString() + @" where " + _info + @"_Guid=""" + SqlValue(_info_Guid) + @"""");
                         this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
                         _lbxinfo.Items.Remove(str);
-                        _lbxinfo.Items.Insert(num5 - 1, str);
+                        _lbxinfo.Items.Insert(num3 - 1, str);
                         _lbxinfo.SelectedItem = str;
                         try
                         {
@@ -151,20 +151,20 @@ namespace albezo
                     }
                     else if ((moveType == @"up") && (moveStepNum > 0))
                     {
-                        if ((num + moveStepNum) > num3)
+                        if ((num2 - moveStepNum) < 0)
                         {
                             MessageBox.Show(LangHelper.GetValue(this.Langt, "移动的位置超出总数范围"));
                         }
                         else
                         {
-                            this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + _info + @" where ");
+                            this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + num.ToString() + @" where 1=1");
                             if (!string.IsNullOrEmpty(_infoparent))
                             {
-                                this.sbSQL.Append(@" " + _infoparent + @"_Guid=""" + SqlValue(str2) + @"""");
+                                this.sbSQL.Append(@" and " + _infoparent + @"_Guid=""" + SqlValue(str2) + @"""");
                             }
-                            this.sbSQL.Append(@" " + _info + @"_number=" + num.ToString() + @" " + _info + @"_number=" + (num + moveStepNum).ToString());
+                            this.sbSQL.Append(@" and " + _info + @"_number=" + numArray[num2 - moveStepNum].ToString());
                             this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
-                            this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + _info + @"_number+" + moveStepNum.ToString() + @" where " + _info + @"_Guid=""" + SqlValue(_info_Guid) + @"""");
+                            this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + numArray[num2 - moveStepNum].ToString() + @" where " + _info + @"_Guid=""" + SqlValue(_info_Guid) + @"""");
                             this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
                             _lbxinfo.Items.Remove(str);
                             _lbxinfo.Items.Insert(num2 - moveStepNum, str);
@@ -182,20 +182,20 @@ namespace albezo
                     }
                     else if ((moveType == @"down") && (moveStepNum > 0))
                     {
-                        if ((num - moveStepNum) <= 0)
+                        if ((num2 + moveStepNum) >= num3)
                         {
                             MessageBox.Show(LangHelper.GetValue(this.Langt, "移动的位置超出总数范围"));
                         }
                         else
                         {
-                            this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + _info + @" where ");
+                            this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + num.ToString() + @" where 1=1");
                             if (!string.IsNullOrEmpty(_infoparent))
                             {
-                                this.sbSQL.Append(@" " + _infoparent + @"_Guid=""" + SqlValue(str2) + @"""");
+                                this.sbSQL.Append(@" and " + _infoparent + @"_Guid=""" + SqlValue(str2) + @"""");
                             }
-                            this.sbSQL.Append(@" " + _info + @"_number=" + num.ToString() + @" " + _info + @"_number=" + (num - moveStepNum).ToString());
+                            this.sbSQL.Append(@" and " + _info + @"_number=" + numArray[num2 + moveStepNum].ToString());
                             this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
-                            this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + _info + @"_number-" + moveStepNum.ToString() + @" where " + _info + @"_Guid=""" + SqlValue(_info_Guid) + @"""");
+                            this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + numArray[num2 + moveStepNum].ToString() + @" where " + _info + @"_Guid=""" + SqlValue(_info_Guid) + @"""");
                             this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
                             _lbxinfo.Items.Remove(str);
                             _lbxinfo.Items.Insert(num2 + moveStepNum, str);

@@ -24,7 +24,7 @@ namespace albezo
                         this.sbSQL = new StringBuilder("delete from NetLotteryPrize where");
                         this.sbSQL.Append(" item_Guid='" + str + "'");
                         this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
-                        this.sbSQL = new StringBuilder("delete from NetLotteryItem where");
+                        this.sbSQL = new StringBuilder("delete from TItem where");
                         this.sbSQL.Append(" item_Guid='" + str + "'");
                         if (this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString()) > 0)
                         {
@@ -84,7 +84,7 @@ namespace albezo
                 if (MessageBox.Show(LangHelper.GetValue(this.Langt, "msg49_18"), LangHelper.GetValue(this.Langt, "msg1_8"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
                     string str = units.SafeSqlLiteral(this.txtprogram_Guid.Text.ToString());
-                    this.sbSQL = new StringBuilder("delete from NetLotteryItemGet where");
+                    this.sbSQL = new StringBuilder("delete from TItem where");
                     this.sbSQL.Append(" program_Guid='" + str + "'");
                     this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
                     this.sbSQL = new StringBuilder("delete from NetLotteryItemUser where");
@@ -367,7 +367,7 @@ namespace albezo
                                     return;
                                 }
                                 int num9 = 1;
-                                this.sbSQL = new StringBuilder("select top 1 prize_ButtonID from NetLotteryPrize where item_Guid='" + str + "'");
+                                this.sbSQL = new StringBuilder("select top 1 prize_ButtonID from NetLotteryPrize where item_Guid='" + str + "' order by prize_ButtonID desc");
                                 DataTable table2 = this.MyHelper.ExecuteDataTable(this.sbSQL.ToString());
                                 if (table2.Rows.Count == 1)
                                 {

@@ -1,0 +1,307 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using albezo.Code;
+using Xunit;
+
+namespace albezo.Tests
+{
+    public class DrawTests
+    {
+        private const string Activity = "10000000-0000-0000-0000-00000000d001";
+        private const string Program = "10000000-0000-0000-0000-00000000d002";
+        private const string Item = "10000000-0000-0000-0000-00000000d003";
+
+        private static DataTable Rows(string sql)
+        {
+            return new DBHelper().ExecuteDataTable(sql);
+        }
+
+        private static string[] List(Control parent, string name)
+        {
+            return FormDriver.Find<ListBox>(parent, name).Items.Cast<object>().Select(i => i.ToString()).ToArray();
+        }
+
+        /// <summary>
+        /// An activity with a program and an item (quota 4, 2 a round) as the set-up screen saves them.
+        /// </summary>
+        private static void SeedActivity()
+        {
+            DBHelper db = new DBHelper();
+            db.ExecuteNonQuery("insert into Activity(Activity_Guid,Activity_Title,Activity_IsDefault,MakeCode,Activity_BeginTextBegin,Activity_BeginTextEnd,Activity_BeginTextLoading,Activity_BeginTextDrawing,Activity_BeginTextEnding,Activity_BeginTextFull,Activity_IsShowTitle,Activity_IsShowBegin,Activity_IsOpenBackMusic) values('" + Activity + "','测试抽奖活动','1','1','','','','','','','1','1','0')");
+            db.ExecuteNonQuery("insert into program(program_Guid,activity_Guid,program_title,program_IsAllowRepickSameitem,program_IsallowRepickAnotheritem,program_IsShowCongratulationsPic,program_mainpart,program_mainpartMaxLength,program_IsShowRollingNotice,program_RollingNoticeBatchNum,program_RollingNoticeInterval,program_IsOpenBeginMusic,program_IsOpenEndMusic,program_EndSeconds,program_OrderBy,program_IsShowStar,program_StarBegin,program_StarEnd,program_Interval,program_IsShowAwardCount,program_AwardCountFormat) values('" + Program + "','" + Activity + "','测试抽奖方案','0','0','0','user_Name',6,'0',50,100,'0','0',0,1,'0',0,0,3,'1','已抽{awardednum}人')");
+            db.ExecuteNonQuery("INSERT INTO [TItem] ([item_Guid],[program_Guid],[item_Title],[item_IsPrizeShow],[item_IsPrizePicShow],[item_Isuser_NoShow],[item_Isuser_NoRolling],[item_PlaceNum],[item_OpenPrizeNum],[item_EveryTurn],[item_ColumnsNum],[item_orderby],[item_Isitem_RemarkShow],[item_Isitem_TitleShow],[item_SubstringNum]) VALUES ('" + Item + "','" + Program + "','测试一等奖','1','1','1','1','4','0','2','2',1,'1','1','0')");
+        }
+
+        /// <summary>
+        /// Removes the test activities (titles 测试…) with all that hangs from them, and the test participants.
+        /// </summary>
+        private static void CleanUp()
+        {
+            DBHelper db = new DBHelper();
+            string activities = "select Activity_Guid from Activity where Activity_Title like '测试%'";
+            string programs = "select Program_Guid from Program where activity_Guid in (" + activities + ")";
+            db.ExecuteNonQuery("delete from Prize where Program_Guid in (" + programs + ")");
+            db.ExecuteNonQuery("delete from NetLotteryPrize where item_Guid in (select item_Guid from TItem where program_Guid in (" + programs + "))");
+            db.ExecuteNonQuery("delete from TItem where program_Guid in (" + programs + ")");
+            db.ExecuteNonQuery("delete from Program where activity_Guid in (" + activities + ")");
+            db.ExecuteNonQuery("delete from signin_Info where activity_Guid in (" + activities + ")");
+            db.ExecuteNonQuery("delete from Activity where Activity_Title like '测试%'");
+            db.ExecuteNonQuery("delete from userTable where user_No like 'T90%'");
+        }
+
+        private static frmSetActivity OpenSetup()
+        {
+            common.setLoginuser_No = "0000";
+            frmSetActivity form = new frmSetActivity();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>
+        /// Shows a page of the set-up screen (活动, 节目, 项目, 奖品), as a person clicks its tab before its buttons.
+        /// </summary>
+        private static void Page(frmSetActivity form, int index)
+        {
+            FormDriver.Find<TabControl>(form, "tabControl5").SelectedIndex = index;
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// The draw screen with the test activity and program picked (选择活动方案, F2) and, if asked, the item (选择活动, F3).
+        /// </summary>
+        private static frmLottery OpenDraw(bool pickItem)
+        {
+            common.setLoginuser_No = "0000";
+            frmLottery lottery = new frmLottery();
+            lottery.Show();
+            Application.DoEvents();
+            FormDriver.ClickMenu(lottery, "tsmiSelectActivityAndProgram");
+            FormDriver.Find<ListBox>(lottery, "lbxActivity").SelectedItem = "测试抽奖活动";
+            Application.DoEvents();
+            FormDriver.Find<ListBox>(lottery, "lbxProgram").SelectedItem = "测试抽奖方案";
+            Application.DoEvents();
+            if (pickItem)
+            {
+                // the item list only raises SelectedIndexChanged once it is shown, as F3 shows it
+                FormDriver.ClickMenu(lottery, "tsmiSelectItem");
+                FormDriver.Find<ListView>(lottery, "lvwItem").Items.Cast<ListViewItem>().Single(i => i.Text == "测试一等奖").Selected = true;
+                Application.DoEvents();
+            }
+            return lottery;
+        }
+
+        [Fact]
+        public void AnActivityProgramItemAndPrizeSavedInSetupAreListedStoredAndReachTheDraw()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    CleanUp();
+                    frmSetActivity form = OpenSetup();
+                    Page(form, 0);
+                    FormDriver.Click(form, "btnactivityAdd");
+                    FormDriver.Find<TextBox>(form, "txtactivity_Title").Text = "测试年会";
+                    FormDriver.Click(form, "btnactivitySave");
+                    Assert.True(Rows("select Activity_Guid from Activity where Activity_Title='测试年会'").Rows.Count == 1, string.Join(" | ", driver.Messages));
+                    string activity = Rows("select Activity_Guid from Activity where Activity_Title='测试年会'").Rows[0][0].ToString();
+                    Assert.Contains("测试年会", List(form, "lbxActivity"));
+
+                    Page(form, 1);
+                    FormDriver.Click(form, "btnprogramAdd");
+                    FormDriver.Find<TextBox>(form, "txtprogram_Title").Text = "测试方案";
+                    FormDriver.Click(form, "btnprogramSave");
+                    string program = Rows("select Program_Guid from Program where Program_Title='测试方案' and activity_Guid='" + activity + "'").Rows[0][0].ToString();
+                    Assert.Contains("测试方案", List(form, "lbxProgram"));
+
+                    Page(form, 2);
+                    FormDriver.Click(form, "btnitemAdd");
+                    FormDriver.Find<TextBox>(form, "txtitem_Title").Text = "测试一等奖";
+                    FormDriver.Find<TextBox>(form, "txtitem_PlaceNum").Text = "4";
+                    FormDriver.Find<TextBox>(form, "txtitem_EveryTurn").Text = "2";
+                    FormDriver.Find<TextBox>(form, "txtitem_ColumnsNum").Text = "2";
+                    FormDriver.Click(form, "btnitemSave");
+                    DataRow item = Rows("select * from TItem where program_Guid='" + program + "'").Rows.Cast<DataRow>().Single();
+                    Assert.Equal(new[] { "测试一等奖", "4", "2", "2" }, new[] { "item_Title", "item_PlaceNum", "item_EveryTurn", "item_ColumnsNum" }.Select(c => item[c].ToString()));
+                    Assert.Contains("测试一等奖", List(form, "lbxItem"));
+
+                    Page(form, 3);
+                    FormDriver.Click(form, "btnprizeAdd");
+                    FormDriver.Find<TextBox>(form, "txtprize_Title").Text = "测试奖品";
+                    FormDriver.Find<TextBox>(form, "txtprize_Num").Text = "4";
+                    FormDriver.Click(form, "btnprizeSave");
+                    DataRow prize = Rows("select * from NetLotteryPrize where item_Guid='" + item["item_Guid"] + "'").Rows.Cast<DataRow>().Single();
+                    Assert.Equal(new[] { "测试奖品", "4", "1" }, new[] { "prize_Title", "prize_Num", "prize_EveryNum" }.Select(c => prize[c].ToString()));
+                    Assert.Contains("测试奖品", List(form, "lbxPrize"));
+
+                    Assert.Equal(new[] { "添加活动成功!", "添加节目成功!", "添加成功!", "添加奖品成功!" }, driver.Messages.Select(m => m.Split(' ')[0]));
+
+                    // the draw screen offers what was set up
+                    frmLottery lottery = OpenDraw(false);
+                    FormDriver.Find<ListBox>(lottery, "lbxActivity").SelectedItem = "测试年会";
+                    Application.DoEvents();
+                    FormDriver.Find<ListBox>(lottery, "lbxProgram").SelectedItem = "测试方案";
+                    Application.DoEvents();
+                    Assert.Equal(new[] { "测试一等奖" }, FormDriver.Find<ListView>(lottery, "lvwItem").Items.Cast<ListViewItem>().Select(i => i.Text));
+                }
+                finally
+                {
+                    CleanUp();
+                }
+            }
+        }
+
+        [Fact]
+        public void SetupRefusesAPrizeNotInWholeRoundsAnItemDrawingMoreThanItsQuotaAProgramIntervalOutOfRangeAndAnActivityWithoutOrWithATakenTitle()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    CleanUp();
+                    SeedActivity();
+                    frmSetActivity form = OpenSetup();
+                    // the default activity, its first program and first item are loaded
+                    Assert.Equal("4", FormDriver.Find<TextBox>(form, "txtitem_PlaceNum").Text);
+
+                    Page(form, 3);
+                    FormDriver.Click(form, "btnprizeAdd");
+                    FormDriver.Find<TextBox>(form, "txtprize_Title").Text = "测试奖品";
+                    FormDriver.Find<TextBox>(form, "txtprize_Num").Text = "3";
+                    FormDriver.Click(form, "btnprizeSave");
+
+                    Page(form, 2);
+                    FormDriver.Click(form, "btnitemAdd");
+                    FormDriver.Find<TextBox>(form, "txtitem_Title").Text = "测试二等奖";
+                    FormDriver.Find<TextBox>(form, "txtitem_PlaceNum").Text = "2";
+                    FormDriver.Find<TextBox>(form, "txtitem_EveryTurn").Text = "3";
+                    FormDriver.Click(form, "btnitemSave");
+
+                    Page(form, 1);
+                    FormDriver.Click(form, "btnprogramAdd");
+                    FormDriver.Find<TextBox>(form, "txtprogram_Title").Text = "测试方案二";
+                    foreach (string interval in new[] { "0", "1001" })
+                    {
+                        FormDriver.Find<TextBox>(form, "txtprogram_Interval").Text = interval;
+                        FormDriver.Click(form, "btnprogramSave");
+                    }
+
+                    Page(form, 0);
+                    FormDriver.Click(form, "btnactivityAdd");
+                    foreach (string title in new[] { "", "测试抽奖活动" })
+                    {
+                        FormDriver.Find<TextBox>(form, "txtactivity_Title").Text = title;
+                        FormDriver.Click(form, "btnactivitySave");
+                    }
+
+                    Assert.Equal(new[] { "奖品的抽取次数必须是项目每轮人数的整数倍!", "每轮抽出人数不能大于展示位数!", "滚动间隔时间要在1到1000之间!", "滚动间隔时间要在1到1000之间!", "请输入活动标题!", "已经存在标题相同的活动!" }, driver.Messages.Select(m => m.Split(' ')[0]));
+                    Assert.Equal(0, Rows("select * from NetLotteryPrize where item_Guid='" + Item + "'").Rows.Count);
+                    Assert.Equal(1, Rows("select * from TItem where program_Guid='" + Program + "'").Rows.Count);
+                    Assert.Equal(1, Rows("select * from Program where activity_Guid='" + Activity + "'").Rows.Count);
+                    Assert.Equal(1, Rows("select * from Activity where Activity_Title like '测试%'").Rows.Count);
+                }
+                finally
+                {
+                    CleanUp();
+                }
+            }
+        }
+
+        [Fact]
+        public void TwoRoundsDrawDistinctParticipantsIntoPrizeAndARoundPastTheQuotaIsRefused()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    CleanUp();
+                    SeedActivity();
+                    DBHelper db = new DBHelper();
+                    for (int i = 1; i <= 5; i++)
+                    {
+                        db.ExecuteNonQuery("INSERT INTO userTable(class_Guid,user_No,user_Name, user_Dept, user_Post, user_Company, user_Mobile, user_Phone,user_Email, user_IDCard) values('','T90" + i + "','测试人员" + i + "','','','','','','','')");
+                    }
+                    frmLottery lottery = OpenDraw(true);
+                    Button begin = FormDriver.Find<Button>(lottery, "btnBegin");
+                    Label count = FormDriver.Find<Label>(lottery, "lblCountAwards");
+                    string winners = "select p.*, u.user_Name from Prize p left join userTable u on u.user_No=p.Award_ID where p.Item_Guid='" + Item + "' order by p.Award_Batch";
+                    for (int round = 1; round <= 2; round++)
+                    {
+                        FormDriver.ClickMenu(lottery, "tsmiStart");
+                        // the caption turns from 抽奖中 to 停止 once the names roll
+                        Assert.True(FormDriver.WaitFor(() => begin.Text == "停止"), "round " + round + " did not start: " + begin.Text + " " + string.Join(" | ", driver.Messages));
+                        FormDriver.ClickMenu(lottery, "tsmiStart");
+                        // the round is over once the count of winners is shown
+                        Assert.True(FormDriver.WaitFor(() => Rows(winners).Rows.Count == 2 * round && count.Text == "已抽" + 2 * round + "人"), "round " + round + " saved no winners: " + count.Text + " " + string.Join(" | ", driver.Messages));
+                    }
+                    DataRow[] rows = Rows(winners).Rows.Cast<DataRow>().ToArray();
+                    Assert.Equal(4, rows.Select(r => r["Award_ID"].ToString()).Distinct().Count());
+                    Assert.All(rows, r => Assert.Equal(r["user_Name"].ToString(), r["Award_MainPart"].ToString()));
+                    Assert.All(rows, r => Assert.Equal(Program, r["Program_Guid"].ToString()));
+                    Assert.Equal(new[] { "1", "1", "2", "2" }, rows.Select(r => r["Award_Batch"].ToString()));
+                    Assert.Equal(new[] { "1", "1", "2", "2" }, rows.Select(r => r["Award_TurnNo"].ToString()));
+                    string lockList = Rows("select LockList from TItem where item_Guid='" + Item + "'").Rows[0][0].ToString();
+                    Assert.Equal(rows.Select(r => r["Award_ID"].ToString()).OrderBy(n => n), lockList.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).OrderBy(n => n));
+                    Assert.Empty(driver.Messages);
+
+                    // the quota is drawn: a further start is refused (一轮人数不能为0, or the caption already says 已抽完)
+                    FormDriver.ClickMenu(lottery, "tsmiStart");
+                    Assert.NotEqual("抽奖中", begin.Text);
+                    Assert.True(driver.Messages.Any(m => m.StartsWith("一轮人数不能为0")) || begin.Text == "已抽完", begin.Text + " " + string.Join(" | ", driver.Messages));
+                    Assert.Equal(4, Rows(winners).Rows.Count);
+                }
+                finally
+                {
+                    CleanUp();
+                }
+            }
+        }
+
+        [Fact]
+        public void EachMenuItemOfTheDrawScreenOpensItsScreen()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    CleanUp();
+                    SeedActivity();
+                    frmLottery lottery = OpenDraw(false);
+                    var menus = new[]
+                    {
+                        new { Menu = "tsmiSet", Screen = typeof(frmMain) },
+                        new { Menu = "tsmiItemPlaceNum", Screen = typeof(frmItemPlaceNum) },
+                        new { Menu = "tsmiLuckyList", Screen = typeof(frmLuckyList) },
+                        new { Menu = "tsmiAwardList", Screen = typeof(frmLuckyList) },
+                        new { Menu = "tsmiAwardCount", Screen = typeof(frmLuckyList) },
+                        new { Menu = "tsmiPrizeCount", Screen = typeof(frmLuckyList) },
+                        new { Menu = "tsmiSignIn", Screen = typeof(frmSigninByVideo) },
+                        new { Menu = "tsmiSignInAndOutList", Screen = typeof(frmSigninList) },
+                        new { Menu = "tsmiBackupRecovery", Screen = typeof(frmBackupRecovery) },
+                        new { Menu = "tsmiSoftReg", Screen = typeof(frmCertification) },
+                        new { Menu = "tsmiRegState", Screen = typeof(frmCertification) },
+                        new { Menu = "tsmiAbout", Screen = typeof(frmAboutBox) },
+                    };
+                    foreach (var menu in menus)
+                    {
+                        Form opened = driver.Opened(() => FormDriver.ClickMenu(lottery, menu.Menu));
+                        Assert.True(menu.Screen.IsInstanceOfType(opened), menu.Menu + " opened " + (opened == null ? "nothing" : opened.GetType().Name) + ": " + string.Join(" | ", driver.Messages));
+                        if (opened is frmLuckyList)
+                        {
+                            // the winners of the activity picked in the draw
+                            Assert.Equal(Activity, ((frmLuckyList)opened).activity_Guid);
+                        }
+                    }
+                    Assert.Empty(driver.Messages);
+                }
+                finally
+                {
+                    CleanUp();
+                }
+            }
+        }
+    }
+}
