@@ -168,6 +168,7 @@ namespace albezo {
                 sbSQL.Append(StringProtection.StringTable.Get(9458) + isRollingNoticeBatch + StringProtection.StringTable.Get(9458) + isShowAwardCount + StringProtection.StringTable.Get(9464) + isRollingNoticeItemAsc + StringProtection.StringTable.Get(30174) + isRollingNoticeItemDesc + StringProtection.StringTable.Get(30174) + rollingNoticeTitleFormat + StringProtection.StringTable.Get(30174) + rollingNoticeConFormat + StringProtection.StringTable.Get(30174) + rollingNoticeUserFormat + StringProtection.StringTable.Get(30174) + awardCountFormat + StringProtection.StringTable.Get(30184) + rollingNoticeUserColumnsNum.ToString());
                 sbSQL.Append(StringProtection.StringTable.Get(9472));
                 if (MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0) {
+                    lbxProgram.SelectedIndex = -1; //mono 的 Items.Insert(0) 不移动选中项
                     lbxProgram.Items.Insert(0, programTitle);
                     lbxProgram.SelectedItem = programTitle;
                     try {

@@ -38,7 +38,7 @@ namespace albezo
                 int subChoujiangTimes = 0;
                 int subZhongjiangTimes = 0;
                 this.sbSQL = new StringBuilder("SELECT * FROM TT_Fenlei ");
-                this.sbSQL.Append("WHERE  status = 0 ");
+                this.sbSQL.Append("WHERE  parent_Id <> 0 ");
                 this.sbSQL.Append(" AND status = 0 ");
                 this.sbSQL.Append(" AND FenleiY_Guid = '" + SqlText(parentTable.Rows[i]["FenleiY_Guid"].ToString()) + "' ");
                 DataTable childTable = this.MyHelper.ExecuteDataTable(this.sbSQL.ToString());
@@ -141,7 +141,7 @@ namespace albezo
                 int subPrizeIssued = 0;
                 int subPrizeRemain = 0;
                 this.sbSQL = new StringBuilder("SELECT * FROM TT_Fenlei ");
-                this.sbSQL.Append("WHERE  status = 0 ");
+                this.sbSQL.Append("WHERE  parent_Id <> 0 ");
                 this.sbSQL.Append(" AND status = 0 ");
                 this.sbSQL.Append(" AND FenleiY_Guid = '" + SqlText(parentTable.Rows[i]["FenleiY_Guid"].ToString()) + "' ");
                 DataTable childTable = this.MyHelper.ExecuteDataTable(this.sbSQL.ToString());
@@ -386,17 +386,17 @@ namespace albezo
                         }
                         for (int i = 0; i < this.dgvAwardList.SelectedRows.Count; i++)
                         {
-                            bool isRealWinner = this.dgvAwardList.SelectedRows[i].Cells[LangHelper.GetValue(this.Langt, "人员姓名")].Value.ToString() != LangHelper.GetValue(this.Langt, "默认领取人");
+                            bool isRealWinner = this.dgvAwardList.SelectedRows[i].Cells[LangHelper.GetValue(this.Langt, "姓名")].Value.ToString() != LangHelper.GetValue(this.Langt, "默认领取人");
                             if (isRealWinner)
                             {
-                                this.sbSQL = new StringBuilder("UPDATE TT_Renyuan set Renyuan_depict = '" + SqlText(prizeValue) + "' WHERE Renyuan_guid = '");
-                                this.sbSQL.Append(SqlText(this.dgvAwardList.SelectedRows[i].Cells["prizeId"].Value.ToString()) + "' ");
+                                this.sbSQL = new StringBuilder("UPDATE Prize set Prizing_Guid = '" + SqlText(prizeValue) + "', Is_Lock = 1 WHERE isnull(Is_Del,0) = 0 and Prize_Guid = '");
+                                this.sbSQL.Append(SqlText(this.dgvAwardList.SelectedRows[i].Cells["awards_Guid"].Value.ToString()) + "' ");
                                 bool updated = this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString()) > 0;
                                 if (updated)
                                 {
-                                    this.dgvAwardList.SelectedRows[i].Cells[LangHelper.GetValue(this.Langt, "辅助字段")].Value = LangHelper.GetValue(this.Langt, "领取");
+                                    this.dgvAwardList.SelectedRows[i].Cells[LangHelper.GetValue(this.Langt, "dgvAwardList_Prize_actualStatussHe")].Value = LangHelper.GetValue(this.Langt, "领取");
                                     this.dgvAwardList.SelectedRows[i].DefaultCellStyle.ForeColor = Color.Green;
-                                    this.dgvAwardList.SelectedRows[i].Cells[LangHelper.GetValue(this.Langt, "奖品")].Value = this.chbPrize.Text.ToString();
+                                    this.dgvAwardList.SelectedRows[i].Cells[LangHelper.GetValue(this.Langt, "奖品选中")].Value = this.chbPrize.Text.ToString();
                                     this.lblMessage.Text = LangHelper.GetValue(this.Langt, "奖品领取成功!");
                                 }
                                 else

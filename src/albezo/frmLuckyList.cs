@@ -40,10 +40,10 @@ namespace albezo
                         {
                             if ((dgvAwardList.SelectedRows[i].Cells[LangHelper.GetValue(Langt, "删除")].Value.ToString() != LangHelper.GetValue(Langt, "√")))
                             {
-                                sbSQL = new StringBuilder("Update tctouser set IsInactive=0, WinnerStatus=@WinnerStatus where ID=");
+                                sbSQL = new StringBuilder("Update Prize set Is_Del=0 where Del_User is null and Prize_Guid='");
                                 long id;
                                 long.TryParse(dgvAwardList.SelectedRows[i].Cells["ID"].Value.ToString(), out id);
-                                sbSQL.Append((id.ToString() + ""));
+                                sbSQL.Append((units.SafeSqlLiteral(dgvAwardList.SelectedRows[i].Cells["ID"].Value.ToString()) + "'"));
                                 if ((MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0))
                                 {
                                     dgvAwardList.SelectedRows[i].Cells[LangHelper.GetValue(Langt, "中奖状态")].Value = LangHelper.GetValue(Langt, "有效");
@@ -246,7 +246,7 @@ namespace albezo
                 showDelete = (showDelete + "'" + LangHelper.GetValue(Langt, "√") + "'");
             }
 
-            pd.QueryFieldName = " " + LangHelper.GetValue(Langt, "主键On") + " as [isckSO] ,[ID] ,[awards_Guid] ,[Round] ,[RoundType] ,[users_No] as [" + LangHelper.GetValue(Langt, "工号") + "] ,[users_Name] as [" + LangHelper.GetValue(Langt, "姓名") + "] ,[class_Title] as [" + LangHelper.GetValue(Langt, "LuckyList_Class") + "] ,[program_Title] as [" + LangHelper.GetValue(Langt, "活动奖池") + "] ,[item_Title] as [" + LangHelper.GetValue(Langt, "奖池") + "] ,[awards_Batch] as [" + LangHelper.GetValue(Langt, "抽奖批次") + "] ,[prize_Title] as [" + LangHelper.GetValue(Langt, "奖品选中") + "] ,[Award_MainPart] as [" + LangHelper.GetValue(Langt, "描述") + "] ,[CreateTime] as [" + LangHelper.GetValue(Langt, "中奖登记日期") + "] ,case when [Del_User] is null then '" + LangHelper.GetValue(Langt, "有效") + "' else '" + LangHelper.GetValue(Langt, "停用") + "' end as [" + LangHelper.GetValue(Langt, "中奖状态") + "] ,case when [Del_User] is null then '' else '" + LangHelper.GetValue(Langt, "states6") + "' end as [" + LangHelper.GetValue(Langt, "dgvAwardList_StateHe") + "] ,case when [Del_User] is null then '' else '" + LangHelper.GetValue(Langt, "√") + "' end as [" + LangHelper.GetValue(Langt, "删除") + "] ";
+            pd.QueryFieldName = " " + LangHelper.GetValue(Langt, "主键On") + " as [isckSO] ,[ID] ,[awards_Guid] ,[Round] ,[RoundType] ,[users_No] as [" + LangHelper.GetValue(Langt, "工号") + "] ,[users_Name] as [" + LangHelper.GetValue(Langt, "姓名") + "] ,[class_Title] as [" + LangHelper.GetValue(Langt, "LuckyList_Class") + "] ,[program_Title] as [" + LangHelper.GetValue(Langt, "活动奖池") + "] ,[item_Title] as [" + LangHelper.GetValue(Langt, "奖池") + "] ,[awards_Batch] as [" + LangHelper.GetValue(Langt, "抽奖批次") + "] ,[prize_Title] as [" + LangHelper.GetValue(Langt, "奖品选中") + "] ,[Award_MainPart] as [" + LangHelper.GetValue(Langt, "描述") + "] ,[CreateTime] as [" + LangHelper.GetValue(Langt, "中奖登记日期") + "] ,case when [Del_User] is not null or [Is_Del]=1 then '" + LangHelper.GetValue(Langt, "停用") + "' when [Is_Lock]=1 then '" + LangHelper.GetValue(Langt, "已确认") + "' else '" + LangHelper.GetValue(Langt, "有效") + "' end as [" + LangHelper.GetValue(Langt, "中奖状态") + "] ,case when [Del_User] is not null then isnull([Del_Note],'" + LangHelper.GetValue(Langt, "states6") + "') when [Is_Del]=1 then '" + LangHelper.GetValue(Langt, "已作废") + "' else '' end as [" + LangHelper.GetValue(Langt, "dgvAwardList_StateHe") + "] ,case when [Is_Lock]=1 then '" + LangHelper.GetValue(Langt, "profile1") + "' else '' end as [" + LangHelper.GetValue(Langt, "dgvAwardList_Prize_actualStatussHe") + "] ,case when [Del_User] is null then '' else '" + LangHelper.GetValue(Langt, "√") + "' end as [" + LangHelper.GetValue(Langt, "删除") + "] ";
             this.pager1.bindingSource.DataSource = pd.QueryDataTable().Tables[0];
             this.pager1.bindingNavigator.BindingSource = this.pager1.bindingSource;
             this.dgvAwardList.AutoGenerateColumns = true;

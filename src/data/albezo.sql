@@ -17,7 +17,8 @@ CREATE TRIGGER chkUserOfClass_insert INSTEAD OF INSERT ON chkUserOfClass BEGIN
     VALUES (NEW.item_Guid, 2, 0, '', NEW.class_Title, '', NEW.class_Date, '', (SELECT IFNULL(MAX(Class_OrderID), 0) + 1 FROM _albezo_cls_CLSFirst WHERE Channel_Id = 2), NEW.item_Guid, 1, 1);
 END;
 -- 人员管理 frmUserManage：文本导入、照片导入
-CREATE TABLE H_USER (class_Guid TEXT, user_No TEXT, user_Name TEXT, user_Dept TEXT, user_Post TEXT, user_Company TEXT, user_Mobile TEXT, user_Phone TEXT, user_Email TEXT, user_IDCard TEXT, user_Pic TEXT, USER_N TEXT);
+-- 活动设置 frmSetActivity 的导入按参与人员（H_USER）核对列值唯一：即人员管理的 userTable
+CREATE VIEW H_USER AS SELECT class_Guid, user_No, user_Name, user_Dept, user_Post, user_Company, user_Mobile, user_Phone, user_Email, user_IDCard, user_Pic, NULL AS USER_N FROM userTable;
 -- 文本导入按分类名（class_N）找分类（class_user）：同上，即 _albezo_cls_CLSFirst 频道 2 的人员分类；新分类名加为顶层分类
 CREATE VIEW class_user AS SELECT Class_Guid AS class_Guid, Class_Ptr AS class_UpGuid, Class_Level AS class_Layer, '' AS class_Name, Class_Title AS class_N, Class_Content AS class_Remark, Class_Time AS class_Touch, '' AS class_Photo, 1 AS conn_Status, Path_Guid AS class_Tree, Class_OrderID AS class_Sort, 1 AS del_Status, Class_Isuse AS valid_Status FROM _albezo_cls_CLSFirst WHERE Channel_Id = 2;
 CREATE TRIGGER class_user_insert INSTEAD OF INSERT ON class_user BEGIN
@@ -266,37 +267,65 @@ CREATE VIEW lt_awards_list_info AS SELECT p.Prize_Guid AS awards_Guid, g.activit
     FROM Prize p LEFT JOIN program g ON g.program_Guid = p.Program_Guid WHERE p.Award_ID IS NOT NULL;
 CREATE TABLE lt_awards_presents_actions (awards_Guid TEXT, prize_actualStatus INTEGER);
 CREATE TABLE lt_awards_persons_actions (awards_Guid TEXT);
--- 中奖名单 frmLuckyList：导出全部中奖名单、活动标题（activity、awards 等；列名 activity.activity_XinyunBangdanText）
+-- 中奖名单 frmLuckyList：导出全部中奖名单、活动标题（activity、awards 等；列名 activity.activity_XinyunBangdanText）；awards 即抽奖写入 Prize 的中奖行（activity_Id 为活动 Guid），users 即 userTable，prizes 即活动设置的奖品 NetLotteryPrize
 CREATE TABLE activity (activity_Id INTEGER, activity_Name TEXT, activity_flag INTEGER, activity_XinyunBangdanText TEXT, Activity_Guid TEXT, Activity_Title TEXT, Guid TEXT, Title TEXT, FirstCouplet TEXT, SecondCouplet TEXT, BackgroundImage TEXT, BackMusic TEXT, XinyunBangdanText TEXT, IsDefault INTEGER, BeginTextBegin TEXT, BeginTextLoading TEXT, BeginTextDrawing TEXT, BeginTextEnding TEXT, BeginTextEnd TEXT, BeginTextFull TEXT, Subhead TEXT, IsShowTitle TEXT, IsShowSubhead TEXT, IsShowCouplet TEXT, IsShowXinyunBangdan TEXT, IsShowBegin TEXT, IsOpenBackMusic TEXT, Activity_FirstCouplet TEXT, Activity_SecondCouplet TEXT, Activity_BackgroundImage TEXT, Activity_SigninBackgroundImage TEXT, Activity_BackMusic TEXT, Activity_IsDefault TEXT, Activity_BeginTextBegin TEXT, Activity_BeginTextLoading TEXT, Activity_BeginTextDrawing TEXT, Activity_BeginTextEnding TEXT, Activity_Subhead TEXT, Activity_IsShowTitle TEXT, Activity_IsShowSubhead TEXT, Activity_IsShowCouplet TEXT, Activity_IsShowXinyunBangdan TEXT, Activity_IsShowBegin TEXT, Activity_IsShowSigninTitle TEXT, Activity_IsShowSigninSubhead TEXT, Activity_IsOpenBackMusic TEXT, Activity_IsShowTicketTitle TEXT, Activity_SigninTitle TEXT, Activity_SigninSubhead TEXT, Activity_TicketTitle TEXT, Activity_BeginTextEnd TEXT, Activity_BeginTextFull TEXT, Activity_BeginTime TEXT, Activity_EndTime TEXT, Activity_Contact TEXT, Activity_Tel TEXT, Activity_Mobile TEXT, Activity_Fax TEXT, Activity_Address TEXT, Activity_Postcode TEXT, Activity_HostOrganizer TEXT, Activity_CoOrganizer TEXT, Activity_Email TEXT, Activity_Homepage TEXT, SigninBackgroundImage TEXT, MakeCode INTEGER, BeginTime TEXT, EndTime TEXT, Contact TEXT, Tel TEXT, Mobile TEXT, Fax TEXT, Address TEXT, Postcode TEXT, HostOrganizer TEXT, CoOrganizer TEXT, Email TEXT, Homepage TEXT, IsShowSigninTitle TEXT, IsShowSigninSubhead TEXT, IsShowTicketTitle TEXT, SigninTitle TEXT, SigninSubhead TEXT, TicketTitle TEXT, DeleteMark INTEGER, Isprivate INTEGER, isDefaultActivity TEXT);
-CREATE TABLE awards (awards_Id INTEGER PRIMARY KEY, activity_Id INTEGER, programs_Id TEXT, items_Id TEXT, prizes_Id INTEGER, users_Guid TEXT, users_No TEXT, users_Name TEXT, users_Dept TEXT, users_Post TEXT, users_Company TEXT, users_IDCard TEXT, users_Mobile TEXT, users_Phone TEXT, users_EMail TEXT, awards_Batch INTEGER, awards_Remark TEXT, awards_Remark1 TEXT, awards_Use TEXT, awards_Wdatetime TEXT, awards_Dwdatetime TEXT, awards_Delete INTEGER);
-CREATE TABLE users (users_Guid TEXT, class_Guid TEXT);
+CREATE VIEW awards AS
+    SELECT p.rowid AS awards_Id, g.activity_Guid AS activity_Id, p.Program_Guid AS programs_Id, p.Item_Guid AS items_Id, p.Prizing_Guid AS prizes_Id, p.Award_ID AS users_Guid,
+        p.Award_ID AS users_No, u.user_Name AS users_Name, u.user_Dept AS users_Dept, u.user_Post AS users_Post, u.user_Company AS users_Company, u.user_IDCard AS users_IDCard, u.user_Mobile AS users_Mobile, u.user_Phone AS users_Phone, u.user_Email AS users_EMail, u.class_Guid,
+        p.Award_Batch AS awards_Batch, p.Award_MainPart AS awards_Remark, p.Award_ID AS awards_Remark1, NULL AS awards_Use, p.Award_Date AS awards_Wdatetime, NULL AS awards_Dwdatetime, CASE WHEN p.Del_User IS NULL THEN 0 ELSE 1 END AS awards_Delete
+    FROM Prize p LEFT JOIN program g ON g.program_Guid = p.Program_Guid LEFT JOIN userTable u ON u.user_No = p.Award_ID WHERE p.Award_ID IS NOT NULL;
+CREATE VIEW users AS SELECT user_No AS users_Guid, class_Guid FROM userTable;
 CREATE TABLE class (class_Guid TEXT, class_id TEXT, class_Title TEXT);
 CREATE TABLE users_content (users_Guid TEXT, activity_Id INTEGER);
-CREATE TABLE prizes (prizes_Id INTEGER PRIMARY KEY, prizes_Name TEXT, prizes_Price REAL);
+CREATE VIEW prizes AS SELECT prize_Guid AS prizes_Id, prize_Title AS prizes_Name, NULL AS prizes_Price FROM NetLotteryPrize;
 CREATE TABLE user_post (members_Guid TEXT, User_post_values TEXT);
 CREATE TABLE BInfo (users_Guid TEXT);
--- 中奖名单 frmLuckyList：奖池/奖项名称（项目、奖项的 Guid 作为 programs_Id、items_Id）
+-- 中奖名单 frmLuckyList：奖池/奖项名称（项目、奖项的 Guid 作为 programs_Id、items_Id；导出按 programs_Id、items_Id 各连一次，每个项目、奖项各一行）
 CREATE VIEW View_poolsJoinProgramsJoinItems AS
-    SELECT p.program_Guid AS programs_Id, p.program_name AS programs_Name, i.item_Guid AS items_Id, i.item_name AS items_Name
-    FROM lt_awards_programs p LEFT JOIN lt_awards_items_info i ON i.program_Guid = p.program_Guid;
--- 中奖名单 frmLuckyList：中奖统计、奖品统计、更换奖品（TT_*；SELECT * 后按列名 sum(...) 读取）
-CREATE TABLE TT_Fenlei (FenleiY_Guid TEXT, activity_Guid TEXT, parent_Id INTEGER, status INTEGER, FenleiWeizhi INTEGER, FenleiMingcheng TEXT, FenleiMingcheng1 TEXT, FenleiRenshu INTEGER, FenleiChoujiang INTEGER, FenleiZhongjiang INTEGER, FenleiBeishu INTEGER, "sum(FenleiRenshu)" INTEGER, "sum(FenleiZhongjiang)" INTEGER);
-CREATE TABLE TT_Prize (prize_Guid TEXT, FenleiY_Guid TEXT, prize_Name TEXT, prize_Pic TEXT, Prize_Count INTEGER, Prize_Baoliu INTEGER);
-CREATE TABLE TT_Prize_History (id INTEGER PRIMARY KEY, FenleiY_Guid TEXT, prize_Guid TEXT, Prize_Baoliu INTEGER);
+    SELECT p.program_Guid AS programs_Id, p.program_name AS programs_Name, NULL AS items_Id, NULL AS items_Name FROM lt_awards_programs p
+    UNION ALL SELECT NULL, NULL, i.item_Guid, i.item_name FROM lt_awards_items_info i;
+-- 中奖名单 frmLuckyList：汇总表、奖品汇总表（TT_*；SELECT * 后按列名 sum(...) 读取）：每个活动一行（parent_Id = 0，FenleiY_Guid = 活动 Guid），
+-- 其下每个奖项一行（activity_Guid = 奖项 Guid；人数 = 名额，抽奖 = 每轮人数，中奖 = 有效的中奖行数）；奖品即奖项的 NetLotteryPrize，已发数量 = 已签收的中奖行的奖品数
+CREATE VIEW TT_Fenlei AS
+    SELECT a.Activity_Guid AS FenleiY_Guid, a.Activity_Guid AS activity_Guid, 0 AS parent_Id, 0 AS status, IFNULL(a.MakeCode, 0) AS FenleiWeizhi, a.Activity_Title AS FenleiMingcheng, a.Activity_Title AS FenleiMingcheng1,
+        (SELECT IFNULL(SUM(IFNULL(t.item_PlaceNum, 0)), 0) FROM TItem t JOIN Program g ON g.Program_Guid = t.program_Guid WHERE g.activity_Guid = a.Activity_Guid) AS FenleiRenshu, 1 AS FenleiChoujiang,
+        (SELECT COUNT(*) FROM Prize w JOIN Program g ON g.Program_Guid = w.Program_Guid WHERE g.activity_Guid = a.Activity_Guid AND w.Award_ID IS NOT NULL AND w.Del_User IS NULL) AS FenleiZhongjiang, 1 AS FenleiBeishu,
+        (SELECT IFNULL(SUM(IFNULL(t.item_PlaceNum, 0)), 0) FROM TItem t JOIN Program g ON g.Program_Guid = t.program_Guid WHERE g.activity_Guid = a.Activity_Guid) AS "sum(FenleiRenshu)",
+        (SELECT COUNT(*) FROM Prize w JOIN Program g ON g.Program_Guid = w.Program_Guid WHERE g.activity_Guid = a.Activity_Guid AND w.Award_ID IS NOT NULL AND w.Del_User IS NULL) AS "sum(FenleiZhongjiang)"
+    FROM Activity a WHERE a.Activity_Guid IS NOT NULL
+    UNION ALL
+    SELECT g.activity_Guid, t.item_Guid, 1, 0, IFNULL(t.item_orderby, 0), t.item_Title, g.Program_Title, IFNULL(t.item_PlaceNum, 0), CASE WHEN IFNULL(t.item_EveryTurn, 0) > 0 THEN t.item_EveryTurn ELSE 1 END,
+        (SELECT COUNT(*) FROM Prize w WHERE w.Item_Guid = t.item_Guid AND w.Award_ID IS NOT NULL AND w.Del_User IS NULL), 1, NULL, NULL
+    FROM TItem t JOIN Program g ON g.Program_Guid = t.program_Guid;
+CREATE VIEW TT_Prize AS SELECT prize_Guid, item_Guid AS FenleiY_Guid, prize_Title AS prize_Name, prize_PicPath AS prize_Pic, IFNULL(prize_Num, 0) AS Prize_Count, IFNULL(prize_EveryNum, 1) AS Prize_Baoliu FROM NetLotteryPrize;
+CREATE VIEW TT_Prize_History AS
+    SELECT n.rowid AS id, n.item_Guid AS FenleiY_Guid, n.prize_Guid,
+        (SELECT IFNULL(SUM(IFNULL(w.Award_EveryNum, 1)), 0) FROM Prize w WHERE w.Prizing_Guid = n.prize_Guid AND w.Award_ID IS NOT NULL AND w.Del_User IS NULL AND w.Is_Lock = 1) AS Prize_Baoliu
+    FROM NetLotteryPrize n;
 CREATE TABLE TT_Renyuan (Renyuan_guid TEXT, Renyuan_depict TEXT);
--- 中奖名单 frmLuckyList：打印、未领取、弃奖、作废（luckyList_tb 等）
-CREATE TABLE luckyList_tb (luckyList_Guid TEXT, activity_Guid TEXT, program_Guid TEXT, prize_Guid TEXT, code TEXT, prizeName TEXT, prizeDetail TEXT, picTitle TEXT, userCode TEXT, userName TEXT, pickingTime TEXT, pickingTimes INTEGER, acceptNo TEXT, state TEXT);
-CREATE TABLE program_tb (program_Guid TEXT, activity_title TEXT, activity_XinyunBangdanText TEXT, picTitle TEXT);
-CREATE TABLE prize_tb (prize_Guid TEXT, activity_Guid TEXT, code TEXT, prizeName TEXT, prizeCount INTEGER, acceptCount INTEGER, userCount INTEGER, delflag TEXT);
+-- 中奖名单 frmLuckyList：打印（提人名单 luckyList_tb = 有效且未暂停发奖的中奖行，奖项头部与中奖统计 prize_tb = 各奖品的数量、已签收数、中奖人数，program_tb = 方案与活动标题）、弃奖记录（userGiveprize_tb）
+CREATE VIEW luckyList_tb AS
+    SELECT p.Prize_Guid AS luckyList_Guid, g.activity_Guid, p.Program_Guid AS program_Guid, p.Prizing_Guid AS prize_Guid, p.Prizing_Guid AS code, n.prize_Title AS prizeName, t.item_Title AS prizeDetail, n.prize_PicPath AS picTitle,
+        p.Award_ID AS userCode, u.user_Name AS userName, p.Award_Date AS pickingTime, p.rowid AS pickingTimes, p.Prize_Guid AS acceptNo
+    FROM Prize p LEFT JOIN Program g ON g.Program_Guid = p.Program_Guid LEFT JOIN NetLotteryPrize n ON n.prize_Guid = p.Prizing_Guid LEFT JOIN TItem t ON t.item_Guid = p.Item_Guid LEFT JOIN userTable u ON u.user_No = p.Award_ID
+    WHERE p.Award_ID IS NOT NULL AND p.Del_User IS NULL AND IFNULL(p.Is_Del, 0) = 0;
+CREATE VIEW program_tb AS SELECT g.Program_Guid AS program_Guid, a.Activity_Title AS activity_title, a.Activity_XinyunBangdanText AS activity_XinyunBangdanText, g.program_CongratulationsImage AS picTitle FROM Program g LEFT JOIN Activity a ON a.Activity_Guid = g.activity_Guid WHERE g.Program_Guid IS NOT NULL;
+CREATE VIEW prize_tb AS
+    SELECT n.prize_Guid, g.activity_Guid, n.prize_Guid AS code, n.prize_Title AS prizeName, IFNULL(n.prize_Num, 0) AS prizeCount,
+        (SELECT COUNT(*) FROM Prize w WHERE w.Prizing_Guid = n.prize_Guid AND w.Award_ID IS NOT NULL AND w.Del_User IS NULL AND w.Is_Lock = 1) AS acceptCount,
+        (SELECT COUNT(*) FROM Prize w WHERE w.Prizing_Guid = n.prize_Guid AND w.Award_ID IS NOT NULL AND w.Del_User IS NULL) AS userCount
+    FROM NetLotteryPrize n LEFT JOIN TItem t ON t.item_Guid = n.item_Guid LEFT JOIN Program g ON g.Program_Guid = t.program_Guid;
 CREATE TABLE userGiveprize_tb (prize_Guid TEXT, luckyList_Guid TEXT, userCode TEXT, userName TEXT);
 -- 中奖名单 frmLuckyList：不发奖、奖品下拉框（tctouser、tbPrize）
 CREATE TABLE tctouser (ID INTEGER PRIMARY KEY, Round INTEGER, RoundType INTEGER, CreateTime TEXT, IsInactive INTEGER, WinnerStatus TEXT);
-CREATE TABLE tbPrize (ID INTEGER PRIMARY KEY, Descr TEXT, Round INTEGER, Pic TEXT, IsInactive INTEGER);
--- 中奖名单 frmLuckyList：名单分页（View_Lottery：抽奖写入 Prize 的中奖行，人员姓名等取自 userTable，分类、节目、奖项、奖品名称；QueryCondition 以别名 awards 筛选）
+-- 换奖的奖品下拉框：中奖者所在奖项（Round = 奖项的行号，同 View_Lottery.Round）的奖品 NetLotteryPrize
+CREATE VIEW tbPrize AS SELECT n.prize_Guid AS ID, n.prize_Title AS Descr, t.rowid AS Round, n.prize_PicPath AS Pic, 0 AS IsInactive FROM NetLotteryPrize n JOIN TItem t ON t.item_Guid = n.item_Guid;
+-- 中奖名单 frmLuckyList：名单分页（View_Lottery：抽奖写入 Prize 的中奖行，人员姓名等取自 userTable，分类、节目、奖项、奖品名称；QueryCondition 以别名 awards 筛选；
+-- Round = 奖项的行号（换奖的奖品下拉框 tbPrize 按它取奖品）；领奖状态：Is_Lock = 1 已签收，Is_Del = 1 停用（暂不发奖，或与 Del_User 一起：取消中奖、弃奖））
 CREATE VIEW View_Lottery AS
-    SELECT p.Prize_Guid AS ID, p.Prize_Guid AS awards_Guid, g.activity_Guid AS activity_Id, g.activity_Guid AS activity_Guid, p.Program_Guid AS programs_Id, p.Item_Guid AS items_Id, p.Award_Batch AS awards_Batch, p.Award_Batch AS Round, p.Award_TurnNo AS RoundType, p.Award_Date AS CreateTime,
+    SELECT p.Prize_Guid AS ID, p.Prize_Guid AS awards_Guid, g.activity_Guid AS activity_Id, g.activity_Guid AS activity_Guid, p.Program_Guid AS programs_Id, p.Item_Guid AS items_Id, p.Award_Batch AS awards_Batch, (SELECT t.rowid FROM TItem t WHERE t.item_Guid = p.Item_Guid) AS Round, p.Award_TurnNo AS RoundType, p.Award_Date AS CreateTime,
         p.Award_ID AS users_No, u.user_Name AS users_Name, u.user_Dept AS users_Dept, u.user_Post AS users_Post, u.user_Company AS users_Company, u.user_IDCard AS users_IDCard, u.user_Mobile AS users_Mobile, u.user_Phone AS users_Phone, u.user_Email AS users_EMail,
-        u.class_Guid, c.Class_Title AS class_Title, g.program_title AS program_Title, i.item_title AS item_Title, w.prize_title AS prize_Title, p.Award_MainPart, p.Del_User, p.Del_Note
+        u.class_Guid, c.Class_Title AS class_Title, g.program_title AS program_Title, i.item_title AS item_Title, w.prize_title AS prize_Title, p.Award_MainPart, p.Del_User, p.Del_Note, p.Prizing_Guid, p.Is_Lock, p.Is_Del
     FROM Prize p LEFT JOIN userTable u ON u.user_No = p.Award_ID LEFT JOIN _albezo_cls_CLSFirst c ON c.Class_Guid = u.class_Guid LEFT JOIN program g ON g.program_Guid = p.Program_Guid
         LEFT JOIN item i ON i.Item_Guid = p.Item_Guid LEFT JOIN Award w ON w.Prize_Guid = p.Prize_Guid
     WHERE p.Award_ID IS NOT NULL;
@@ -625,7 +654,8 @@ CREATE TABLE turnplan (turnplan_pgid TEXT, turnplan_classid TEXT, turnplan_every
 CREATE TABLE designateuser (item_Guid TEXT, x_user_ID TEXT);
 CREATE TABLE linkitemgroup (Item_Guid TEXT, x_Program_Guid TEXT);
 CREATE TABLE Program (Program_Guid TEXT, x_Activity_Guid TEXT, Program_Title TEXT, SortIndex INTEGER, activity_Guid TEXT, program_IsAllowRepickSameitem TEXT, program_IsallowRepickAnotheritem TEXT, program_IsShowCongratulationsPic TEXT, program_mainpart TEXT, program_MainPartDefaultXX TEXT, program_user_NameDefaultXX TEXT, program_PrizeTitleDefaultXX TEXT, program_PrizeTitleDefaultWait TEXT, program_mainpartMaxLength INTEGER, program_IsShowRollingNotice TEXT, program_RollingNoticeBatchNum INTEGER, program_RollingNoticeInterval INTEGER, program_RollingNoticeDirect TEXT, program_MainPartDefaultWait TEXT, program_user_NameDefaultWait TEXT, program_CongratulationsImage TEXT, program_BackgroundImage TEXT, program_IsOpenBeginMusic TEXT, program_BeginMusic TEXT, program_IsOpenEndMusic TEXT, program_EndMusic TEXT, program_EndSeconds INTEGER, program_OrderBy INTEGER, program_IsShowStar TEXT, program_StarBegin INTEGER, program_StarEnd INTEGER, program_StarChar TEXT, program_Interval INTEGER, program_IsRollingNoticeBatch TEXT, program_IsShowAwardCount TEXT, program_IsRollingNoticeItemAsc TEXT, program_IsRollingNoticeItemDesc TEXT, program_RollingNoticeTitleFormat TEXT, program_RollingNoticeConFormat TEXT, program_RollingNoticeUserFormat TEXT, program_AwardCountFormat TEXT, program_RollingNoticeUserColumnsNum INTEGER);
-CREATE TABLE attendancedetail (x_User_ID TEXT, x_Activity_Guid TEXT);
+-- 仅限已签到人员（Set_UserCount、getdesignateuser）：签到名单写入签到时间（signInTime）且未作废的签到记录
+CREATE VIEW attendancedetail AS SELECT user_No AS x_User_ID, activity_Guid AS x_Activity_Guid FROM signin_Info WHERE signInTime <> '' AND IFNULL(signin_Del, '') <> '1';
 CREATE TABLE Prizing (Prizing_Guid TEXT, Teacher_Guid TEXT, Activity_Guid TEXT, Program_Guid TEXT, Item_Guid TEXT);
 CREATE TABLE Teacher (Teacher_Guid TEXT, TeacherName TEXT, TeacherPhoto TEXT);
 CREATE TABLE Department (Department_Guid TEXT, Department_Name TEXT);

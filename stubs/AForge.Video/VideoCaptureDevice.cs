@@ -94,26 +94,23 @@ namespace AForge.Video.DirectShow
         {
             Size size = (videoResolution != null ? videoResolution : videoCapabilities[0]).FrameSize;
             int frameNo = 0;
-            using (Font font = new Font(FontFamily.GenericSansSerif, Math.Max(8, size.Height / 24)))
+            while (!stopEvent.WaitOne(FrameInterval, false))
             {
-                while (!stopEvent.WaitOne(FrameInterval, false))
+                Bitmap frame = DrawFrame(size, frameNo++);
+                Interlocked.Increment(ref framesReceived);
+                NewFrameEventHandler handler = NewFrame;
+                if (handler != null)
                 {
-                    Bitmap frame = DrawFrame(size, frameNo++, font);
-                    Interlocked.Increment(ref framesReceived);
-                    NewFrameEventHandler handler = NewFrame;
-                    if (handler != null)
-                    {
-                        handler(this, new NewFrameEventArgs(frame));
-                    }
-                    frame.Dispose();
+                    handler(this, new NewFrameEventArgs(frame));
                 }
+                frame.Dispose();
             }
         }
 
         /// <summary>
-        /// A head-and-shoulders figure before a slowly changing background, with the time and frame number.
+        /// A head-and-shoulders figure before a slowly changing background (no text: text drawing is not thread-safe in mono's GDI+).
         /// </summary>
-        private static Bitmap DrawFrame(Size size, int frameNo, Font font)
+        private static Bitmap DrawFrame(Size size, int frameNo)
         {
             Bitmap frame = new Bitmap(size.Width, size.Height);
             using (Graphics g = Graphics.FromImage(frame))
@@ -132,7 +129,6 @@ namespace AForge.Video.DirectShow
                     g.FillEllipse(cloth, cx - head, size.Height * 2 / 3, head * 2, head * 2);
                     g.FillEllipse(skin, cx - head / 2, size.Height / 4, head, head);
                 }
-                g.DrawString(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "  #" + frameNo.ToString(), font, Brushes.White, 4, 4);
             }
             return frame;
         }

@@ -32,7 +32,8 @@ namespace FastReport
         {
             XmlDocument doc = new XmlDocument();
             doc.Load(fileName);
-            this.fileName = fileName;
+            //the file the XML loader read (it reads a Windows path's \ as /): Print writes beside it
+            this.fileName = doc.BaseURI.Length > 0 ? new Uri(doc.BaseURI).LocalPath : fileName;
             this.document = doc;
             bands.Clear();
             preparedText = null;
@@ -205,6 +206,11 @@ namespace FastReport
             }
             //"[alias.column] = 0" is "[column] = 0" for the table's own filter
             string rowFilter = Regex.Replace(filter ?? "", @"\[" + Regex.Escape(source.Name) + @"\.([^\]]+)\]", "[$1]");
+            //bands print one after another here, not nested: a filter on the parent band's row ([Parent].[code]==...) prints every row
+            if (rowFilter.Contains("[Parent]"))
+            {
+                rowFilter = "";
+            }
             foreach (DataRow row in table.Select(rowFilter))
             {
                 if (texts.Count == 0)

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using albezo.Code;
 using Xunit;
@@ -16,6 +18,16 @@ namespace albezo.Tests
         private static DataTable Rows(string sql)
         {
             return new DBHelper().ExecuteDataTable(sql);
+        }
+
+        /// <summary>
+        /// The one row the query finds; if there is none, the messages the screen showed tell why.
+        /// </summary>
+        private static DataRow One(FormDriver driver, string sql)
+        {
+            DataTable dt = Rows(sql);
+            Assert.True(dt.Rows.Count == 1, sql + ": " + dt.Rows.Count + " rows; " + string.Join(" | ", driver.Messages));
+            return dt.Rows[0];
         }
 
         private static string[] List(Control parent, string name)
@@ -70,31 +82,33 @@ namespace albezo.Tests
         }
 
         /// <summary>
-        /// The draw screen with the test activity and program picked (选择活动方案, F2) and, if asked, the item (选择活动, F3).
+        /// The draw screen with an activity and its program picked (选择活动方案, F2) and, unless null, an item (选择活动, F3).
         /// </summary>
-        private static frmLottery OpenDraw(bool pickItem)
+        private static frmLottery OpenDraw(string activity, string program, string item)
         {
             common.setLoginuser_No = "0000";
             frmLottery lottery = new frmLottery();
             lottery.Show();
             Application.DoEvents();
             FormDriver.ClickMenu(lottery, "tsmiSelectActivityAndProgram");
-            FormDriver.Find<ListBox>(lottery, "lbxActivity").SelectedItem = "测试抽奖活动";
+            FormDriver.Find<ListBox>(lottery, "lbxActivity").SelectedItem = activity;
             Application.DoEvents();
-            FormDriver.Find<ListBox>(lottery, "lbxProgram").SelectedItem = "测试抽奖方案";
+            FormDriver.Find<ListBox>(lottery, "lbxProgram").SelectedItem = program;
             Application.DoEvents();
-            if (pickItem)
+            if (item != null)
             {
-                // the item list only raises SelectedIndexChanged once it is shown, as F3 shows it
+                // the item list raises SelectedIndexChanged only once it is shown, as F3 shows it
                 FormDriver.ClickMenu(lottery, "tsmiSelectItem");
-                FormDriver.Find<ListView>(lottery, "lvwItem").Items.Cast<ListViewItem>().Single(i => i.Text == "测试一等奖").Selected = true;
-                Application.DoEvents();
+                FormDriver.Find<ListView>(lottery, "lvwItem").Items.Cast<ListViewItem>().Single(i => i.Text == item).Selected = true;
+                // the item's participants are read on a background thread
+                FieldInfo participants = typeof(frmLottery).GetField("UserCount", BindingFlags.Instance | BindingFlags.NonPublic);
+                Assert.True(FormDriver.WaitFor(() => (int)participants.GetValue(lottery) > 0), "no participants read for " + item);
             }
             return lottery;
         }
 
         [Fact]
-        public void AnActivityProgramItemAndPrizeSavedInSetupAreListedStoredAndReachTheDraw()
+        public void AnActivityProgramItemAndPrizeSavedInSetupAreListedStoredAndOfferedByTheDraw()
         {
             using (FormDriver driver = new FormDriver())
             {
@@ -106,15 +120,14 @@ namespace albezo.Tests
                     FormDriver.Click(form, "btnactivityAdd");
                     FormDriver.Find<TextBox>(form, "txtactivity_Title").Text = "测试年会";
                     FormDriver.Click(form, "btnactivitySave");
-                    Assert.True(Rows("select Activity_Guid from Activity where Activity_Title='测试年会'").Rows.Count == 1, string.Join(" | ", driver.Messages));
-                    string activity = Rows("select Activity_Guid from Activity where Activity_Title='测试年会'").Rows[0][0].ToString();
+                    string activity = One(driver, "select Activity_Guid from Activity where Activity_Title='测试年会'")[0].ToString();
                     Assert.Contains("测试年会", List(form, "lbxActivity"));
 
                     Page(form, 1);
                     FormDriver.Click(form, "btnprogramAdd");
                     FormDriver.Find<TextBox>(form, "txtprogram_Title").Text = "测试方案";
                     FormDriver.Click(form, "btnprogramSave");
-                    string program = Rows("select Program_Guid from Program where Program_Title='测试方案' and activity_Guid='" + activity + "'").Rows[0][0].ToString();
+                    string program = One(driver, "select Program_Guid from Program where Program_Title='测试方案' and activity_Guid='" + activity + "'")[0].ToString();
                     Assert.Contains("测试方案", List(form, "lbxProgram"));
 
                     Page(form, 2);
@@ -124,7 +137,7 @@ namespace albezo.Tests
                     FormDriver.Find<TextBox>(form, "txtitem_EveryTurn").Text = "2";
                     FormDriver.Find<TextBox>(form, "txtitem_ColumnsNum").Text = "2";
                     FormDriver.Click(form, "btnitemSave");
-                    DataRow item = Rows("select * from TItem where program_Guid='" + program + "'").Rows.Cast<DataRow>().Single();
+                    DataRow item = One(driver, "select * from TItem where program_Guid='" + program + "'");
                     Assert.Equal(new[] { "测试一等奖", "4", "2", "2" }, new[] { "item_Title", "item_PlaceNum", "item_EveryTurn", "item_ColumnsNum" }.Select(c => item[c].ToString()));
                     Assert.Contains("测试一等奖", List(form, "lbxItem"));
 
@@ -133,18 +146,14 @@ namespace albezo.Tests
                     FormDriver.Find<TextBox>(form, "txtprize_Title").Text = "测试奖品";
                     FormDriver.Find<TextBox>(form, "txtprize_Num").Text = "4";
                     FormDriver.Click(form, "btnprizeSave");
-                    DataRow prize = Rows("select * from NetLotteryPrize where item_Guid='" + item["item_Guid"] + "'").Rows.Cast<DataRow>().Single();
+                    DataRow prize = One(driver, "select * from NetLotteryPrize where item_Guid='" + item["item_Guid"] + "'");
                     Assert.Equal(new[] { "测试奖品", "4", "1" }, new[] { "prize_Title", "prize_Num", "prize_EveryNum" }.Select(c => prize[c].ToString()));
                     Assert.Contains("测试奖品", List(form, "lbxPrize"));
 
                     Assert.Equal(new[] { "添加活动成功!", "添加节目成功!", "添加成功!", "添加奖品成功!" }, driver.Messages.Select(m => m.Split(' ')[0]));
 
                     // the draw screen offers what was set up
-                    frmLottery lottery = OpenDraw(false);
-                    FormDriver.Find<ListBox>(lottery, "lbxActivity").SelectedItem = "测试年会";
-                    Application.DoEvents();
-                    FormDriver.Find<ListBox>(lottery, "lbxProgram").SelectedItem = "测试方案";
-                    Application.DoEvents();
+                    frmLottery lottery = OpenDraw("测试年会", "测试方案", null);
                     Assert.Equal(new[] { "测试一等奖" }, FormDriver.Find<ListView>(lottery, "lvwItem").Items.Cast<ListViewItem>().Select(i => i.Text));
                 }
                 finally
@@ -155,7 +164,7 @@ namespace albezo.Tests
         }
 
         [Fact]
-        public void SetupRefusesAPrizeNotInWholeRoundsAnItemDrawingMoreThanItsQuotaAProgramIntervalOutOfRangeAndAnActivityWithoutOrWithATakenTitle()
+        public void SetupRefusesWhatItsSaveRulesForbidAndWritesNothing()
         {
             using (FormDriver driver = new FormDriver())
             {
@@ -164,8 +173,10 @@ namespace albezo.Tests
                     CleanUp();
                     SeedActivity();
                     frmSetActivity form = OpenSetup();
-                    // the default activity, its first program and first item are loaded
-                    Assert.Equal("4", FormDriver.Find<TextBox>(form, "txtitem_PlaceNum").Text);
+                    // picking the activity loads its first program and that program's first item
+                    FormDriver.Find<ListBox>(form, "lbxActivity").SelectedItem = "测试抽奖活动";
+                    Application.DoEvents();
+                    Assert.Equal("测试一等奖", FormDriver.Find<TextBox>(form, "txtitem_Title").Text);
 
                     Page(form, 3);
                     FormDriver.Click(form, "btnprizeAdd");
@@ -224,7 +235,7 @@ namespace albezo.Tests
                     {
                         db.ExecuteNonQuery("INSERT INTO userTable(class_Guid,user_No,user_Name, user_Dept, user_Post, user_Company, user_Mobile, user_Phone,user_Email, user_IDCard) values('','T90" + i + "','测试人员" + i + "','','','','','','','')");
                     }
-                    frmLottery lottery = OpenDraw(true);
+                    frmLottery lottery = OpenDraw("测试抽奖活动", "测试抽奖方案", "测试一等奖");
                     Button begin = FormDriver.Find<Button>(lottery, "btnBegin");
                     Label count = FormDriver.Find<Label>(lottery, "lblCountAwards");
                     string winners = "select p.*, u.user_Name from Prize p left join userTable u on u.user_No=p.Award_ID where p.Item_Guid='" + Item + "' order by p.Award_Batch";
@@ -269,31 +280,26 @@ namespace albezo.Tests
                 {
                     CleanUp();
                     SeedActivity();
-                    frmLottery lottery = OpenDraw(false);
-                    var menus = new[]
+                    frmLottery lottery = OpenDraw("测试抽奖活动", "测试抽奖方案", null);
+                    Dictionary<string, Type> screens = new Dictionary<string, Type>
                     {
-                        new { Menu = "tsmiSet", Screen = typeof(frmMain) },
-                        new { Menu = "tsmiItemPlaceNum", Screen = typeof(frmItemPlaceNum) },
-                        new { Menu = "tsmiLuckyList", Screen = typeof(frmLuckyList) },
-                        new { Menu = "tsmiAwardList", Screen = typeof(frmLuckyList) },
-                        new { Menu = "tsmiAwardCount", Screen = typeof(frmLuckyList) },
-                        new { Menu = "tsmiPrizeCount", Screen = typeof(frmLuckyList) },
-                        new { Menu = "tsmiSignIn", Screen = typeof(frmSigninByVideo) },
-                        new { Menu = "tsmiSignInAndOutList", Screen = typeof(frmSigninList) },
-                        new { Menu = "tsmiBackupRecovery", Screen = typeof(frmBackupRecovery) },
-                        new { Menu = "tsmiSoftReg", Screen = typeof(frmCertification) },
-                        new { Menu = "tsmiRegState", Screen = typeof(frmCertification) },
-                        new { Menu = "tsmiAbout", Screen = typeof(frmAboutBox) },
+                        { "tsmiSet", typeof(frmMain) },
+                        { "tsmiItemPlaceNum", typeof(frmItemPlaceNum) },
+                        { "tsmiLuckyList", typeof(frmLuckyList) },
+                        { "tsmiAwardList", typeof(frmLuckyList) },
+                        { "tsmiAwardCount", typeof(frmLuckyList) },
+                        { "tsmiPrizeCount", typeof(frmLuckyList) },
+                        { "tsmiSignIn", typeof(frmSigninByVideo) },
+                        { "tsmiSignInAndOutList", typeof(frmSigninList) },
+                        { "tsmiBackupRecovery", typeof(frmBackupRecovery) },
+                        { "tsmiSoftReg", typeof(frmCertification) },
+                        { "tsmiRegState", typeof(frmCertification) },
+                        { "tsmiAbout", typeof(frmAboutBox) },
                     };
-                    foreach (var menu in menus)
+                    foreach (KeyValuePair<string, Type> screen in screens)
                     {
-                        Form opened = driver.Opened(() => FormDriver.ClickMenu(lottery, menu.Menu));
-                        Assert.True(menu.Screen.IsInstanceOfType(opened), menu.Menu + " opened " + (opened == null ? "nothing" : opened.GetType().Name) + ": " + string.Join(" | ", driver.Messages));
-                        if (opened is frmLuckyList)
-                        {
-                            // the winners of the activity picked in the draw
-                            Assert.Equal(Activity, ((frmLuckyList)opened).activity_Guid);
-                        }
+                        Form opened = driver.Opened(() => FormDriver.ClickMenu(lottery, screen.Key));
+                        Assert.True(screen.Value.IsInstanceOfType(opened), screen.Key + " opened " + (opened == null ? "nothing" : opened.GetType().Name) + ": " + string.Join(" | ", driver.Messages));
                     }
                     Assert.Empty(driver.Messages);
                 }

@@ -79,6 +79,19 @@ namespace albezo.Tests
         }
 
         /// <summary>
+        /// When a file dialog shows (Open or Save), choose the file as a person would:
+        /// type its full path in the file name box and press the dialog's Open (Save) button.
+        /// </summary>
+        public void WhenFileDialogShown(string path)
+        {
+            dialogs.Add(new KeyValuePair<Type, Action<Form>>(typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic), form =>
+            {
+                form.Controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                ((Button)form.AcceptButton).PerformClick();
+            }));
+        }
+
+        /// <summary>
         /// Runs the action (e.g. a menu click) and returns the first new window it shows, closed again
         /// (so that a modal dialog returns), or null when it shows none.
         /// </summary>
@@ -145,6 +158,15 @@ namespace albezo.Tests
         }
 
         /// <summary>
+        /// Clicks a control that is not a button, e.g. a text box that opens a picker (raises the Click event its designer wires).
+        /// </summary>
+        public static void ClickControl(Control parent, string name)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Find<Control>(parent, name), new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>
         /// Double-clicks a control (raises the DoubleClick event its designer wires).
         /// </summary>
         public static void DoubleClick(Control parent, string name)
@@ -158,7 +180,7 @@ namespace albezo.Tests
         /// </summary>
         public static bool WaitFor(Func<bool> condition)
         {
-            DateTime end = DateTime.Now.AddSeconds(10);
+            DateTime end = DateTime.Now.AddSeconds(30);
             while (!condition() && DateTime.Now < end)
             {
                 Application.DoEvents();

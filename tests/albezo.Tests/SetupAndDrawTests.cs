@@ -4,27 +4,36 @@ using System.Linq;
 using System.Windows.Forms;
 using albezo.Code;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace albezo.Tests
 {
+    /// <summary>
+    /// The set-up screen's deletes and reorder buttons, the draw's prize grids, "item full", reset and
+    /// the place-number and round-plan screens, all on what the set-up screen writes
+    /// (Activity, Program, TItem, NetLotteryPrize) and what the draw writes (Prize).
+    /// </summary>
     public class SetupAndDrawTests
     {
-        private readonly ITestOutputHelper output;
-
-        public SetupAndDrawTests(ITestOutputHelper output)
-        {
-            this.output = output;
-        }
-
-        private const string Activity = "20000000-0000-0000-0000-00000000c001";
-        private const string Program = "20000000-0000-0000-0000-00000000c002";
-        private const string Item = "20000000-0000-0000-0000-00000000c003";
-        private const string Item2 = "20000000-0000-0000-0000-00000000c004";
+        private const string A = "20000000-0000-0000-0000-0000000000a1";
+        private const string A2 = "20000000-0000-0000-0000-0000000000a2";
+        private const string P = "20000000-0000-0000-0000-0000000000b1";
+        private const string P2 = "20000000-0000-0000-0000-0000000000b2";
+        private const string I1 = "20000000-0000-0000-0000-0000000000c1";
+        private const string I2 = "20000000-0000-0000-0000-0000000000c2";
+        private const string I3 = "20000000-0000-0000-0000-0000000000c3";
+        private const string X1 = "20000000-0000-0000-0000-0000000000d1";
+        private const string X2 = "20000000-0000-0000-0000-0000000000d2";
+        private const string X3 = "20000000-0000-0000-0000-0000000000d3";
+        private const string X4 = "20000000-0000-0000-0000-0000000000d4";
 
         private static DataTable Rows(string sql)
         {
             return new DBHelper().ExecuteDataTable(sql);
+        }
+
+        private static string[] Column(string sql)
+        {
+            return Rows(sql).Rows.Cast<DataRow>().Select(r => Convert.ToString(r[0])).ToArray();
         }
 
         private static void Run(string sql)
@@ -32,13 +41,41 @@ namespace albezo.Tests
             new DBHelper().ExecuteNonQuery(sql);
         }
 
+        private static void Item(string guid, string program, string title, int placeNum, int everyTurn, int order)
+        {
+            Run("insert into TItem(item_Guid,program_Guid,item_Title,item_IsPrizeShow,item_IsPrizePicShow,item_IsPrizeRand,item_Isuser_NoShow,item_Isuser_NoRolling,item_PlaceNum,item_EveryTurn,item_ColumnsNum,item_orderby,item_Isitem_TitleShow,item_SubstringNum) values('" + guid + "','" + program + "','" + title + "','1','0','1','1','1'," + placeNum + "," + everyTurn + "," + everyTurn + "," + order + ",'1',0)");
+        }
+
+        private static void Prize(string guid, string item, string title, int order)
+        {
+            Run("insert into NetLotteryPrize(prize_Guid,item_Guid,prize_Title,prize_Num,prize_EveryNum,prize_PicPath,prize_ButtonID) values('" + guid + "','" + item + "','" + title + "',2,1,''," + order + ")");
+        }
+
+        private static void Winner(string item, string user, string delUser)
+        {
+            Run("insert into Prize(Prize_Guid,Award_ID,Award_MainPart,Program_Guid,Item_Guid,Prizing_Guid,Award_EveryNum,Award_Batch,Award_TurnNo,type,Award_Date,Del_User) values('" + Guid.NewGuid() + "','" + user + "','','" + P + "','" + item + "','',1,1,1,0,'2026-01-01'," + (delUser == null ? "null" : "'" + delUser + "'") + ")");
+        }
+
+        /// <summary>
+        /// Two activities; the default one has two programs; the first program has two items
+        /// (first: 2 places, 1 a round, one prize; second: two prizes), the second program one item.
+        /// </summary>
         private static void Seed()
         {
-            Run("insert into Activity(Activity_Guid,Activity_Title,Activity_IsDefault,MakeCode,Activity_IsShowTitle,Activity_IsShowBegin,Activity_IsOpenBackMusic) values('" + Activity + "','设置抽奖活动','1',901,'1','1','0')");
-            Run("insert into Program(Program_Guid,activity_Guid,Program_Title,program_IsAllowRepickSameitem,program_IsallowRepickAnotheritem,program_IsShowCongratulationsPic,program_mainpart,program_IsOpenBeginMusic,program_IsOpenEndMusic,program_EndSeconds,program_OrderBy,program_Interval) values('" + Program + "','" + Activity + "','设置抽奖方案','0','0','0','user_Name','0','0',0,1,3)");
-            Run("insert into TItem(item_Guid,program_Guid,item_Title,item_IsPrizeShow,item_IsPrizePicShow,item_IsPrizeRand,item_Isuser_NoShow,item_Isuser_NoRolling,item_PlaceNum,item_EveryTurn,item_ColumnsNum,item_orderby,item_Isitem_TitleShow,item_SubstringNum) values('" + Item + "','" + Program + "','设置一等奖','1','0','1','1','1',2,2,2,1,'1',0)");
-            Run("insert into TItem(item_Guid,program_Guid,item_Title,item_IsPrizeShow,item_IsPrizePicShow,item_IsPrizeRand,item_Isuser_NoShow,item_Isuser_NoRolling,item_PlaceNum,item_EveryTurn,item_ColumnsNum,item_orderby,item_Isitem_TitleShow,item_SubstringNum) values('" + Item2 + "','" + Program + "','设置二等奖','1','0','0','1','1',4,2,2,2,'1',0)");
-            Run("insert into NetLotteryPrize(prize_Guid,item_Guid,prize_Title,prize_Num,prize_EveryNum,prize_PicPath,prize_ButtonID) values('20000000-0000-0000-0000-0000000000p1','" + Item + "','笔记本电脑',2,1,'',1)");
+            Unseed();
+            Run("insert into Activity(Activity_Guid,Activity_Title,Activity_IsDefault,MakeCode,Activity_IsShowTitle,Activity_IsShowBegin,Activity_IsOpenBackMusic) values('" + A + "','设置抽奖活动','1',901,'1','1','0')");
+            Run("insert into Activity(Activity_Guid,Activity_Title,Activity_IsDefault,MakeCode) values('" + A2 + "','第二活动','0',902)");
+            foreach (string[] program in new[] { new[] { P, "设置抽奖方案", "1" }, new[] { P2, "第二方案", "2" } })
+            {
+                Run("insert into Program(Program_Guid,activity_Guid,Program_Title,program_IsAllowRepickSameitem,program_IsallowRepickAnotheritem,program_IsShowCongratulationsPic,program_mainpart,program_IsOpenBeginMusic,program_IsOpenEndMusic,program_EndSeconds,program_OrderBy,program_Interval) values('" + program[0] + "','" + A + "','" + program[1] + "','0','0','0','user_Name','0','0',0," + program[2] + ",3)");
+            }
+            Item(I1, P, "设置一等奖", 2, 1, 1);
+            Item(I2, P, "设置二等奖", 4, 2, 2);
+            Item(I3, P2, "第二方案奖", 2, 1, 1);
+            Prize(X1, I1, "笔记本电脑", 1);
+            Prize(X2, I2, "手机", 1);
+            Prize(X3, I2, "耳机", 2);
+            Prize(X4, I3, "音箱", 1);
             for (int i = 1; i <= 5; i++)
             {
                 Run("INSERT INTO userTable(class_Guid,user_No,user_Name) values('','S90" + i + "','设置人员" + i + "')");
@@ -47,16 +84,16 @@ namespace albezo.Tests
 
         private static void Unseed()
         {
-            Run("delete from Prize where Program_Guid='" + Program + "'");
-            Run("delete from NetLotteryPrize where item_Guid in ('" + Item + "','" + Item2 + "')");
-            Run("delete from TItem where program_Guid='" + Program + "'");
-            Run("delete from Program where Program_Guid='" + Program + "'");
-            Run("delete from Activity where Activity_Guid='" + Activity + "'");
+            Run("delete from Prize where Item_Guid like '20000000-%' or Program_Guid like '20000000-%'");
+            Run("delete from NetLotteryPrize where prize_Guid like '20000000-%' or item_Guid like '20000000-%'");
+            Run("delete from TItem where item_Guid like '20000000-%' or program_Guid like '20000000-%'");
+            Run("delete from Program where Program_Guid like '20000000-%'");
+            Run("delete from Activity where Activity_Guid like '20000000-%'");
             Run("delete from userTable where user_No like 'S90%'");
-            Run("delete from signin_Info where activity_Guid='" + Activity + "'");
+            Run("delete from signin_Info where activity_Guid like '20000000-%'");
         }
 
-        private static frmLottery OpenDraw(string item)
+        private static frmLottery OpenDraw()
         {
             common.setLoginuser_No = "0000";
             frmLottery lottery = new frmLottery();
@@ -68,59 +105,44 @@ namespace albezo.Tests
             FormDriver.Find<ListBox>(lottery, "lbxProgram").SelectedItem = "设置抽奖方案";
             Application.DoEvents();
             FormDriver.ClickMenu(lottery, "tsmiSelectItem");
-            ListView items = FormDriver.Find<ListView>(lottery, "lvwItem");
-            items.Items.Cast<ListViewItem>().First(i => i.Text == item).Selected = true;
-            Application.DoEvents();
             return lottery;
+        }
+
+        /// <summary>
+        /// Picks an item in the draw's list and waits until its participants are read (the caption shows again).
+        /// </summary>
+        private static void SelectItem(frmLottery lottery, string title)
+        {
+            ListView items = FormDriver.Find<ListView>(lottery, "lvwItem");
+            foreach (ListViewItem item in items.Items)
+            {
+                item.Selected = false;
+            }
+            Application.DoEvents();
+            items.Items.Cast<ListViewItem>().First(i => i.Text == title).Selected = true;
+            Application.DoEvents();
+            Button begin = FormDriver.Find<Button>(lottery, "btnBegin");
+            Assert.True(FormDriver.WaitFor(() => begin.Text == "开始" || begin.Text == "已抽完"), begin.Text);
+        }
+
+        /// <summary>
+        /// Start, wait for the stop caption, stop, and wait until the round is saved.
+        /// </summary>
+        private static void DrawRound(frmLottery lottery)
+        {
+            Button begin = FormDriver.Find<Button>(lottery, "btnBegin");
+            FormDriver.ClickMenu(lottery, "tsmiStart");
+            Assert.True(FormDriver.WaitFor(() => begin.Text == "停止"), begin.Text);
+            FormDriver.ClickMenu(lottery, "tsmiStart");
+            Assert.True(FormDriver.WaitFor(() => begin.Text == "开始" || begin.Text == "已抽完"), begin.Text);
+            // the saving thread goes on to count the winners and read the rolling notice
+            DateTime counted = DateTime.Now.AddSeconds(1);
+            FormDriver.WaitFor(() => DateTime.Now > counted);
         }
 
         private static string[] Grid(Form form, string name)
         {
             return FormDriver.Find<DataGridView>(form, name).Rows.Cast<DataGridViewRow>().Select(r => string.Join(",", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)))).ToArray();
-        }
-
-        [Fact]
-        public void Explore()
-        {
-            using (FormDriver driver = new FormDriver())
-            {
-                try
-                {
-                    Unseed();
-                    Seed();
-                    frmLottery lottery = OpenDraw("设置一等奖");
-                    output.WriteLine("prize: " + string.Join(" | ", Grid(lottery, "dgvPrize")));
-                    output.WriteLine("prizing: " + string.Join(" | ", Grid(lottery, "dgvPrizing")));
-                    output.WriteLine("prized: " + string.Join(" | ", Grid(lottery, "dgvPrized")));
-                    output.WriteLine("prizing guid: " + FormDriver.Find<TextBox>(lottery, "txtprizing_Guid").Text + " title " + FormDriver.Find<Label>(lottery, "lblprizingTitle").Text);
-                    Button begin = FormDriver.Find<Button>(lottery, "btnBegin");
-                    output.WriteLine("begin '" + begin.Text + "'");
-                    FormDriver.WaitFor(() => false);
-                    FormDriver.ClickMenu(lottery, "tsmiStart");
-                    FormDriver.WaitFor(() => false);
-                    FormDriver.ClickMenu(lottery, "tsmiStart");
-                    FormDriver.WaitFor(() => Rows("select * from Prize where Item_Guid='" + Item + "'").Rows.Count > 0);
-                    FormDriver.WaitFor(() => false);
-                    foreach (DataRow r in Rows("select * from Prize where Item_Guid='" + Item + "'").Rows)
-                    {
-                        output.WriteLine(string.Join(",", r.ItemArray));
-                    }
-                    output.WriteLine("begin '" + begin.Text + "' msgs " + string.Join(" | ", driver.Messages));
-                    output.WriteLine("prize: " + string.Join(" | ", Grid(lottery, "dgvPrize")));
-                    output.WriteLine("prizing: " + string.Join(" | ", Grid(lottery, "dgvPrizing")));
-                    output.WriteLine("prized: " + string.Join(" | ", Grid(lottery, "dgvPrized")));
-                    ListView items = FormDriver.Find<ListView>(lottery, "lvwItem");
-                    output.WriteLine("colors: " + string.Join(" | ", items.Items.Cast<ListViewItem>().Select(i => i.Text + ":" + i.ForeColor.Name)));
-                    foreach (DataRow r in Rows("select * from View_Lottery where programs_Id='" + Program + "'").Rows)
-                    {
-                        output.WriteLine(string.Join(",", r.ItemArray));
-                    }
-                }
-                finally
-                {
-                    Unseed();
-                }
-            }
         }
 
         private static frmSetActivity OpenSetup()
@@ -129,67 +151,416 @@ namespace albezo.Tests
             frmSetActivity setup = new frmSetActivity();
             setup.Show();
             Application.DoEvents();
-            FormDriver.Find<ListBox>(setup, "lbxActivity").SelectedItem = "设置抽奖活动";
-            Application.DoEvents();
+            Select(setup, "lbxActivity", "设置抽奖活动");
             return setup;
         }
 
-        private static void Tab(Form form, int index)
+        private static void Select(Form form, string list, string title)
         {
-            FormDriver.Find<TabControl>(form, "tabControl5").SelectedIndex = index;
+            FormDriver.Find<ListBox>(form, list).SelectedItem = title;
             Application.DoEvents();
         }
 
-        private static string List(Form form, string name)
+        private static string[] List(Form form, string name)
         {
-            return string.Join("|", FormDriver.Find<ListBox>(form, name).Items.Cast<object>());
+            return FormDriver.Find<ListBox>(form, name).Items.Cast<object>().Select(i => i.ToString()).ToArray();
+        }
+
+        /// <summary>
+        /// Shows a page of the set-up screen's tabs (its buttons only work on the page shown) and clicks a button on it.
+        /// </summary>
+        private static void Click(Form form, int page, string button)
+        {
+            FormDriver.Find<TabControl>(form, "tabControl5").SelectedIndex = page;
+            Application.DoEvents();
+            FormDriver.Click(form, button);
         }
 
         [Fact]
-        public void ExploreSetup()
+        public void TheDrawShowsTheItemsPrizesFromSetupAndCountsThemOffAsTheyAreWon()
+        {
+            using (new FormDriver())
+            {
+                try
+                {
+                    Seed();
+                    frmLottery lottery = OpenDraw();
+
+                    // the item's prizes in the set-up's order, not those of other items
+                    SelectItem(lottery, "设置二等奖");
+                    Assert.Equal(new[] { X2 + ",手机,,2,1,0,2", X3 + ",耳机,,2,1,0,2" }, Grid(lottery, "dgvPrize"));
+                    Assert.Equal(new[] { X2 + ",手机,,2,1", X3 + ",耳机,,2,1" }, Grid(lottery, "dgvPrizing"));
+                    Assert.Empty(Grid(lottery, "dgvPrized"));
+                    Assert.Equal(X2, FormDriver.Find<TextBox>(lottery, "txtprizing_Guid").Text);
+
+                    // a round of one winner takes one of the two laptops
+                    SelectItem(lottery, "设置一等奖");
+                    Assert.Equal(new[] { X1 + ",笔记本电脑,,2,1,0,2" }, Grid(lottery, "dgvPrize"));
+                    DrawRound(lottery);
+                    Assert.Equal(new[] { X1 }, Column("select Prizing_Guid from Prize where Item_Guid='" + I1 + "'"));
+                    Assert.Equal(new[] { X1 + ",笔记本电脑,,2,1,1,1" }, Grid(lottery, "dgvPrize"));
+                    Assert.Equal(new[] { X1 + ",笔记本电脑,,1,1" }, Grid(lottery, "dgvPrizing"));
+                    Assert.Equal(new[] { X1 + ",笔记本电脑,,1,1" }, Grid(lottery, "dgvPrized"));
+
+                    // the second round takes the last one
+                    DrawRound(lottery);
+                    Assert.Equal(new[] { X1 + ",笔记本电脑,,2,1,2,0" }, Grid(lottery, "dgvPrize"));
+                    Assert.Empty(Grid(lottery, "dgvPrizing"));
+                    Assert.Equal(new[] { X1 + ",笔记本电脑,,2,1" }, Grid(lottery, "dgvPrized"));
+
+                    // and the winners list names the prize
+                    Assert.Equal(new[] { "笔记本电脑", "笔记本电脑" }, Column("select prize_Title from View_Lottery where items_Id='" + I1 + "'"));
+                }
+                finally
+                {
+                    Unseed();
+                }
+            }
+        }
+
+        [Fact]
+        public void AnItemIsFullWhenItsPlacesAreDrawnAndResettingItsResultsOpensItAgain()
         {
             using (FormDriver driver = new FormDriver())
             {
                 try
                 {
-                    Unseed();
                     Seed();
-                    Run("insert into Program(Program_Guid,activity_Guid,Program_Title,program_OrderBy) values('20000000-0000-0000-0000-00000000c012','" + Activity + "','第二方案',2)");
-                    frmSetActivity setup = OpenSetup();
-                    output.WriteLine("acts " + List(setup, "lbxActivity") + " progs " + List(setup, "lbxProgram") + " items " + List(setup, "lbxItem") + " prizes " + List(setup, "lbxPrize"));
-                    FormDriver.Find<ListBox>(setup, "lbxItem").SelectedItem = "设置一等奖";
+                    Winner(I1, "S905", "0000");
+                    Winner(I2, "S904", null);
+                    frmLottery lottery = OpenDraw();
+                    Button begin = FormDriver.Find<Button>(lottery, "btnBegin");
+                    ListView items = FormDriver.Find<ListView>(lottery, "lvwItem");
+                    SelectItem(lottery, "设置一等奖");
+
+                    // a cancelled winner leaves its place open: one of two places is drawn
+                    DrawRound(lottery);
+                    Assert.Equal("开始", begin.Text);
+                    DrawRound(lottery);
+                    Assert.Equal("已抽完", begin.Text);
+
+                    // choosing the program again marks the full item
+                    FormDriver.Find<ListBox>(lottery, "lbxProgram").SelectedItem = null;
                     Application.DoEvents();
-                    output.WriteLine("item guid " + FormDriver.Find<TextBox>(setup, "txtitem_Guid").Text);
-                    Tab(setup, 2);
-                    FormDriver.Click(setup, "btnitemDownOne");
-                    output.WriteLine("after down: items " + List(setup, "lbxItem") + " msgs " + string.Join(" | ", driver.Messages));
-                    foreach (DataRow r in Rows("select item_Title,item_orderby from TItem where program_Guid='" + Program + "' order by item_orderby").Rows)
-                    {
-                        output.WriteLine(string.Join(",", r.ItemArray));
-                    }
-                    FormDriver.Click(setup, "btnitemToFirst");
-                    output.WriteLine("after first: items " + List(setup, "lbxItem") + " msgs " + string.Join(" | ", driver.Messages));
-                    foreach (DataRow r in Rows("select item_Title,item_orderby from TItem where program_Guid='" + Program + "' order by item_orderby").Rows)
-                    {
-                        output.WriteLine(string.Join(",", r.ItemArray));
-                    }
-                    FormDriver.Find<ListBox>(setup, "lbxProgram").SelectedItem = "第二方案";
+                    FormDriver.Find<ListBox>(lottery, "lbxProgram").SelectedItem = "设置抽奖方案";
                     Application.DoEvents();
-                    Tab(setup, 1);
-                    FormDriver.Click(setup, "btnprogramUpOne");
-                    output.WriteLine("after prog up: " + List(setup, "lbxProgram") + " msgs " + string.Join(" | ", driver.Messages));
-                    foreach (DataRow r in Rows("select Program_Title,program_OrderBy from Program where activity_Guid='" + Activity + "' order by program_OrderBy").Rows)
-                    {
-                        output.WriteLine(string.Join(",", r.ItemArray));
-                    }
+                    Assert.Equal(System.Drawing.Color.Orange, items.Items.Cast<ListViewItem>().First(i => i.Text == "设置一等奖").ForeColor);
+                    Assert.NotEqual(System.Drawing.Color.Orange, items.Items.Cast<ListViewItem>().First(i => i.Text == "设置二等奖").ForeColor);
+
+                    // only an administrator may reset
+                    SelectItem(lottery, "设置一等奖");
+                    common.setLoginuser_No = "1001";
+                    FormDriver.ClickMenu(lottery, "tsmiResetResult");
+                    Assert.Equal(3, Column("select Award_ID from Prize where Item_Guid='" + I1 + "'").Length);
+
+                    // resetting takes this item's winners only, and the item can be drawn again
+                    common.setLoginuser_No = "0000";
                     driver.Agree = true;
-                    FormDriver.Click(setup, "btnprogramDel");
-                    output.WriteLine("after prog del: " + List(setup, "lbxProgram") + " msgs " + string.Join(" | ", driver.Messages));
-                    output.WriteLine("programs " + Rows("select count(*) from Program where activity_Guid='" + Activity + "'").Rows[0][0]);
+                    FormDriver.ClickMenu(lottery, "tsmiResetResult");
+                    Assert.Empty(Column("select Award_ID from Prize where Item_Guid='" + I1 + "'"));
+                    Assert.Equal(new[] { "S904" }, Column("select Award_ID from Prize where Item_Guid='" + I2 + "'"));
+                    FormDriver.ClickMenu(lottery, "tsmiSelectItem");
+                    SelectItem(lottery, "设置一等奖");
+                    Assert.Equal("开始", begin.Text);
                 }
                 finally
                 {
-                    Run("delete from Program where Program_Guid='20000000-0000-0000-0000-00000000c012'");
+                    Unseed();
+                }
+            }
+        }
+
+        [Fact]
+        public void ThePlaceNumberScreenChangesTheQuotaAndPerRoundCountTheDrawUses()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    Seed();
+                    Winner(I1, "S901", null);
+                    Winner(I1, "S902", null);
+                    frmLottery lottery = OpenDraw();
+                    Button begin = FormDriver.Find<Button>(lottery, "btnBegin");
+                    SelectItem(lottery, "设置一等奖");
+                    Assert.Equal("已抽完", begin.Text);
+
+                    string[] shown = null;
+                    driver.WhenShown<frmItemPlaceNum>(form =>
+                    {
+                        shown = Grid(form, "dgvItem");
+                        DataGridView grid = FormDriver.Find<DataGridView>(form, "dgvItem");
+                        grid.Rows[0].Cells["item_PlaceNumAdd"].Value = "2";
+                        grid.Rows[0].Cells["item_EveryTurn"].Value = "2";
+                        grid.Rows[1].Cells["item_EveryTurn"].Value = "9";
+                        FormDriver.Click(form, "btnItem_PlaceNumEdit");
+                        form.Close();
+                    });
+                    FormDriver.ClickMenu(lottery, "tsmiItemPlaceNum");
+
+                    // the program's items with their quotas as the set-up saved them
+                    Assert.Equal(new[] { I1 + ",1,设置一等奖,2,0,1,1", I2 + ",2,设置二等奖,4,0,2,2" }, shown);
+                    // two more places and two a round for the first item; the second item's 9 a round is more than its 4 places
+                    Assert.Equal(new[] { "4", "2" }, Rows("select item_PlaceNum,item_EveryTurn from TItem where item_Guid='" + I1 + "'").Rows[0].ItemArray.Select(Convert.ToString).ToArray());
+                    Assert.Equal(new[] { "4", "2" }, Rows("select item_PlaceNum,item_EveryTurn from TItem where item_Guid='" + I2 + "'").Rows[0].ItemArray.Select(Convert.ToString).ToArray());
+
+                    // the draw takes the first item as open again, and draws two at once
+                    FormDriver.ClickMenu(lottery, "tsmiSelectItem");
+                    SelectItem(lottery, "设置一等奖");
+                    Assert.Equal("开始", begin.Text);
+                    DrawRound(lottery);
+                    Assert.Equal(4, Column("select Award_ID from Prize where Item_Guid='" + I1 + "'").Length);
+                    Assert.Equal("已抽完", begin.Text);
+                }
+                finally
+                {
+                    Unseed();
+                }
+            }
+        }
+
+        [Fact]
+        public void TheRoundPlanScreenShowsTheSetupsItemAndItsRounds()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    Seed();
+                    frmSetActivity setup = OpenSetup();
+                    Select(setup, "lbxItem", "设置一等奖");
+                    string[] titles = null;
+                    string[] rounds = null;
+                    driver.WhenShown<frmItemPlanTurn>(form =>
+                    {
+                        FormDriver.WaitFor(() => FormDriver.Find<DataGridView>(form, "dgvItemClass").Columns.Contains("it_Turn_2"));
+                        DateTime shown = DateTime.Now.AddSeconds(1);
+                        FormDriver.WaitFor(() => DateTime.Now > shown);
+                        titles = new[] { "lblactivity_Title", "lblprogram_Title", "lblitem_Title" }.Select(n => FormDriver.Find<Label>(form, n).Text).ToArray();
+                        rounds = FormDriver.Find<DataGridView>(form, "dgvItemClass").Columns.Cast<DataGridViewColumn>().Select(c => c.Name).Where(n => n.StartsWith("it_Turn_")).ToArray();
+                        form.Close();
+                    });
+                    Click(setup, 2, "btnItemPlanTurn");
+                    Assert.Equal(new[] { "设置抽奖活动", "设置抽奖方案", "设置一等奖" }, titles);
+                    // two places, one a round
+                    Assert.Equal(new[] { "it_Turn_1", "it_Turn_2" }, rounds);
+                }
+                finally
+                {
+                    Unseed();
+                }
+            }
+        }
+
+        [Fact]
+        public void DeletingAProgramTakesItsItemsAndPrizesAndDeletingAllTakesTheActivitysPrograms()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    Seed();
+                    frmSetActivity setup = OpenSetup();
+                    Select(setup, "lbxProgram", "第二方案");
+
+                    // answering no keeps it
+                    Click(setup, 1, "btnprogramDel");
+                    Assert.Equal(2, Column("select Program_Guid from Program where activity_Guid='" + A + "'").Length);
+
+                    driver.Agree = true;
+                    Click(setup, 1, "btnprogramDel");
+                    Assert.Equal(new[] { P }, Column("select Program_Guid from Program where activity_Guid='" + A + "'"));
+                    Assert.Empty(Column("select item_Guid from TItem where program_Guid='" + P2 + "'"));
+                    Assert.Empty(Column("select prize_Guid from NetLotteryPrize where item_Guid='" + I3 + "'"));
+                    Assert.Equal(new[] { "设置抽奖方案" }, List(setup, "lbxProgram"));
+                    Assert.Equal(2, Column("select item_Guid from TItem where program_Guid='" + P + "'").Length);
+
+                    Click(setup, 1, "btnprogramDelAll");
+                    Assert.Empty(Column("select Program_Guid from Program where activity_Guid='" + A + "'"));
+                    Assert.Empty(Column("select item_Guid from TItem where item_Guid like '20000000-%'"));
+                    Assert.Empty(Column("select prize_Guid from NetLotteryPrize where prize_Guid like '20000000-%'"));
+                    Assert.Empty(List(setup, "lbxProgram"));
+                    Assert.Equal(new[] { A }, Column("select Activity_Guid from Activity where Activity_Guid='" + A + "'"));
+                }
+                finally
+                {
+                    Unseed();
+                }
+            }
+        }
+
+        [Fact]
+        public void DeletingAnItemTakesItsPrizesAndDeletingAllEmptiesTheProgram()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    Seed();
+                    driver.Agree = true;
+                    frmSetActivity setup = OpenSetup();
+                    Select(setup, "lbxItem", "设置二等奖");
+                    Click(setup, 2, "btnitemDel");
+                    Assert.Equal(new[] { I1 }, Column("select item_Guid from TItem where program_Guid='" + P + "'"));
+                    Assert.Empty(Column("select prize_Guid from NetLotteryPrize where item_Guid='" + I2 + "'"));
+                    Assert.Equal(new[] { "设置一等奖" }, List(setup, "lbxItem"));
+
+                    Click(setup, 2, "btnitemDelAll");
+                    Assert.Empty(Column("select item_Guid from TItem where program_Guid='" + P + "'"));
+                    Assert.Empty(Column("select prize_Guid from NetLotteryPrize where item_Guid='" + I1 + "'"));
+                    Assert.Empty(List(setup, "lbxItem"));
+                    // the other program's item stays
+                    Assert.Equal(new[] { X4 }, Column("select prize_Guid from NetLotteryPrize where item_Guid='" + I3 + "'"));
+                }
+                finally
+                {
+                    Unseed();
+                }
+            }
+        }
+
+        [Fact]
+        public void DeletingAPrizeOrAllPrizesOfAnItem()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    Seed();
+                    driver.Agree = true;
+                    frmSetActivity setup = OpenSetup();
+                    Select(setup, "lbxItem", "设置二等奖");
+                    Select(setup, "lbxPrize", "耳机");
+                    Click(setup, 3, "btnprizeDel");
+                    Assert.Equal(new[] { X2 }, Column("select prize_Guid from NetLotteryPrize where item_Guid='" + I2 + "'"));
+                    Assert.Equal(new[] { "手机" }, List(setup, "lbxPrize"));
+
+                    Click(setup, 3, "btnprizeDelAll");
+                    Assert.Empty(Column("select prize_Guid from NetLotteryPrize where item_Guid='" + I2 + "'"));
+                    Assert.Empty(List(setup, "lbxPrize"));
+                    Assert.Equal(new[] { X1 }, Column("select prize_Guid from NetLotteryPrize where item_Guid='" + I1 + "'"));
+                }
+                finally
+                {
+                    Unseed();
+                }
+            }
+        }
+
+        [Fact]
+        public void DeletingTheDefaultActivityTakesEverythingUnderItAndMakesAnotherTheDefault()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    Seed();
+                    driver.Agree = true;
+                    frmSetActivity setup = OpenSetup();
+                    Click(setup, 0, "btnactivityDel");
+                    Assert.Equal(new[] { A2 }, Column("select Activity_Guid from Activity where Activity_Guid like '20000000-%'"));
+                    Assert.Equal(new[] { "1" }, Column("select Activity_IsDefault from Activity where Activity_Guid='" + A2 + "'"));
+                    Assert.Empty(Column("select Program_Guid from Program where activity_Guid='" + A + "'"));
+                    Assert.Empty(Column("select item_Guid from TItem where item_Guid like '20000000-%'"));
+                    Assert.Empty(Column("select prize_Guid from NetLotteryPrize where prize_Guid like '20000000-%'"));
+                    Assert.Equal(new[] { "第二活动" }, List(setup, "lbxActivity").Where(t => t == "设置抽奖活动" || t == "第二活动").ToArray());
+                }
+                finally
+                {
+                    Unseed();
+                }
+            }
+        }
+
+        [Fact]
+        public void TheReorderButtonsMoveAnItemAndTheDrawListsTheItemsInThatOrder()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    Seed();
+                    frmSetActivity setup = OpenSetup();
+
+                    // a new item is numbered after the others
+                    Click(setup, 2, "btnitemAdd");
+                    FormDriver.Find<TextBox>(setup, "txtitem_Title").Text = "设置三等奖";
+                    FormDriver.Find<TextBox>(setup, "txtitem_PlaceNum").Text = "2";
+                    FormDriver.Find<TextBox>(setup, "txtitem_EveryTurn").Text = "1";
+                    FormDriver.Find<TextBox>(setup, "txtitem_ColumnsNum").Text = "1";
+                    Click(setup, 2, "btnitemSave");
+                    Func<string[]> order = () => Column("select item_Title from TItem where program_Guid='" + P + "' order by item_orderby");
+                    Assert.Equal(new[] { "设置一等奖", "设置二等奖", "设置三等奖" }, order());
+
+                    // (mono's list keeps the new entry selected without a change event: pick another one first)
+                    Select(setup, "lbxItem", "设置一等奖");
+                    Select(setup, "lbxItem", "设置三等奖");
+                    Click(setup, 2, "btnitemUpOne");
+                    Assert.Equal(new[] { "设置一等奖", "设置三等奖", "设置二等奖" }, order());
+                    Assert.Equal(order(), List(setup, "lbxItem"));
+                    Click(setup, 2, "btnitemToFirst");
+                    Assert.Equal(new[] { "设置三等奖", "设置一等奖", "设置二等奖" }, order());
+                    Assert.Equal(order(), List(setup, "lbxItem"));
+                    Click(setup, 2, "btnitemToEnd");
+                    Assert.Equal(new[] { "设置一等奖", "设置二等奖", "设置三等奖" }, order());
+                    Assert.Equal(order(), List(setup, "lbxItem"));
+                    Select(setup, "lbxItem", "设置一等奖");
+                    Click(setup, 2, "btnitemDownOne");
+                    Assert.Equal(new[] { "设置二等奖", "设置一等奖", "设置三等奖" }, order());
+                    Assert.Equal(order(), List(setup, "lbxItem"));
+
+                    // the first can't go further up, the last further down
+                    Select(setup, "lbxItem", "设置二等奖");
+                    Click(setup, 2, "btnitemUpOne");
+                    Select(setup, "lbxItem", "设置三等奖");
+                    Click(setup, 2, "btnitemDownOne");
+                    Assert.Equal(new[] { "设置二等奖", "设置一等奖", "设置三等奖" }, order());
+                    Assert.Contains(driver.Messages, m => m.Contains("不能再向上移动"));
+                    Assert.Contains(driver.Messages, m => m.Contains("不能再向下移动"));
+
+                    frmLottery lottery = OpenDraw();
+                    Assert.Equal(order(), FormDriver.Find<ListView>(lottery, "lvwItem").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
+                }
+                finally
+                {
+                    Unseed();
+                }
+            }
+        }
+
+        [Fact]
+        public void TheReorderButtonsMoveActivitiesProgramsAndPrizes()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    Seed();
+                    frmSetActivity setup = OpenSetup();
+                    Click(setup, 1, "btnprogramDownOne");
+                    Assert.Equal(new[] { "第二方案", "设置抽奖方案" }, Column("select Program_Title from Program where activity_Guid='" + A + "' order by program_OrderBy"));
+                    Assert.Equal(new[] { "第二方案", "设置抽奖方案" }, List(setup, "lbxProgram"));
+
+                    // a new prize is numbered after the others, and can be moved first
+                    Select(setup, "lbxProgram", "设置抽奖方案");
+                    Select(setup, "lbxItem", "设置二等奖");
+                    Click(setup, 3, "btnprizeAdd");
+                    FormDriver.Find<TextBox>(setup, "txtprize_Title").Text = "平板";
+                    FormDriver.Find<TextBox>(setup, "txtprize_Num").Text = "2";
+                    Click(setup, 3, "btnprizeSave");
+                    Func<string[]> prizes = () => Column("select prize_Title from NetLotteryPrize where item_Guid='" + I2 + "' order by prize_ButtonID");
+                    Assert.Equal(new[] { "手机", "耳机", "平板" }, prizes());
+                    Select(setup, "lbxPrize", "手机");
+                    Select(setup, "lbxPrize", "平板");
+                    Click(setup, 3, "btnprizeToFirst");
+                    Assert.Equal(new[] { "平板", "手机", "耳机" }, prizes());
+                    Assert.Equal("平板", List(setup, "lbxPrize")[0]);
+
+                    Click(setup, 0, "btnactivityToEnd");
+                    Assert.Equal(new[] { "第二活动", "设置抽奖活动" }, Column("select Activity_Title from Activity where Activity_Guid like '20000000-%' order by MakeCode"));
+                }
+                finally
+                {
                     Unseed();
                 }
             }

@@ -137,6 +137,7 @@ namespace albezo
                             sbSQL.Append(",'" + item_IsSubstring + "','" + item_IsSubstringLeft + "','" + item_IsSubstringCenter + "','" + item_IsSubstringRight + "','" + item_SubstringNum.ToString() + "',datetime('now','localtime'));");
                             if (MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0)
                             {
+                                lbxItem.SelectedIndex = -1; //mono 的 Items.Insert(0) 不移动选中项
                                 lbxItem.Items.Insert(0, item_Title);
                                 lbxItem.SelectedItem = item_Title;
                                 txtprize_Guid.Text = "";

@@ -535,7 +535,7 @@ namespace albezo
                         if (MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0)
                         {
                             MessageBox.Show(string.Format(LangHelper.GetValue(Langt,"DelMsgSucc") , user_No));
-                            this.dgvUser.Rows.RemoveAt(dgvUser.SelectedRows[0].Index);
+                            this.pager1.bindingSource.Remove(dgvUser.SelectedRows[0].DataBoundItem);
                         }
                         else
                         {

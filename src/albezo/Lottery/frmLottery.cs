@@ -312,7 +312,7 @@ namespace albezo{
        }
        sqlcommand= sqlcommand + " And (1=1" +conditionAppend + ") ";
        if(item_IsOnlySignin){
-        sqlcommand += "And item_Guid in (Select item_Guid From t_userAllowed Where activity_Guid = '" + SqlQuote(activity_Guid) + "')";
+        sqlcommand += "And userNO in (Select x_User_ID From attendancedetail Where x_Activity_Guid = '" + SqlQuote(activity_Guid) + "')";
        }
        if(isDesignAllowuser){
         sqlcommand += " And userNO in (Select userNO From t_allowuser)";

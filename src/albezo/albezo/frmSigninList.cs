@@ -115,7 +115,7 @@ namespace albezo
                         //删除移除的行
                         for (int i = 0; i < lstdgv.Count; i++)
                         {
-                            if (DelState == 1) dgvSigninList.Rows.Remove(lstdgv[i]);
+                            if (DelState == 1) pager1.bindingSource.Remove(lstdgv[i].DataBoundItem);
                             else
                             {
                                 lstdgv[i].DefaultCellStyle.ForeColor = System.Drawing.Color.Red;
@@ -547,6 +547,7 @@ namespace albezo
             {
 
             }
+            activity_Guid = a;
             SigninList_View(a);
         }
 

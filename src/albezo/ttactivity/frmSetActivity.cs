@@ -278,6 +278,7 @@ namespace albezo
 					this.txtprogram_Guid.Text = "";
 					this.txtitem_Guid.Text = "";
 					this.txtprize_Guid.Text = "";
+					this.lbxActivity.SelectedIndex = -1; //mono 的 Items.Insert(0) 不移动选中项
 					this.lbxActivity.Items.Insert(0, text2);
 					this.lbxActivity.SelectedItem = text2;
 					try

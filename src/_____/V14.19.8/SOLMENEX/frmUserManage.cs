@@ -346,7 +346,7 @@ namespace albezo
                     }
                     for (int i = 0; i < del_dr.Count; i++)
                     {
-                        dgvUser.Rows.Remove(del_dr[i]);
+                        pager1.bindingSource.Remove(del_dr[i].DataBoundItem);
                     }
                     del_dr = null;
                 }

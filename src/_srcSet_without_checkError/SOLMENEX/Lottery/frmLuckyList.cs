@@ -343,11 +343,11 @@ namespace albezo
         /// </summary>
         public void awards_BatchDatabind(string item_Guid, string program_Guid)
         {
-            string sql = " select award_batch as awards_Batch from lt_awards_list_info ";
+            string sql = " select award_batch as awards_Batch from lt_awards_list_info where 1=1 ";
 
             if (item_Guid.Length > 0)
             {
-                sql = sql + " where item_Guid = '" + SqlEscape(item_Guid) + "'";
+                sql = sql + " and item_Guid = '" + SqlEscape(item_Guid) + "'";
             }
             if (program_Guid.Length > 0)
             {
@@ -513,8 +513,8 @@ namespace albezo
                 {
                     if (dgvAwardList.SelectedRows[i].Cells[LangHelper.GetValue(Langt, "dgvAwardList_StateHe")].Value.ToString() != LangHelper.GetValue(Langt, "states6"))
                     {
-                        sbSQL = new StringBuilder("update lt_awards_presents_actions set prize_actualStatus = 1 ");
-                        sbSQL.Append("where awards_Guid = '" + SqlEscape(dgvAwardList.SelectedRows[i].Cells["awards_Guid"].Value.ToString()) + "';");
+                        sbSQL = new StringBuilder("update Prize set Is_Lock = 1 ");
+                        sbSQL.Append("where isnull(Is_Del,0) = 0 and Prize_Guid = '" + SqlEscape(dgvAwardList.SelectedRows[i].Cells["awards_Guid"].Value.ToString()) + "';");
                         if (MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0)
                         {
                             dgvAwardList.SelectedRows[i].Cells[LangHelper.GetValue(Langt, "dgvAwardList_Prize_actualStatussHe")].Value = LangHelper.GetValue(Langt, "profile1");

@@ -23,7 +23,7 @@ namespace albezo
             string printerName = units.GetMyParametersValue(206).ToString();
             try
             {
-                myRpt.Load(@"\prints\"+printFileName);
+                myRpt.Load(AppDomain.CurrentDomain.BaseDirectory + @"\prints\"+printFileName);
             }
             catch
             {
@@ -36,7 +36,7 @@ namespace albezo
             DBHelper sDBHelper = new DBHelper();
             sbSQL = new StringBuilder(@"SELECT l.prizeName,l.code,l.picTitle,l.userCode,l.userName,l.pickingTime,l.acceptNo,l.prizeDetail, ");
             sbSQL.Append(" p.activity_title,p.activity_XinyunBangdanText,p.picTitle ");
-            sbSQL.Append(" FROM luckyList_tb as l left join  program_tb as p on l.program_Guid= p.program_Guid ");
+            sbSQL.Append(" FROM luckyList_tb as l left join  program_tb as p on l.program_Guid= p.program_Guid left join View_Lottery awards on awards.ID = l.luckyList_Guid ");
             sbSQL.Append(" WHERE l.activity_Guid='" + SqlText(activity_Guid) + @"' ");
             sbSQL.Append(" "+QueryCondition());
             sbSQL.Append(" ORDER BY l.pickingTimes DESC");
@@ -48,7 +48,7 @@ namespace albezo
             #region 奖项头部
             sbSQL = new StringBuilder("SELECT code,prizeCount FROM prize_tb ");
             sbSQL.Append(" WHERE activity_Guid='" + SqlText(activity_Guid) + @"' ");
-            sbSQL.Append(" " + QueryCondition());
+            sbSQL.Append(" AND prize_Guid IN (SELECT awards.Prizing_Guid FROM View_Lottery awards WHERE 1=1 " + QueryCondition() + ")");
             sbSQL.Append(" ORDER BY code ASC");
             DataSet ds02 = new DataSet();
             ds02 = sDBHelper.ExecuteDataSet(sbSQL.ToString());
@@ -58,7 +58,7 @@ namespace albezo
             sbSQL = new StringBuilder(@"SELECT prizeCount,code,prizeName,acceptCount,userCount ,prizeName ");
             sbSQL.Append(" FROM prize_tb ");
             sbSQL.Append(" WHERE activity_Guid='" + SqlText(activity_Guid) + @"' ");
-            sbSQL.Append(" " + QueryCondition());
+            sbSQL.Append(" AND prize_Guid IN (SELECT awards.Prizing_Guid FROM View_Lottery awards WHERE 1=1 " + QueryCondition() + ")");
             sbSQL.Append(" ORDER BY code ASC");
             DataSet ds03 = new DataSet();
             ds03 = sDBHelper.ExecuteDataSet(sbSQL.ToString());
@@ -174,11 +174,11 @@ namespace albezo
                 {
                     if (dgvAwardList.SelectedRows[i].Cells[LangHelper.GetValue(Langt, "state")].Value.ToString() != LangHelper.GetValue(Langt, "已作废"))
                     {
-                        sbSQL = new StringBuilder(@"UPDATE luckyList_tb SET state='未领取' ");
-                        sbSQL.Append(" WHERE luckyList_Guid=N'" + SqlText(dgvAwardList.SelectedRows[i].Cells["luckyList_Guid"].Value.ToString()) + @"' ");
+                        sbSQL = new StringBuilder(@"UPDATE Prize SET Is_Lock=0 ");
+                        sbSQL.Append(" WHERE Prize_Guid=N'" + SqlText(dgvAwardList.SelectedRows[i].Cells["awards_Guid"].Value.ToString()) + @"' ");
                         if (MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0)
                         {
-                            dgvAwardList.SelectedRows[i].Cells[LangHelper.GetValue(Langt, "领取确认时间")].Value = "";
+                            dgvAwardList.SelectedRows[i].Cells[LangHelper.GetValue(Langt, "dgvAwardList_Prize_actualStatussHe")].Value = "";
                             dgvAwardList.SelectedRows[i].DefaultCellStyle.ForeColor = System.Drawing.Color.Black;
                             lblMessage.Text = LangHelper.GetValue(Langt, "设置未领取成功！");
                         }
@@ -264,16 +264,16 @@ namespace albezo
                         if (dgvAwardList.SelectedRows[i].Cells[LangHelper.GetValue(Langt, "state")].Value.ToString() != LangHelper.GetValue(Langt, "已作废"))
                         {
                             #region 名单处理
-                            sbSQL = new StringBuilder(@"UPDATE luckyList_tb SET state='已弃奖'  ");
-                            sbSQL.Append(" WHERE luckyList_Guid=N'" + SqlText(dgvAwardList.SelectedRows[i].Cells["luckyList_Guid"].Value.ToString()) + @"' ");
+                            sbSQL = new StringBuilder(@"UPDATE Prize SET Is_Lock=0, Is_Del=1, Del_User=N'" + SqlText(common.setLoginuser_No) + "', Del_Date=getdate(), Del_Note=N'已弃奖' ");
+                            sbSQL.Append(" WHERE Del_User is null and Prize_Guid=N'" + SqlText(dgvAwardList.SelectedRows[i].Cells["awards_Guid"].Value.ToString()) + @"' ");
 
                             if (MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0)
                             {
-                                dgvAwardList.SelectedRows[i].Cells[LangHelper.GetValue(Langt, "领取确认时间")].Value = LangHelper.GetValue(Langt, "弃奖");
+                                dgvAwardList.SelectedRows[i].Cells[LangHelper.GetValue(Langt, "dgvAwardList_Prize_actualStatussHe")].Value = LangHelper.GetValue(Langt, "弃奖");
                                 dgvAwardList.SelectedRows[i].DefaultCellStyle.ForeColor = System.Drawing.Color.OrangeRed;
                                 #region #名单 update 记录中间表
                                 sbSQL = new StringBuilder(@"INSERT INTO userGiveprize_tb (prize_Guid,luckyList_Guid,userCode,userName) ");
-                                sbSQL.Append(" SELECT prize_Guid,luckyList_Guid,userCode,userName FROM luckyList_tb WHERE luckyList_Guid=N'" + SqlText(dgvAwardList.SelectedRows[i].Cells["luckyList_Guid"].Value.ToString()) + @"' ");
+                                sbSQL.Append(" SELECT Prizing_Guid,awards_Guid,users_No,users_Name FROM View_Lottery WHERE awards_Guid=N'" + SqlText(dgvAwardList.SelectedRows[i].Cells["awards_Guid"].Value.ToString()) + @"' ");
                                 if (MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0)
                                 {
                                     lblMessage.Text = LangHelper.GetValue(Langt, "恭喜您确认弃奖成功...");
@@ -482,18 +482,18 @@ namespace albezo
                         if (dgvAwardList.SelectedRows[i].Cells[LangHelper.GetValue(Langt, "state")].Value.ToString() != LangHelper.GetValue(Langt, "已作废"))
                         {
                             #region #奖品 update
-                            sbSQL = new StringBuilder(@"UPDATE prize_tb SET delflag='1' ");
-                            sbSQL.Append(" WHERE prize_Guid IN (SELECT prize_Guid FROM luckyList_tb WHERE luckyList_Guid=N'" + SqlText(dgvAwardList.SelectedRows[i].Cells["luckyList_Guid"].Value.ToString()) + @"') ");
+                            sbSQL = new StringBuilder(@"UPDATE Prize SET Is_Del=1 ");
+                            sbSQL.Append(" WHERE Del_User is null and Prize_Guid=N'" + SqlText(dgvAwardList.SelectedRows[i].Cells["awards_Guid"].Value.ToString()) + @"' ");
                             MyHelper.ExecuteNonQuery(sbSQL.ToString());
                             #endregion
 
                             #region #名单 update 作废
-                            sbSQL = new StringBuilder(@"UPDATE luckyList_tb SET state='未领取' ");
-                            sbSQL.Append(" WHERE luckyList_Guid=N'" + SqlText(dgvAwardList.SelectedRows[i].Cells["luckyList_Guid"].Value.ToString()) + @"' ");
+                            sbSQL = new StringBuilder(@"UPDATE Prize SET Is_Lock=0 ");
+                            sbSQL.Append(" WHERE Prize_Guid=N'" + SqlText(dgvAwardList.SelectedRows[i].Cells["awards_Guid"].Value.ToString()) + @"' ");
 
                             if (MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0)
                             {
-                                dgvAwardList.SelectedRows[i].Cells[LangHelper.GetValue(Langt, "领取确认时间")].Value = "";
+                                dgvAwardList.SelectedRows[i].Cells[LangHelper.GetValue(Langt, "dgvAwardList_Prize_actualStatussHe")].Value = "";
                                 dgvAwardList.SelectedRows[i].DefaultCellStyle.ForeColor = System.Drawing.Color.Black;
                                 lblMessage.Text = LangHelper.GetValue(Langt, "恭喜您作废成功...");
                                 pager1.PageCurrent = 1;//定位

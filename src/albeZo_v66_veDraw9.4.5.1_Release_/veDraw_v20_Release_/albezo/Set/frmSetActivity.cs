@@ -134,7 +134,7 @@ namespace albezo
                         }
                         this.sbSQL.Append(@" and " + _info + @"_number>" + num.ToString() + @" and " + _info + @"_number<=" + num6.ToString());
                         this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
-                        this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + _info + @"_number-" + (num - num6).ToString() + @" where " + _info + @"_Guid=""" + SqlValue(_info_Guid) + @"""");
+                        this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + _info + @"_number+" + (num6 - num).ToString() + @" where " + _info + @"_Guid=""" + SqlValue(_info_Guid) + @"""");
                         this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
                         _lbxinfo.Items.Remove(str);
                         _lbxinfo.Items.Insert(num3 - 1, str);

@@ -28,8 +28,8 @@ namespace albezo
             {
                 a = a + variable.DESTABLE + LangHelper.GetValue(Langt, "员工工号") + variable.DESCOLUMN + LangHelper.GetValue(Langt, "未登记") + variable.DESTABLE;
                 b = b + variable.DESTABLE + LangHelper.GetValue(Langt, "员工姓名") + variable.DESCOLUMN + LangHelper.GetValue(Langt, "未登记") + variable.DESTABLE;
-                c = c + variable.DESTABLE + LangHelper.GetValue(Langt, "考试总分") + variable.DESCOLUMN;
-                c = c + variable.DESTABLE + LangHelper.GetValue(Langt, "所属公司") + variable.DESCOLUMN;
+                c = c + variable.DESTABLE + LangHelper.GetValue(Langt, "考试总分") + variable.DESCOLUMN + variable.DESTABLE;
+                c = c + variable.DESTABLE + LangHelper.GetValue(Langt, "所属公司") + variable.DESCOLUMN + variable.DESTABLE;
                 c = c + variable.DESTABLE + LangHelper.GetValue(Langt, "所属车间") + variable.DESCOLUMN + variable.DESTABLE;
                 j = j + variable.DESTABLE + LangHelper.GetValue(Langt, "所属班组") + variable.DESCOLUMN + variable.DESTABLE;
             }
@@ -37,8 +37,8 @@ namespace albezo
             {
                 a = a + variable.DESTABLE + LangHelper.GetValue(Langt, "编号") + variable.DESCOLUMN + LangHelper.GetValue(Langt, "未登记") + variable.DESTABLE;
                 b = b + variable.DESTABLE + LangHelper.GetValue(Langt, "姓名") + variable.DESCOLUMN + LangHelper.GetValue(Langt, "未登记") + variable.DESTABLE;
-                c = c + variable.DESTABLE + LangHelper.GetValue(Langt, "登记日期") + variable.DESCOLUMN;
-                c = c + variable.DESTABLE + LangHelper.GetValue(Langt, "排名值") + variable.DESCOLUMN;
+                c = c + variable.DESTABLE + LangHelper.GetValue(Langt, "登记日期") + variable.DESCOLUMN + variable.DESTABLE;
+                c = c + variable.DESTABLE + LangHelper.GetValue(Langt, "排名值") + variable.DESCOLUMN + variable.DESTABLE;
                 c = c + variable.DESTABLE + LangHelper.GetValue(Langt, "考试总分") + variable.DESCOLUMN + variable.DESTABLE;
                 j = j + variable.DESTABLE + LangHelper.GetValue(Langt, "最高单次得分") + variable.DESCOLUMN + variable.DESTABLE;
             }
@@ -55,7 +55,7 @@ namespace albezo
             SQL = SQL + variable.CARRIAGE + " ,awards.awards_Batch As " + LangHelper.GetValue(Langt, "抽奖批次") + "";
             SQL = SQL + variable.CARRIAGE + " ,items.items_Name As " + LangHelper.GetValue(Langt, "奖池") + "";
             SQL = SQL + variable.CARRIAGE + " ,programs.programs_Name As " + LangHelper.GetValue(Langt, "活动奖池") + "";
-            SQL = SQL + variable.CARRIAGE + " ,activity.activity_Name As " + LangHelper.GetValue(Langt, "抽奖活动") + "";
+            SQL = SQL + variable.CARRIAGE + " ,activity.Activity_Title As " + LangHelper.GetValue(Langt, "抽奖活动") + "";
             SQL = SQL + variable.CARRIAGE + " ,ISNULL(convert(varchar(40),awards.awards_Wdatetime,23),'') As " + LangHelper.GetValue(Langt, "中奖登记日期") + "";
             SQL = SQL + variable.CARRIAGE + " ,ISNULL(convert(varchar(40),awards.awards_Dwdatetime,23),'') As " + LangHelper.GetValue(Langt, "兑奖登记日期") + "";
             SQL = SQL + variable.CARRIAGE + " ,user_post.User_post_values As " + LangHelper.GetValue(Langt, "岗位") + "";
@@ -64,7 +64,7 @@ namespace albezo
             SQL = SQL + variable.CARRIAGE + " ,awards.awards_Use As " + LangHelper.GetValue(Langt, "考试分数") + "";
 
             SQL = SQL + variable.CARRIAGE + " FROM activity";
-            SQL = SQL + variable.CARRIAGE + " INNER JOIN awards ON activity.activity_Id=awards.activity_Id";
+            SQL = SQL + variable.CARRIAGE + " INNER JOIN awards ON activity.Activity_Guid=awards.activity_Id";
             SQL = SQL + variable.CARRIAGE + " INNER JOIN users ON awards.users_Guid=users.users_Guid";
             SQL = SQL + variable.CARRIAGE + " LEFT JOIN class ON users.class_Guid=class.class_Guid";
 

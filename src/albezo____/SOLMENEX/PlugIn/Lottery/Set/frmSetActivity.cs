@@ -388,6 +388,7 @@ namespace albezo
                                 this.sbSQL.Append(",'" + num2.ToString() + "','" + num3.ToString() + "','" + str4 + "'," + num9.ToString() + ")");
                                 if (this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString()) > 0)
                                 {
+                                    this.lbxPrize.SelectedIndex = -1; //mono 的 Items.Insert(0) 不移动选中项
                                     this.lbxPrize.Items.Insert(0, str3);
                                     this.lbxPrize.SelectedItem = str3;
                                     try

@@ -1014,6 +1014,7 @@ namespace albezo
 
         private void dgvItemClass_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex >= dgvItemClass.Rows.Count - 3 || dgvItemClass.Columns[e.ColumnIndex].Name == "ic_itemclass_PlaceNum") return;//合计行与名额列由本方法计算，不再重算
             try
             {
                 int stats1 = 0;

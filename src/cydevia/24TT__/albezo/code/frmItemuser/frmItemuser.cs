@@ -94,7 +94,7 @@ namespace albezo
             {
                 sbSQL = new StringBuilder("select iu.user_No,u.user_Name,c.class_Title,u.class_Guid from NetLotteryItemUser iu");
                 sbSQL.Append(" left join userTable u on u.user_No=iu.user_No");
-                sbSQL.Append(" left join sys_class c on u.class_Guid=c.class_Guid");
+                sbSQL.Append(" left join _albezo_cls_CLSFirst c on u.class_Guid=c.Class_Guid");
                 sbSQL.Append(" where iu.item_Guid='" + units.SafeSqlLiteral(item_Guid) + "' and iu.itemuser_TypeID=" + itemuser_TypeID.ToString());
                 sbSQL.Append(" order by iu.user_No");
                 dgvItemuser.DataSource = MyHelper.ExecuteDataTable(sbSQL.ToString());
