@@ -64,19 +64,69 @@ namespace JetEngine
             return new SqliteParameter();
         }
 
+        /// <summary>
+        /// The rows are read into memory and SQLite's statement is released at once: the program often leaves its
+        /// readers open, and a statement released later by the finalizer thread crashes mono's SQLite binding.
+        /// </summary>
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
-            return Prepared().ExecuteReader(behavior);
+            DataTable table = new DataTable();
+            try
+            {
+                using (DbDataReader reader = Prepared().ExecuteReader())
+                {
+                    for (int i = 0; i < reader.FieldCount; i++)
+                    {
+                        string name = reader.GetName(i);
+                        table.Columns.Add(table.Columns.Contains(name) ? name + i : name, reader.GetFieldType(i) ?? typeof(object));
+                    }
+                    object[] values = new object[reader.FieldCount];
+                    while (reader.Read())
+                    {
+                        reader.GetValues(values);
+                        table.Rows.Add(values);
+                    }
+                }
+            }
+            finally
+            {
+                Release();
+            }
+            if ((behavior & CommandBehavior.CloseConnection) != 0)
+            {
+                connection.Close();
+            }
+            return table.CreateDataReader();
         }
 
         public override int ExecuteNonQuery()
         {
-            return Prepared().ExecuteNonQuery();
+            try
+            {
+                return Prepared().ExecuteNonQuery();
+            }
+            finally
+            {
+                Release();
+            }
         }
 
         public override object ExecuteScalar()
         {
-            return Prepared().ExecuteScalar();
+            try
+            {
+                return Prepared().ExecuteScalar();
+            }
+            finally
+            {
+                Release();
+            }
+        }
+
+        /// <summary>Releases SQLite's prepared statements (setting another command text does).</summary>
+        private void Release()
+        {
+            inner.CommandText = "";
         }
 
         public override void Prepare()

@@ -419,7 +419,7 @@ namespace albezo
                     {
                         if (DelState == 1)
                         {
-                            dgvAwardList.Rows.Remove(dgvrs[j]);
+                            pager1.bindingSource.Remove(dgvrs[j].DataBoundItem); //mono 的 Rows.Remove 不移除绑定的数据
                         }
                         else
                         {
