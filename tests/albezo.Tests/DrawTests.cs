@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using albezo.Code;
 using Xunit;
+using static albezo.Tests.FormDriver;
 
 namespace albezo.Tests
 {
@@ -14,11 +15,6 @@ namespace albezo.Tests
         private const string Activity = "10000000-0000-0000-0000-00000000d001";
         private const string Program = "10000000-0000-0000-0000-00000000d002";
         private const string Item = "10000000-0000-0000-0000-00000000d003";
-
-        private static DataTable Rows(string sql)
-        {
-            return new DBHelper().ExecuteDataTable(sql);
-        }
 
         /// <summary>
         /// The one row the query finds; if there is none, the messages the screen showed tell why.

@@ -59,6 +59,18 @@ namespace albezo.Tests
             timer.Start();
         }
 
+        /// <summary>The rows a statement reads from the program's database.</summary>
+        public static System.Data.DataTable Rows(string sql)
+        {
+            return new DBHelper().ExecuteDataTable(sql);
+        }
+
+        /// <summary>Runs a statement on the program's database.</summary>
+        public static void Run(string sql)
+        {
+            new DBHelper().ExecuteNonQuery(sql);
+        }
+
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();

@@ -7,6 +7,7 @@ using albezo.Code;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using Xunit;
+using static albezo.Tests.FormDriver;
 
 namespace albezo.Tests
 {
@@ -27,16 +28,6 @@ namespace albezo.Tests
         private const string W2 = "30000000-0000-0000-0000-0000000000f2";
         private const string Category = "30000000-0000-0000-0000-0000000000e2";
         private const string CategoryTitle = "测试名单分类";
-
-        private static DataTable Rows(string sql)
-        {
-            return new DBHelper().ExecuteDataTable(sql);
-        }
-
-        private static void Run(string sql)
-        {
-            new DBHelper().ExecuteNonQuery(sql);
-        }
 
         private static void Activity(string guid, string title, int order)
         {

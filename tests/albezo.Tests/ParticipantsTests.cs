@@ -7,6 +7,7 @@ using albezo.Code;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using Xunit;
+using static albezo.Tests.FormDriver;
 
 namespace albezo.Tests
 {
@@ -19,16 +20,6 @@ namespace albezo.Tests
     {
         private const string Category = "30000000-0000-0000-0000-0000000000e1";
         private const string CategoryTitle = "测试人员分类";
-
-        private static DataTable Rows(string sql)
-        {
-            return new DBHelper().ExecuteDataTable(sql);
-        }
-
-        private static void Run(string sql)
-        {
-            new DBHelper().ExecuteNonQuery(sql);
-        }
 
         private static DataRow User(string userNo)
         {

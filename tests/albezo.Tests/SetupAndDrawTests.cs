@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using albezo.Code;
 using Xunit;
+using static albezo.Tests.FormDriver;
 
 namespace albezo.Tests
 {
@@ -26,19 +27,9 @@ namespace albezo.Tests
         private const string X3 = "20000000-0000-0000-0000-0000000000d3";
         private const string X4 = "20000000-0000-0000-0000-0000000000d4";
 
-        private static DataTable Rows(string sql)
-        {
-            return new DBHelper().ExecuteDataTable(sql);
-        }
-
         private static string[] Column(string sql)
         {
             return Rows(sql).Rows.Cast<DataRow>().Select(r => Convert.ToString(r[0])).ToArray();
-        }
-
-        private static void Run(string sql)
-        {
-            new DBHelper().ExecuteNonQuery(sql);
         }
 
         private static void Item(string guid, string program, string title, int placeNum, int everyTurn, int order)

@@ -7,6 +7,7 @@ using albezo.Code;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using Xunit;
+using static albezo.Tests.FormDriver;
 
 namespace albezo.Tests
 {
@@ -28,16 +29,6 @@ namespace albezo.Tests
         private const string W2 = "50000000-0000-0000-0000-0000000000e2";
         private const string W3 = "50000000-0000-0000-0000-0000000000e3";
         private const string Category = "50000000-0000-0000-0000-0000000000f1";
-
-        private static DataTable Rows(string sql)
-        {
-            return new DBHelper().ExecuteDataTable(sql);
-        }
-
-        private static void Run(string sql)
-        {
-            new DBHelper().ExecuteNonQuery(sql);
-        }
 
         private static DataRow Win(string guid)
         {
