@@ -30,13 +30,23 @@ namespace albezo.Tests
 
                     FormDriver.Find<CheckBox>(opration, "cbxOptionLogin").Checked = true;
                     FormDriver.Click(opration, "btnSaveSecurityOption");
-                    Assert.Equal("TRUE", Parameter202());
+                    Assert.Equal("1", Parameter202());
                     Assert.StartsWith("安全选项已保存！", driver.Messages.Single());
+                    frmLogin login = new frmLogin();
+                    login.Show();
+                    Application.DoEvents();
+                    Assert.Equal("开机登录：已开启", FormDriver.Find<Label>(login, "lblLoginOpenMsg").Text);
 
+                    // it reads back ticked, saving it unchanged keeps it, and unticking switches it off
                     frmSetOpration again = new frmSetOpration();
                     again.Show();
                     Application.DoEvents();
                     Assert.True(FormDriver.Find<CheckBox>(again, "cbxOptionLogin").Checked);
+                    FormDriver.Click(again, "btnSaveSecurityOption");
+                    Assert.Equal("1", Parameter202());
+                    FormDriver.Find<CheckBox>(again, "cbxOptionLogin").Checked = false;
+                    FormDriver.Click(again, "btnSaveSecurityOption");
+                    Assert.Equal("0", Parameter202());
                 }
                 finally
                 {

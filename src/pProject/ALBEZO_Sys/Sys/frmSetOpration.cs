@@ -61,7 +61,7 @@ namespace albezo
             {
                 LangHelper.getNamesToLang(this);
             }
-            cbxOptionLogin.Checked = (units.GetMyParametersValue(202) == "TRUE") ? true : false;
+            cbxOptionLogin.Checked = (units.GetMyParametersValue(202) == "1") ? true : false;
 
             Control.CheckForIllegalCrossThreadCalls = false;
             Thread thread = new Thread(new ThreadStart(bindData));
@@ -130,10 +130,10 @@ namespace albezo
 
         private void btnSaveSecurityOption_Click(object sender, EventArgs e)
         {
-            string strTemp = cbxOptionLogin.Checked ? "TRUE" : "FALSE";
+            string strTemp = cbxOptionLogin.Checked ? "1" : "0";
             if (!common.CheckLoginSysSet("user_Manage"))
             {
-                cbxOptionLogin.Checked = (units.GetMyParametersValue(202) == "TRUE") ? true : false;
+                cbxOptionLogin.Checked = (units.GetMyParametersValue(202) == "1") ? true : false;
                 DialogResult dr = MessageBox.Show(LangHelper.GetValue(Langt, "LoginSysSetDemo"), LangHelper.GetValue(Langt, "info"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                 if (dr == DialogResult.Yes)
                 {
@@ -145,7 +145,7 @@ namespace albezo
             else
             {
                 units.SetMyParametersValue(202, strTemp);
-                cbxOptionLogin.Checked = (units.GetMyParametersValue(202) == "TRUE") ? true : false;
+                cbxOptionLogin.Checked = (units.GetMyParametersValue(202) == "1") ? true : false;
                 MessageBox.Show(LangHelper.GetValue(Langt, "Sys_Pub_Parameter_List_Modify"));
             }
         }
