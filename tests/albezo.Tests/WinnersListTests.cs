@@ -384,6 +384,7 @@ namespace albezo.Tests
                     string[][] rows = Enumerable.Range(1, sheet.LastRowNum).Select(r => titles.Select((t, c) => Convert.ToString(sheet.GetRow(r).GetCell(c))).ToArray()).ToArray();
                     Func<string[], string, string> cell = (row, title) => row[Array.IndexOf(titles, title)];
                     Assert.Equal(new[] { "WL702", "WL701" }, rows.Select(r => cell(r, "中奖凭证")));
+                    Assert.Equal(new[] { "WL702 榜单乙 榜单部", "WL701 榜单甲 榜单部" }, rows.Select(r => cell(r, "工号") + " " + cell(r, "姓名") + " " + cell(r, "所属班组")));
                     Assert.All(rows, r => Assert.Equal(new[] { "榜单笔记本", "榜单一等奖", "榜单方案", "榜单活动", "1" }, new[] { cell(r, "奖品"), cell(r, "奖池"), cell(r, "活动奖池"), cell(r, "抽奖活动"), cell(r, "抽奖批次") }));
                     Assert.Contains("已经成功导出为Excel文件！", driver.Messages.Last());
                 }

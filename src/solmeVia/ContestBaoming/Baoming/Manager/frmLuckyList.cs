@@ -26,21 +26,17 @@ namespace albezo
             string j = "";
             if (Datatype == variable.TABLE_USER)
             {
-                a = a + variable.DESTABLE + LangHelper.GetValue(Langt, "员工工号") + variable.DESCOLUMN + LangHelper.GetValue(Langt, "未登记") + variable.DESTABLE;
-                b = b + variable.DESTABLE + LangHelper.GetValue(Langt, "员工姓名") + variable.DESCOLUMN + LangHelper.GetValue(Langt, "未登记") + variable.DESTABLE;
-                c = c + variable.DESTABLE + LangHelper.GetValue(Langt, "考试总分") + variable.DESCOLUMN + variable.DESTABLE;
-                c = c + variable.DESTABLE + LangHelper.GetValue(Langt, "所属公司") + variable.DESCOLUMN + variable.DESTABLE;
-                c = c + variable.DESTABLE + LangHelper.GetValue(Langt, "所属车间") + variable.DESCOLUMN + variable.DESTABLE;
-                j = j + variable.DESTABLE + LangHelper.GetValue(Langt, "所属班组") + variable.DESCOLUMN + variable.DESTABLE;
+                a = "awards.users_No"; //员工工号
+                b = "awards.users_Name"; //员工姓名
+                c = "awards.awards_Use"; //考试总分
+                j = "awards.users_Dept"; //所属班组
             }
             else
             {
-                a = a + variable.DESTABLE + LangHelper.GetValue(Langt, "编号") + variable.DESCOLUMN + LangHelper.GetValue(Langt, "未登记") + variable.DESTABLE;
-                b = b + variable.DESTABLE + LangHelper.GetValue(Langt, "姓名") + variable.DESCOLUMN + LangHelper.GetValue(Langt, "未登记") + variable.DESTABLE;
-                c = c + variable.DESTABLE + LangHelper.GetValue(Langt, "登记日期") + variable.DESCOLUMN + variable.DESTABLE;
-                c = c + variable.DESTABLE + LangHelper.GetValue(Langt, "排名值") + variable.DESCOLUMN + variable.DESTABLE;
-                c = c + variable.DESTABLE + LangHelper.GetValue(Langt, "考试总分") + variable.DESCOLUMN + variable.DESTABLE;
-                j = j + variable.DESTABLE + LangHelper.GetValue(Langt, "最高单次得分") + variable.DESCOLUMN + variable.DESTABLE;
+                a = "awards.users_No"; //编号
+                b = "awards.users_Name"; //姓名
+                c = "awards.awards_Use"; //考试总分
+                j = "awards.users_Dept"; //所属班组
             }
 
 
