@@ -1814,3 +1814,6 @@ INSERT INTO ut_locallanguage (lr_form_name, lr_name, lang_value, lr_type, lang_i
 INSERT INTO ut_locallanguage (lr_form_name, lr_name, lang_value, lr_type, lang_id) VALUES
     ('AutoUpdateInfo1', '加载本地更新配置文件失败！', '加载本地更新配置文件失败！', 'Text', '2052'),
     ('AutoUpdateInfo1', '错误', '错误', 'Text', '2052');
+-- issue 17：手工签到 frmSigninByVideo 保存时为当前活动签到，签到失败（没有该人员的签到记录或已作废）的提示同签到名单
+INSERT INTO ut_locallanguage (lr_form_name, lr_name, lang_value, lr_type, lang_id) VALUES
+    ('frmSigninByVideo', 'SignInErrorMsg', '签到失败', 'Text', '2052');

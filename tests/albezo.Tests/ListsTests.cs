@@ -393,5 +393,88 @@ namespace albezo.Tests
                 Assert.StartsWith("导入完成! 成功: 2 行.", driver.Messages.Single());
             }
         }
+
+        [Fact]
+        public void ManualSignInFromTheDrawScreenSignsTheParticipantInForItsActivityButNotAVoidedOne()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    Seed();
+                    Participant("PL506", "测试手工甲");
+                    Participant("PL507", "测试手工乙");
+                    Run("update signin_Info set signin_Del='1' where activity_Guid='" + A + "' and user_No='PL507'");
+                    driver.Agree = true;
+                    common.setLoginuser_No = "0000";
+                    frmLottery lottery = new frmLottery();
+                    lottery.Show();
+                    Application.DoEvents();
+                    FormDriver.ClickMenu(lottery, "tsmiSelectActivityAndProgram");
+                    FormDriver.Find<ListBox>(lottery, "lbxActivity").SelectedItem = "名单测试活动";
+                    Application.DoEvents();
+                    foreach (string userNo in new[] { "PL506", "PL507" })
+                    {
+                        // 系统 → 签到管理 → 手工签到: the number, a photo from the camera, 保存
+                        driver.WhenShown<frmSigninByVideo>(form =>
+                        {
+                            FormDriver.Find<TextBox>(form, "txtuser_No").Text = userNo;
+                            Assert.True(FormDriver.WaitFor(() => FormDriver.Find<PictureBox>(form, "pbxVideo").Image != null), "no camera frame");
+                            FormDriver.Click(form, "btnPhoto");
+                            FormDriver.Click(form, "btnSave");
+                            form.Close();
+                        });
+                        FormDriver.ClickMenu(lottery, "tsmiSignIn");
+                    }
+                    Assert.NotEqual("", Signin(A, "PL506")["signInTime"].ToString());
+                    Assert.Equal("", Signin(A, "PL507")["signInTime"].ToString());
+                    Assert.Equal(new[] { "PL506" }, Rows("select x_User_ID from attendancedetail where x_Activity_Guid='" + A + "'").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                    Assert.Equal(2, driver.Messages.Count);
+                    Assert.StartsWith("照片保存成功！", driver.Messages[0]);
+                    Assert.StartsWith("签到失败", driver.Messages[1]);
+                }
+                finally
+                {
+                    Unseed();
+                    foreach (string size in new[] { "160_180", "80_90" })
+                    {
+                        string folder = AppDomain.CurrentDomain.BaseDirectory + "alg/face/" + size + "/PL506/";
+                        if (Directory.Exists(folder))
+                        {
+                            Directory.Delete(folder, true);
+                        }
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void TheSignInListsPagerCountsTheRowsAndPages()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    Seed();
+                    Participant("PL508", "测试分页甲");
+                    Participant("PL509", "测试分页乙");
+                    Participant("PL510", "测试分页丙");
+                    int total = Convert.ToInt32(Rows("select count(*) from signin_Info where activity_Guid='" + A + "'").Rows[0][0]);
+                    frmSigninList form = OpenSignin(A);
+                    MyControl.Pager pager = FormDriver.Find<MyControl.Pager>(form, "pager1");
+                    DataGridView list = FormDriver.Find<DataGridView>(form, "dgvSigninList");
+                    Assert.Equal(new[] { 1, 1, total }, new[] { pager.PageCurrent, pager.PageCount, pager.NMax });
+                    pager.PageSize = total - 1;
+                    FormDriver.Click(form, "btnSearchAwards");
+                    Assert.Equal(new[] { 1, 2, total, total - 1 }, new[] { pager.PageCurrent, pager.PageCount, pager.NMax, list.Rows.Count });
+                    FormDriver.ClickMenu(form, "bindingNavigatorMoveNextItem");
+                    Assert.Equal(new[] { 2, 2, total, 1 }, new[] { pager.PageCurrent, pager.PageCount, pager.NMax, list.Rows.Count });
+                }
+                finally
+                {
+                    Unseed();
+                }
+            }
+        }
     }
 }

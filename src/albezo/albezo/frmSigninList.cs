@@ -69,7 +69,8 @@ namespace albezo
             dgvSigninList.AutoGenerateColumns = false;
             dgvSigninList.AllowUserToAddRows = false;   //最后一行的问题
             this.dgvSigninList.AlternatingRowsDefaultCellStyle.BackColor = System.Drawing.Color.Azure;  //每行颜色
-            SigninList_View(activity_Guid);
+            pager1.PageCurrent = 1;
+            pager1.Bind();
         }
 
         private void XinyunBangdan_SizeChanged(object sender, EventArgs e)
@@ -438,7 +439,8 @@ namespace albezo
             {
 
             }
-            SigninList_View(a);
+            pager1.PageCurrent = 1;
+            pager1.Bind();
             blIsSelectAlldgvSigninList = false;
         }
 
@@ -495,7 +497,8 @@ namespace albezo
             txtuser_Mobiles.Text = ""; 
             txtuser_Phones.Text = ""; 
             txtuser_Emails.Text = "";
-            SigninList_View(activity_Guid);
+            pager1.PageCurrent = 1;
+            pager1.Bind();
         }
 
         private void dgvSigninList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -548,7 +551,8 @@ namespace albezo
 
             }
             activity_Guid = a;
-            SigninList_View(a);
+            pager1.PageCurrent = 1;
+            pager1.Bind();
         }
 
         private void tabControl1_Resize(object sender, EventArgs e)
@@ -575,7 +579,8 @@ namespace albezo
 
         private void btnSearchSignin_Click(object sender, EventArgs e)
         {
-            SigninList_View(activity_Guid);
+            pager1.PageCurrent = 1;
+            pager1.Bind();
         }
 
         //点击页码更改数据

@@ -207,6 +207,13 @@ namespace albezo
                 MessageBox.Show(LangHelper.GetValue(Langt, "请先拍照！"));
                 return;
             }
+            //手工签到：在抽奖界面的当前活动为该人员签到（签到名单、抽奖的签到人员读 signin_Info），作废的记录不能签到
+            frmLottery lottery = this.Owner as frmLottery;
+            if (lottery != null && new DBHelper().ExecuteNonQuery("UPDATE signin_Info SET signInTime='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm") + "' WHERE activity_Guid='" + units.SafeSqlLiteral(lottery.txtactivity_Guid.Text) + "' and user_No='" + units.SafeSqlLiteral(userNo) + "' and isnull(signin_Del,'')<>'1'") == 0)
+            {
+                MessageBox.Show(LangHelper.GetValue(Langt, "SignInErrorMsg"));
+                return;
+            }
 
             Int32 FaceWidth = 0;
             try
