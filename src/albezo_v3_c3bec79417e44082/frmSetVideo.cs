@@ -436,8 +436,8 @@ namespace albezo
             if (chbclass_Guid.Checked == true)
             {
                 s1 = "\"";
-                s1 += LangHelper.GetValue(Langt, "lbl_class_Guid");
-                s1 = s1 + "\":\"" + prex;
+                s1 += "class_Guid";
+                s1 = s1 + "\":\"\"" + prex;
                 UIColunmIndex++;
                 class_GuidColunmIndex = UIColunmIndex;
             }
@@ -449,7 +449,7 @@ namespace albezo
 
             if (chbuser_No.Checked == true)
             {
-                s2 = "\"user_No\":\"" + prex;
+                s2 = "\"user_No\":\"\"" + prex;
                 UIColunmIndex++;
                 user_NoColunmIndex = UIColunmIndex;
             }
@@ -461,8 +461,8 @@ namespace albezo
             if (chbuser_Name.Checked == true)
             {
                 s3 = "\"";
-                s3 += LangHelper.GetValue(Langt, "lbl_user_Name");
-                s3 = s3 + "\":\"" + prex;
+                s3 += "user_Name";
+                s3 = s3 + "\":\"\"" + prex;
                 UIColunmIndex++;
                 user_NameColunmIndex = UIColunmIndex;
             }
@@ -473,7 +473,7 @@ namespace albezo
             }
             if (chbuser_Dept.Checked == true)
             {
-                s4 = "\"user_Dept\":\"" + prex;
+                s4 = "\"user_Dept\":\"\"" + prex;
                 UIColunmIndex++;
                 user_DeptColunmIndex = UIColunmIndex;
             }
@@ -486,8 +486,8 @@ namespace albezo
             if (chbuser_Post.Checked == true)
             {
                 s5 = "\"";
-                s5 += LangHelper.GetValue(Langt, "lbl_user_Post");
-                s5 = s5 + "\":\"" + prex;
+                s5 += "user_Post";
+                s5 = s5 + "\":\"\"" + prex;
                 UIColunmIndex++;
                 user_PostColunmIndex = UIColunmIndex;
             }
@@ -499,7 +499,7 @@ namespace albezo
 
             if (chbuser_Mobile.Checked == true)
             {
-                s6 = "\"user_Mobile\":\"" + prex;
+                s6 = "\"user_Mobile\":\"\"" + prex;
                 UIColunmIndex++;
                 user_MobileColunmIndex = UIColunmIndex;
             }
@@ -511,7 +511,7 @@ namespace albezo
 
             if (chbuser_Phone.Checked == true)
             {
-                s7 = "\"user_Phone\":\"" + prex;
+                s7 = "\"user_Phone\":\"\"" + prex;
                 UIColunmIndex++;
                 user_PhoneColunmIndex = UIColunmIndex;
             }
@@ -523,7 +523,7 @@ namespace albezo
 
             if (chbuser_Email.Checked == true)
             {
-                s8 = "\"user_Email\":\"" + prex;
+                s8 = "\"user_Email\":\"\"" + prex;
                 UIColunmIndex++;
                 user_EmailColunmIndex = UIColunmIndex;
             }
@@ -535,7 +535,7 @@ namespace albezo
 
             if (chbuser_IDCard.Checked == true)
             {
-                s9 = "\"user_IDCard\":\"" + prex;
+                s9 = "\"user_IDCard\":\"\"" + prex;
                 UIColunmIndex++;
                 user_IDCardColunmIndex = UIColunmIndex;
             }
@@ -548,8 +548,8 @@ namespace albezo
             if (chbuser_Company.Checked == true)
             {
                 s10 = "\"";
-                s10 += LangHelper.GetValue(Langt, "lbl_user_Company");
-                s10 = s10 + "\":\"" + prex;
+                s10 += "user_Company";
+                s10 = s10 + "\":\"\"" + prex;
                 UIColunmIndex++;
                 user_CompanyColunmIndex = UIColunmIndex;
             }

@@ -82,5 +82,21 @@ namespace albezo.Tests
                 }
             }
         }
+
+        [Fact]
+        public void TheQRCodeSampleReadsBackEveryFieldItNames()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                common.setLoginuser_No = "0000";
+                frmSetVideo form = new frmSetVideo();
+                form.Show();
+                Application.DoEvents();
+                FormDriver.Click(form, "btnUserInfoColumnSelectAll");
+                FormDriver.Click(form, "btnTestReadQRCode");
+                Assert.StartsWith("结果：编号 姓名 部门 职务 公司 分组 身份证 邮箱 手机 电话 ", driver.Messages.Single());
+                form.Close();
+            }
+        }
     }
 }
