@@ -1817,3 +1817,24 @@ INSERT INTO ut_locallanguage (lr_form_name, lr_name, lang_value, lr_type, lang_i
 -- issue 17：手工签到 frmSigninByVideo 保存时为当前活动签到，签到失败（没有该人员的签到记录或已作废）的提示同签到名单
 INSERT INTO ut_locallanguage (lr_form_name, lr_name, lang_value, lr_type, lang_id) VALUES
     ('frmSigninByVideo', 'SignInErrorMsg', '签到失败', 'Text', '2052');
+-- issue 14：抽奖桌面控件显示设置（ControlSet）列出的 frmLottery 控件（units.control_TitleDataTable：prog_Name 为控件名）
+INSERT INTO Sys_buttonTitles (form_Name, prog_Name, button_Text, tempValue, disable, orderByIndex) VALUES
+    ('frmLottery', 'lblactivity_Title', '活动标题', '01', '', 1),
+    ('frmLottery', 'lblactivity_Subhead', '活动副标题', '02', '', 2),
+    ('frmLottery', 'lbfirstcouplet', '上联', '03', '', 3),
+    ('frmLottery', 'lbsecondcouplet', '下联', '04', '', 4),
+    ('frmLottery', 'gbxactivityOption', '活动方案选择框', '05', '', 5),
+    ('frmLottery', 'lbxActivity', '活动列表', '06', '', 6),
+    ('frmLottery', 'lbxProgram', '方案列表', '07', '', 7),
+    ('frmLottery', 'lvwItem', '项目列表', '08', '', 8),
+    ('frmLottery', 'lblitem_Title', '项目标题', '09', '', 9),
+    ('frmLottery', 'lblitem_Remark', '项目备注', '10', '', 10),
+    ('frmLottery', 'lblprizingTitle', '奖品名称', '11', '', 11),
+    ('frmLottery', 'pbxprizingPic', '奖品图片', '12', '', 12),
+    ('frmLottery', 'pbxCongratulationsPic', '祝贺图片', '13', '', 13),
+    ('frmLottery', 'btnBegin', '开始按钮', '14', '', 14),
+    ('frmLottery', 'btnXinyunBangdan', '幸运榜单按钮', '15', '', 15),
+    ('frmLottery', 'lblCountAwards', '中奖人数', '16', '', 16),
+    ('frmLottery', 'lblRollingNotice', '滚动通知', '17', '', 17),
+    ('frmLottery', 'menuStrip1', '菜单栏', '18', '', 18),
+    ('frmLottery', 'ControlSet', '控件显示设置面板', '19', '', 19);

@@ -305,5 +305,58 @@ namespace albezo.Tests
                 }
             }
         }
+
+        [Fact]
+        public void TheLayoutEditorListsTheDrawControlsAndWhatItSavesTheDrawAppliesUntilReset()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    CleanUp();
+                    SeedActivity();
+                    frmLottery lottery = OpenDraw("测试抽奖活动", "测试抽奖方案", null);
+                    Label title = FormDriver.Find<Label>(lottery, "lblactivity_Title");
+                    System.Drawing.Rectangle home = title.Bounds;
+
+                    // 桌面控件显示设置 (Alt+Z): the draw screen's controls by title; choosing one shows where it stands
+                    FormDriver.ClickMenu(lottery, "tsmiDeskControlShowSet");
+                    Control editor = FormDriver.Find<Control>(lottery, "ControlSet");
+                    Assert.All(new[] { "txtControlSave", "btnControlClear", "btnControlReset" }, n => Assert.True(editor.ClientRectangle.Contains(FormDriver.Find<Button>(lottery, n).Bounds), n + " is cut off"));
+                    ComboBox component = FormDriver.Find<ComboBox>(lottery, "cmbcontrol_Title");
+                    Assert.Contains("14 开始按钮", component.Items.Cast<object>().Select(component.GetItemText));
+                    component.SelectedIndex = component.FindStringExact("01 活动标题");
+                    Application.DoEvents();
+                    Assert.Equal(new[] { home.X, home.Y, home.Width, home.Height }.Select(v => v.ToString()), new[] { "txtcontrol_X", "txtcontrol_Y", "txtcontrol_Width", "txtcontrol_Height" }.Select(n => FormDriver.Find<TextBox>(lottery, n).Text));
+
+                    // moved and resized, then saved again hidden: the last save is the one the draw applies
+                    FormDriver.Find<CheckBox>(lottery, "chbcontrol_IsDefaultXY").Checked = false;
+                    string[] boxes = { "txtcontrol_X", "txtcontrol_Y", "txtcontrol_Width", "txtcontrol_Height" };
+                    foreach (string[] layout in new[] { new[] { "120", "240", "300", "40" }, new[] { "120", "240", "0", "0" } })
+                    {
+                        for (int i = 0; i < 4; i++)
+                        {
+                            FormDriver.Find<TextBox>(lottery, boxes[i]).Text = layout[i];
+                        }
+                        FormDriver.Click(lottery, "txtControlSave");
+                        Assert.Equal(new System.Drawing.Rectangle(120, 240, int.Parse(layout[2]), int.Parse(layout[3])), title.Bounds);
+                    }
+                    DataRow saved = One(driver, "select * from control where control_Form_Name='frmLottery' and control_Name='lblactivity_Title' and control_del<>1");
+                    Assert.Equal(new[] { "120", "240", "0", "0" }, new[] { "control_X", "control_Y", "control_Width", "control_Height" }.Select(c => saved[c].ToString()));
+                    Label shown = FormDriver.Find<Label>(OpenDraw("测试抽奖活动", "测试抽奖方案", null), "lblactivity_Title");
+                    Assert.Equal(new System.Drawing.Rectangle(120, 240, 0, 0), shown.Bounds);
+
+                    // Reset: a new draw screen has the title where the designer puts it
+                    FormDriver.Click(lottery, "btnControlReset");
+                    Assert.Equal(home, FormDriver.Find<Label>(OpenDraw("测试抽奖活动", "测试抽奖方案", null), "lblactivity_Title").Bounds);
+                    Assert.Equal(new[] { "组分", "组分", "组分" }, driver.Messages.Select(m => m.Trim().Split(' ')[0]));
+                }
+                finally
+                {
+                    CleanUp();
+                    Run("delete from control where control_IsSys=0");
+                }
+            }
+        }
     }
 }

@@ -580,6 +580,7 @@ namespace albezo.Code {
                             break;
                     }
                 } else {
+                    _Control.AutoSize = false;
                     _Control.Size = new Size(ch.control_Width, ch.control_Height);
                 }
             }
