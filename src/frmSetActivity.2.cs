@@ -291,38 +291,21 @@ namespace albezo
             {
                 StringBuilder sbSQL = new StringBuilder();
                 sbSQL.Append(@"select ");
-                sbSQL.Append(@"tbUser.Username as '" + albezo.Code.LangHelper.GetValue(Langt, "用户名") + "' ");
-
-                sbSQL.Append(@",tbLotteryrule.RuleName as '" + albezo.Code.LangHelper.GetValue(Langt, "彩种规则名") + "' ");
-                sbSQL.Append(@", tbActivity.Number as '" + albezo.Code.LangHelper.GetValue(Langt, "活动期号") + "' ");
-                sbSQL.Append(@",tbLotteryActivityPrize.ID as '" + albezo.Code.LangHelper.GetValue(Langt, "活动期奖项ID") + "' ");
-                sbSQL.Append(@", tbXML.GroupMoney as '" + albezo.Code.LangHelper.GetValue(Langt, "单位奖金") + "' ");
-                sbSQL.Append(@", tbLotteryActivityPrize.AwardName as '" + albezo.Code.LangHelper.GetValue(Langt, "奖项名称") + "' ");
-
-
-                sbSQL.Append(@", tbLotteryActivityPrize.AwardText as '" + albezo.Code.LangHelper.GetValue(Langt, "活动期奖项名") + "' ");
-                sbSQL.Append(@", tbXML.StraightMoney as '" + albezo.Code.LangHelper.GetValue(Langt, "平级金额") + "' ");
-                sbSQL.Append(@", tbXML.XMLCount as '" + albezo.Code.LangHelper.GetValue(Langt, "同级个数") + "' ");
-
-                sbSQL.Append(@",tbLotteryActivityPrize.ActivityID as '" + albezo.Code.LangHelper.GetValue(Langt, "活动ID") + "' "); 
-
-
+                sbSQL.Append(@"a.Activity_Title as '" + albezo.Code.LangHelper.GetValue(Langt, "用户名") + "' ");
+                sbSQL.Append(@",p.Program_Title as '" + albezo.Code.LangHelper.GetValue(Langt, "彩种规则名") + "' ");
+                sbSQL.Append(@",t.item_Title as '" + albezo.Code.LangHelper.GetValue(Langt, "活动期号") + "' ");
+                sbSQL.Append(@",n.prize_Title as '" + albezo.Code.LangHelper.GetValue(Langt, "活动期奖项名") + "' ");
+                sbSQL.Append(@",n.prize_Num as '" + albezo.Code.LangHelper.GetValue(Langt, "平级金额") + "' ");
+                sbSQL.Append(@",n.prize_EveryNum as '" + albezo.Code.LangHelper.GetValue(Langt, "同级个数") + "' ");
+                sbSQL.Append(@",n.prize_PicPath as '" + albezo.Code.LangHelper.GetValue(Langt, "活动ID") + "' ");
                 sbSQL.Append(@"from ");
-                sbSQL.Append(@"tbLotteryActivityPrize" + "  ");
-                sbSQL.Append(@"left outer join tbActivity on");
-                sbSQL.Append(@" tblotteryactivityprize.ActivityID =tbActivity.ID");
+                sbSQL.Append(@"NetLotteryPrize n" + "  ");
+                sbSQL.Append(@"inner join TItem t on t.item_Guid=n.item_Guid");
+                sbSQL.Append(@" inner join Program p on p.Program_Guid=t.program_Guid");
+                sbSQL.Append(@" inner join Activity a on a.Activity_Guid=p.activity_Guid");
+                sbSQL.Append(@" where n.item_Guid='" + albezo.Code.units.SafeSqlLiteral(txtitem_Guid.Text) + "' ");
+                sbSQL.Append(@"order by n.prize_ButtonID");
 
-                sbSQL.Append(@" left outer join tbXML on tbXML.ActivityID=tbLotteryActivityPrize.ActivityID and tbXML.AwardID=tbLotteryActivityPrize.LotteryRuleAwardID");
-                sbSQL.Append(@" left outer join tbUser on");
-                sbSQL.Append(@" tbUser.ID =tbXML.UserID");
-                sbSQL.Append(@" left outer join tbLotteryrule on");
-                sbSQL.Append(@" tbLotteryrule.ID =tbActivity.LotteryRuleID");
-
-                sbSQL.Append(@" where 1=1 ");
-                sbSQL.Append(@"and tbXML.ParentID=0 ");
-
-                
-               
                 DataTable dt = MyHelper.ExecuteDataTable(sbSQL.ToString());
 
                 if (dt.Rows.Count == 0)

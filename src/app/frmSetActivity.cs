@@ -18,59 +18,47 @@ namespace albezo
 			{
 				StringBuilder sb = new StringBuilder();
                 DBHelper db=new DBHelper();
-                Config config = new Config();
-                config.SetConfigName(db.xmlpath);
-                string 门店 = config.ReadConfig("门店");
-                if (门店 == "示例商场（A区）")
-                {
-                    sb.Append(" Select 'x' as 选择,Name as 活动编码,'" + LangHelper.GetValue(Langt, "零售价") + "\\" + LangHelper.GetValue(Langt, "会员价") + "\\" + LangHelper.GetValue(Langt, "租赁价") + "\\" + LangHelper.GetValue(Langt, "批发价") + "' as 计算方式 , '");
-                    sb.Append(LangHelper.GetValue(Langt, "公式（单品）"));
-                    sb.Append("' as 公式1,'");
-                    sb.Append(LangHelper.GetValue(Langt, "不使用"));
-                    sb.Append("' as 公式2,'");
-                    sb.Append(LangHelper.GetValue(Langt, "不使用"));
-                    sb.Append("'  as 公式3,'1/1/1999'  as 起始日期  ,'1/1/1999' as 截至日期,'1/1/4000' as 截至时间,100 as 优先级,'00:00:00' as 起始时间,");
-                    sb.Append("'23:59:59' as 截至时间,0 as 单张面额使用限制,'" + LangHelper.GetValue(Langt, "所有") + "'  as 使用门店 , 50 as 有效天数,'' as 交接金额,'1.0' as 返还率,'是' as 五舍六入,'否' as 赠品U8code,'否' as 销售U8Code   ");
-                }
-                else
-                { 
-                    sb.Append(" Select 'x' as 选择,Name as 活动编码,'");
-                    sb.Append(LangHelper.GetValue(Langt, "固定价"));
-                    sb.Append("' as 计算方式 , '");
-                    sb.Append(LangHelper.GetValue(Langt, "公式（单品）"));
-                    sb.Append("' as 公式1,'");
-                    sb.Append(LangHelper.GetValue(Langt, "不使用"));
-                    sb.Append("' as 公式2,'");
-                    sb.Append(LangHelper.GetValue(Langt, "不使用"));
-                    sb.Append("'  as 公式3,'1/1/1999'  as 起始日期  ,'1/1/1999' as 截至日期,'1/1/4000' as 截至时间,100 as 优先级,'00:00:00' as 起始时间,");
-                    sb.Append("'23:59:59' as 截至时间,0 as 单张面额使用限制,'");
-                    sb.Append(LangHelper.GetValue(Langt, "所有"));
-                    sb.Append("'  as 使用门店 , 50 as 有效天数,'' as 交接金额,'1.0' as 返还率,'是' as 五舍六入,'否' as 赠品U8code,'否' as 销售U8Code   ");
-                }
-
-                sb.Append("  union all  ");
-				sb.Append("  Select '' as 选择,'" + LangHelper.GetValue(Langt, "编码") + "' as 活动编码,'" + LangHelper.GetValue(Langt, "关于计算方式的说明") + "' as 计算方式");
-				sb.Append("  ,'" + LangHelper.GetValue(Langt, "公式说明1") + "'  as 公式1 ,'" + LangHelper.GetValue(Langt, "公式说明2") + "' as 公式2,");
-                sb.Append("'" + LangHelper.GetValue(Langt, "公式说明3") +  "'  as 公式3,'" + LangHelper.GetValue(Langt, "选项（类型解释）") + "'  as 起始日期 ,'" + LangHelper.GetValue(Langt, "选项（1日期/天数）")+ "' as 截至日期,");
-                sb.Append("'" + LangHelper.GetValue(Langt, "选项（日期时分/时分）")  + "' as 截至时间,'" + LangHelper.GetValue(Langt, "是整数（越大优")  + "' as 优先级,'" + LangHelper.GetValue(Langt, "选项（日期时分/时分）") + "' as 起始时间,");
-                sb.Append("'" + LangHelper.GetValue(Langt, "选项（日期时分/时分）") + "' as 截至时间,'" + LangHelper.GetValue(Langt, "是数字，1,50,100")  + "' as 单张面额使用限制,'" + LangHelper.GetValue(Langt, "编码（用\"，\")分隔）") + "'  as 使用门店 , 50 as 有效天数,");
-                sb.Append("'' as 交接金额,'1.0' as 返还率,'" + LangHelper.GetValue(Langt, "选项（是/否）") + "' as 五舍六入,'" + LangHelper.GetValue(Langt, "选项（是/否）") + "' as 赠品U8code,'" + LangHelper.GetValue(Langt, "选项（是/否）") + "' as 销售U8Code   ");
-				sb.Append("  union all  ");
-				sb.Append("  Select 'x' as 选择," + LangHelper.GetValue(Langt, "String 活动编码") + " as 活动编码,'" + LangHelper.GetValue(Langt, "固定价") + "\\");
-				sb.Append("" + LangHelper.GetValue(Langt, "原价\\无折扣") + "\\" + LangHelper.GetValue(Langt, "折扣") + "\\" + LangHelper.GetValue(Langt, "折扣（% 表示）") + "' as 计算方式");
-				sb.Append("  ,'" + LangHelper.GetValue(Langt, "取价格（**ALBEZO_12元**）") + "' as 公式1,'" + LangHelper.GetValue(Langt, "不使用") + "' as 公式2,'" + LangHelper.GetValue(Langt, "不使用") + "' as 公式3,");
-				sb.Append("'" + LangHelper.GetValue(Langt, "天数（100）") + "' as 起始日期 ,'" + LangHelper.GetValue(Langt, "天数（100）") + "' as 截至日期,'" + LangHelper.GetValue(Langt, "时间（09:00:00）") + "' as 截至时间,");
-				sb.Append("'" + LangHelper.GetValue(Langt, "Int32 优先级") + "' as 优先级,'" + LangHelper.GetValue(Langt, "时间（09:00:00）") + "' as 起始时间,'" + LangHelper.GetValue(Langt, "时间（09:00:00）") + "' as 截至时间,");
-				sb.Append("'" + LangHelper.GetValue(Langt, "Int32 单张面额使用限制") + "' as 单张面额使用限制,'" + LangHelper.GetValue(Langt, "NVarChar 使用门店") + "' as 使用门店,50 as 有效天数,");
-				sb.Append("'' as 交接金额,'1.0' as 返还率,'" + LangHelper.GetValue(Langt, "String 五舍六入") + "' as 五舍六入,'" + LangHelper.GetValue(Langt, "String 赠品U8code") + "' as 赠品U8code,'" + LangHelper.GetValue(Langt, "String 销售U8Code") + "' as 销售U8Code   ");
-				sb.Append("  union all  ");
-				sb.Append(" Select 'x' as 选择," + LangHelper.GetValue(Langt, "String 活动编码") + " as 活动编码,'" + LangHelper.GetValue(Langt, "固定价") + "\\" + LangHelper.GetValue(Langt, "原价\\无折扣") + "\\");
-				sb.Append("" + LangHelper.GetValue(Langt, "折扣") + "\\" + LangHelper.GetValue(Langt, "折扣（% 表示）") + "' as 计算方式,'" + LangHelper.GetValue(Langt, "取价格（**ALBEZO_12元**）") + "' as 公式1,'" + LangHelper.GetValue(Langt, "额外取用户信息中的手机（**USER_13800000000**）") + "' as 公式2,");
-				sb.Append("'" + LangHelper.GetValue(Langt, "额外获取单品信息的SaleNote（**SALENOTE**）") + "'  as 公式3,'" + LangHelper.GetValue(Langt, "天数（100）") + "' as 起始日期 ,'" + LangHelper.GetValue(Langt, "天数（100）") + "' as 截至日期,'" + LangHelper.GetValue(Langt, "时间（09:00:00）") + "' as 截至时间,");
-				sb.Append("'" + LangHelper.GetValue(Langt, "Int32 优先级") + "' as 优先级,'" + LangHelper.GetValue(Langt, "时间（09:00:00）") + "' as 起始时间,'" + LangHelper.GetValue(Langt, "时间（09:00:00）") + "' as 截至时间,");
-				sb.Append("'" + LangHelper.GetValue(Langt, "Int32 单张面额使用限制") + "' as 单张面额使用限制,'" + LangHelper.GetValue(Langt, "NVarChar 使用门店") + "' as 使用门店 , 50 as 有效天数,'' as 交接金额,'1.0' as 返还率,'" + LangHelper.GetValue(Langt, "String 五舍六入") + "' as 五舍六入,");
-				sb.Append("'" + LangHelper.GetValue(Langt, "String 赠品U8code") + "' as 赠品U8code,'" + LangHelper.GetValue(Langt, "String 销售U8Code") + "' as 销售U8Code   ");
-				sb.Append("  FROM page1_example "); 
+                //所选活动的节目列表，列名即节目导入的列名
+                sb.Append("select a.Activity_Title as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_11167") + "]");
+                sb.Append(",p.program_title as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_11172") + "]");
+                sb.Append(",p.program_mainpart as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_130440") + "]");
+                sb.Append(",p.program_mainpartMaxLength as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_130492") + "]");
+                sb.Append(",p.program_MainPartDefaultXX as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_130544") + "]");
+                sb.Append(",p.program_user_NameDefaultXX as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_130596") + "]");
+                sb.Append(",p.program_PrizeTitleDefaultXX as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_130648") + "]");
+                sb.Append(",p.program_MainPartDefaultWait as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_130700") + "]");
+                sb.Append(",p.program_user_NameDefaultWait as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_130752") + "]");
+                sb.Append(",p.program_PrizeTitleDefaultWait as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_130804") + "]");
+                sb.Append(",case when p.program_IsShowStar='1' then '是' else '否' end as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_130856") + "]");
+                sb.Append(",p.program_StarBegin as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_130908") + "]");
+                sb.Append(",p.program_StarEnd as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_130960") + "]");
+                sb.Append(",p.program_StarChar as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_131012") + "]");
+                sb.Append(",case when p.program_IsOpenBeginMusic='1' then '是' else '否' end as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_131064") + "]");
+                sb.Append(",p.program_BeginMusic as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_131116") + "]");
+                sb.Append(",case when p.program_IsOpenEndMusic='1' then '是' else '否' end as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_131168") + "]");
+                sb.Append(",p.program_EndMusic as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_131220") + "]");
+                sb.Append(",p.program_BackgroundImage as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_131272") + "]");
+                sb.Append(",case when p.program_IsShowCongratulationsPic='1' then '是' else '否' end as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_131324") + "]");
+                sb.Append(",p.program_CongratulationsImage as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_131376") + "]");
+                sb.Append(",case when p.program_IsAllowRepickSameitem='1' then '是' else '否' end as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_131428") + "]");
+                sb.Append(",case when p.program_IsallowRepickAnotheritem='1' then '是' else '否' end as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_131480") + "]");
+                sb.Append(",case when p.program_IsShowAwardCount='1' then '是' else '否' end as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_131532") + "]");
+                sb.Append(",p.program_AwardCountFormat as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_131584") + "]");
+                sb.Append(",case when p.program_IsShowRollingNotice='1' then '是' else '否' end as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_131636") + "]");
+                sb.Append(",p.program_RollingNoticeDirect as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_131688") + "]");
+                sb.Append(",p.program_RollingNoticeTitleFormat as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_131740") + "]");
+                sb.Append(",p.program_RollingNoticeConFormat as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_131792") + "]");
+                sb.Append(",p.program_RollingNoticeUserFormat as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_131844") + "]");
+                sb.Append(",p.program_RollingNoticeUserColumnsNum as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_131896") + "]");
+                sb.Append(",case when p.program_IsRollingNoticeItemAsc='1' then '是' else '否' end as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_131948") + "]");
+                sb.Append(",case when p.program_IsRollingNoticeItemDesc='1' then '是' else '否' end as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_132000") + "]");
+                sb.Append(",case when p.program_IsRollingNoticeBatch='1' then '是' else '否' end as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_132052") + "]");
+                sb.Append(",p.program_RollingNoticeBatchNum as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_132104") + "]");
+                sb.Append(",p.program_Interval as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_132156") + "]");
+                sb.Append(",p.program_RollingNoticeInterval as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_132208") + "]");
+                sb.Append(",p.program_EndSeconds as [" + LangHelper.GetValue(Langt, "frmSetActivity_80_132260") + "]");
+                sb.Append(" from program p inner join Activity a on p.activity_Guid=a.Activity_Guid");
+                sb.Append(" where p.activity_Guid='" + units.SafeSqlLiteral(txtactivity_Guid.Text) + "' order by p.program_OrderBy");
 				DataTable dt1 = db.ExecuteDataTable(sb.ToString());
 				if (dt1.Rows.Count == 0) MessageBox.Show(LangHelper.GetValue(Langt, "未查询到模板文件"));
 				else

@@ -18,72 +18,41 @@ namespace albezo
 
             DBHelper dbhelper = new DBHelper();
 
-            albezo.Code.Config config = new albezo.Code.Config();
-            config.SetConfigName(dbhelper.xmlpath);
-            string tmpv = config.ReadConfig("UseTypeColor");
-
-            if (tmpv == "1")
-            {
-
-                builder.Append("select  TagName as "
-                + albezo.Code.LangHelper.GetValue(Langt,"TagName") + ",TagCode as " + albezo.Code.LangHelper.GetValue(Langt,"TagCode")   + ",ActivityCode as "
-                + albezo.Code.LangHelper.GetValue(Langt,"ActivityCode") + ",TagState as " + albezo.Code.LangHelper.GetValue(Langt,"TagState") + ",ActivityName as "
-                + albezo.Code.LangHelper.GetValue(Langt, "ActivityName") + ",ActivityAddress as " + albezo.Code.LangHelper.GetValue(Langt,"ActivityAddress")+",JoinDate as "
-                + albezo.Code.LangHelper.GetValue(Langt,"JoinDate")
-                );
-
-                builder.Append(",JoinState as " + albezo.Code.LangHelper.GetValue(Langt,"JoinState")+",NumPwd as "+ albezo.Code.LangHelper.GetValue(Langt,"NumPwd"));
-
-                builder.Append(",PlayerName as " + albezo.Code.LangHelper.GetValue(Langt,"PlayerName") + ",UserName as " + albezo.Code.LangHelper.GetValue(Langt, "UserName") + ",ToolUser as " + albezo.Code.LangHelper.GetValue(Langt, "ToolUser") + ",CompanyName as " + albezo.Code.LangHelper.GetValue(Langt, "CompanyName") + ",TeemName as " + albezo.Code.LangHelper.GetValue(Langt, "TeemName") + ",CategoryName as " + albezo.Code.LangHelper.GetValue(Langt, "CategoryName"));
-                builder.Append(",Nation as " + albezo.Code.LangHelper.GetValue(Langt, "Nation") + ",Gender as " + albezo.Code.LangHelper.GetValue(Langt, "Gender") + ",AdminIconFromPath as " + albezo.Code.LangHelper.GetValue(Langt,"AdminIconFromPath") + ",PlayerIconFromPath as " + albezo.Code.LangHelper.GetValue(Langt,"PlayerIconFromPath") + ",TagType as " + albezo.Code.LangHelper.GetValue(Langt, "TagType"));
-                builder.Append(",CategoryCode as " + albezo.Code.LangHelper.GetValue(Langt, "CategoryCode") + ",TeemCode as " + albezo.Code.LangHelper.GetValue(Langt, "TeemCode") + ",StartDate as " + albezo.Code.LangHelper.GetValue(Langt, "StartDate") + ",EndDate as " + albezo.Code.LangHelper.GetValue(Langt, "EndDate"));
-                builder.Append(",nChoose as " + albezo.Code.LangHelper.GetValue(Langt,"nChoose")+",ReceiveCount as "+ albezo.Code.LangHelper.GetValue(Langt,"ReceiveCount"));
-                builder.Append(",ToolUserName as " + albezo.Code.LangHelper.GetValue(Langt, "ToolUserName") + ",LoadTag as " + albezo.Code.LangHelper.GetValue(Langt, "LoadTag") + ",LoadNo as " + albezo.Code.LangHelper.GetValue(Langt, "LoadNo") + ",PlayerNation as " + albezo.Code.LangHelper.GetValue(Langt, "PlayerNation") + ",UserNation as " + albezo.Code.LangHelper.GetValue(Langt, "UserNation") + ",IdCard as " + albezo.Code.LangHelper.GetValue(Langt,"IdCard") + ",Name as " + albezo.Code.LangHelper.GetValue(Langt,"Name"));
-            }
-            else
-            {
-                builder.Append("select  TagName as "
-               + albezo.Code.LangHelper.GetValue(Langt,"TagName") + ",TagCode as " + albezo.Code.LangHelper.GetValue(Langt, "TagCode") + ",ActivityCode as "
-               + albezo.Code.LangHelper.GetValue(Langt, "ActivityCode") + ",'' as " + albezo.Code.LangHelper.GetValue(Langt, "TagState") + ",ActivityName as "
-               + albezo.Code.LangHelper.GetValue(Langt, "ActivityName") + ",ActivityAddress as " + albezo.Code.LangHelper.GetValue(Langt, "ActivityAddress") + ",JoinDate as "
-               + albezo.Code.LangHelper.GetValue(Langt, "JoinDate"));
-
-                builder.Append(",JoinState as " + albezo.Code.LangHelper.GetValue(Langt, "JoinState") + ",'' as " + albezo.Code.LangHelper.GetValue(Langt, "NumPwd"));
-
-                builder.Append(",'' as " + albezo.Code.LangHelper.GetValue(Langt, "PlayerName") + ",'' as " + albezo.Code.LangHelper.GetValue(Langt, "UserName") + ",'' as " + albezo.Code.LangHelper.GetValue(Langt, "ToolUser") + ",'' as " + albezo.Code.LangHelper.GetValue(Langt, "CompanyName") + ",'' as " + albezo.Code.LangHelper.GetValue(Langt, "TeemName") + ",'' as " + albezo.Code.LangHelper.GetValue(Langt, "CategoryName"));
-                builder.Append(",'' as " + albezo.Code.LangHelper.GetValue(Langt, "Nation") + ",'' as " + albezo.Code.LangHelper.GetValue(Langt, "Gender") + ",'' as " + albezo.Code.LangHelper.GetValue(Langt,"AdminIconFromPath") + ",'' as " + albezo.Code.LangHelper.GetValue(Langt,"PlayerIconFromPath") + ",'' as " + albezo.Code.LangHelper.GetValue(Langt, "TagType"));
-                builder.Append(",'' as " + albezo.Code.LangHelper.GetValue(Langt, "CategoryCode") + ",'' as " + albezo.Code.LangHelper.GetValue(Langt, "TeemCode") + ",'' as " + albezo.Code.LangHelper.GetValue(Langt, "StartDate") + ",'' as " + albezo.Code.LangHelper.GetValue(Langt, "EndDate"));
-                builder.Append(",nChoose as " + albezo.Code.LangHelper.GetValue(Langt, "nChoose") + ",ReceiveCount as " + albezo.Code.LangHelper.GetValue(Langt, "ReceiveCount"));
-                builder.Append(",'' as " + albezo.Code.LangHelper.GetValue(Langt, "ToolUserName") + ",'' as " + albezo.Code.LangHelper.GetValue(Langt, "LoadTag") + ",'' as " + albezo.Code.LangHelper.GetValue(Langt, "LoadNo") + ",'' as " + albezo.Code.LangHelper.GetValue(Langt, "PlayerNation") + ",'' as " + albezo.Code.LangHelper.GetValue(Langt, "UserNation") + ",IdCard as " + albezo.Code.LangHelper.GetValue(Langt, "IdCard") + ",Name as " + albezo.Code.LangHelper.GetValue(Langt, "Name"));
-            }
-
-            builder.Append("  from ( select case t.state when 1 then '可用' when 2 then '借出' when 3 then '注销' else '未知' end as TagState,case t.type when 1 then '官方' else '自定义' end as TagType,t.TagName,t.TagCode,t.CategoryCode,tp.TeemCode,"
-                + "ac.ActivityCode,ac.ActivityName, convert(varchar, ac.StratDate , 120 )+' 至 '+ convert(varchar, ac.EndDate , 120 ) as ActivityAddress,convert(varchar, ac.StratDate , 120 ) as StartDate,convert(varchar, ac.EndDate , 120 ) as EndDate, convert(varchar, at.regtime , 120 ) as JoinDate, "
-                + "case at.state  when 1 then '已分配' when 2 then '未参赛' when 3 then '参赛中' when 4 then '已完成' end as JoinState,ap.Code as NumPwd,ap.IdCard,ap.Name,at.nChoose,at.index1 as ReceiveCount,"
-                + " case t.type when 1 then ap.Name else tp.UserName end as PlayerName, case t.type when 1 then ul.UserLogin else tus.UserLogin end as UserName,tp.UserName as ToolUser,tu.UserName as ToolUserName,"
-                + " case t.type when 1 then tc.CompanyName else  ap.CompanyName end as CompanyName, case t.type when 1 then case when charindex('路',tc.NodeId)>0 then replace(tc.NodeId,'路','') else '' end else case when charindex('路',pc.NodeId)>0 then replace(pc.NodeId,'路','') else '' end end as TeemName, tm.TeemName as CategoryName,"
-                + "case when t.type=1 then ap.Nation else isnull(tls.Nation,case when ap.Nation is null then tap.nation else ap.Nation end) end as Nation,ap.Nation as PlayerNation,tap.nation as UserNation,tp.Gender,"
-                + "isnull(tp.KeepPhotoPhoneUrl,'') as AdminIconFromPath,isnull(ap.KeepPhotoPhoneUrl,'') as PlayerIconFromPath,tul.LoadTag,tls.iNo as LoadNo");
-
-            builder.Append(" from [lanriRel_TM_Staff].[dbo].tb_activity ac "
-                + " left join [lanriRel_TM_Staff].[dbo].tb_activity_player at on at.ATCode=ac.ATCode "
-                + " left join [lanriRel_TM_Staff].[dbo].tb_player_Activity ap on ap.pid=at.pid and ac.AID=ap.AID"
-                + " left join [lanriRel_TM_Staff].[dbo].tb_tag_activity_player ap2 on ap2.pid=at.pid "
-                + " left join [lanriRel_TM_Staff].[dbo].tb_tag t on t.TagCode=ap2.TagCode "
-                + " left join [lanriRel_TM_Staff].[dbo].tb_category tc on tc.CategoryCode=t.CategoryCode");
-            builder.Append(" left join [lanriRel_TM_Staff].[dbo].tb_user tp on tp.userId=t.UserID  "
-                + " left join [lanriRel_TM_Staff].[dbo].tb_user ul on ul.userId=tp.account  "
-                + " left join [lanriRel_TM_Staff].[dbo].tb_category pc on pc.CategoryCode=tp.CategoryCode  "
-                + " left join [lanriRel_TM_Staff].[dbo].tb_category tm on tm.CategoryCode=tp.TeemCode"
-                + " left join [lanriRel_TM_Staff].[dbo].tb_user tus on tus.userId=ap.UserName"
-                + " left join [lanriRel_TM_Staff].[dbo].tb_toolUser tu on tu.UserName=ap.username  "
-                + " left join [lanriRel_TM_Staff].[dbo].tb_toolUserload tul on ap.UserName collate Chinese_PRC_CI_AS=tul.LoadTag and ap.AID=tul.AID "
-                + " left join [lanriRel_TM_Staff].[dbo].tb_user tap on tap.userId=tul.UserID"
-                + " left join  [lanriRel_TM_Staff].[dbo].tb_toolUserload tls on tls.TagCode=ap.Code "
-                + " and ap.AID=tls.AID and tul.iNo=tls.iNo "
-                + " where 1=1 ");
-
-            builder.Append(")aa order by TagName desc");
+            //所选节目的项目列表，列名即项目导入的列名
+            builder.Append("select a.Activity_Title as [" + albezo.Code.LangHelper.GetValue(Langt, "活动序号") + "]");
+            builder.Append(",p.Program_Title as [" + albezo.Code.LangHelper.GetValue(Langt, "活动编号") + "]");
+            builder.Append(",t.item_Title as [" + albezo.Code.LangHelper.GetValue(Langt, "活动名称") + "]");
+            builder.Append(",case when t.item_Isitem_TitleShow='1' then '是' else '否' end as [" + albezo.Code.LangHelper.GetValue(Langt, "DisplayType") + "]");
+            builder.Append(",t.item_PlaceNum as [" + albezo.Code.LangHelper.GetValue(Langt, "PickupOnly") + "]");
+            builder.Append(",t.item_EveryTurn as [" + albezo.Code.LangHelper.GetValue(Langt, "LotteryType") + "]");
+            builder.Append(",t.item_ColumnsNum as [" + albezo.Code.LangHelper.GetValue(Langt, "Once") + "]");
+            builder.Append(",t.item_Remark as [" + albezo.Code.LangHelper.GetValue(Langt, "开始时间") + "]");
+            builder.Append(",case when t.item_Isitem_RemarkShow='1' then '是' else '否' end as [" + albezo.Code.LangHelper.GetValue(Langt, "结束时间") + "]");
+            builder.Append(",case when t.item_Isuser_NoShow='1' then '是' else '否' end as [" + albezo.Code.LangHelper.GetValue(Langt, "开始领取时间") + "]");
+            builder.Append(",case when t.item_Isuser_NoRolling='1' then '是' else '否' end as [" + albezo.Code.LangHelper.GetValue(Langt, "结束领取时间") + "]");
+            builder.Append(",case when t.item_Isuser_NameShow='1' then '是' else '否' end as [" + albezo.Code.LangHelper.GetValue(Langt, "开始抽取时间") + "]");
+            builder.Append(",case when t.item_Isuser_NameRolling='1' then '是' else '否' end as [" + albezo.Code.LangHelper.GetValue(Langt, "结束抽取时间") + "]");
+            builder.Append(",case when t.item_IsUserPicShow='1' then '是' else '否' end as [" + albezo.Code.LangHelper.GetValue(Langt, "中奖率(‱)") + "]");
+            builder.Append(",case when t.item_IsUserPicRolling='1' then '是' else '否' end as [" + albezo.Code.LangHelper.GetValue(Langt, "允许领取未抽取") + "]");
+            builder.Append(",case when t.item_IsPrizeRand='1' then '是' else '否' end as [" + albezo.Code.LangHelper.GetValue(Langt, "允许博彩") + "]");
+            builder.Append(",case when t.item_IsPrizeShow='1' then '是' else '否' end as [" + albezo.Code.LangHelper.GetValue(Langt, "地图编号") + "]");
+            builder.Append(",case when t.item_IsPrizeRolling='1' then '是' else '否' end as [" + albezo.Code.LangHelper.GetValue(Langt, "DisplayIndex") + "]");
+            builder.Append(",'' as IsSystem");
+            builder.Append(",case when t.item_IsPrizePicRolling='1' then '是' else '否' end as [" + albezo.Code.LangHelper.GetValue(Langt, "冻结天数") + "]");
+            builder.Append(",case when t.item_IsListPrizeTitleShow='1' then '是' else '否' end as [" + albezo.Code.LangHelper.GetValue(Langt, "消费规则") + "]");
+            builder.Append(",case when t.item_IsListPrizeTitleRolling='1' then '是' else '否' end as [" + albezo.Code.LangHelper.GetValue(Langt, "红利规则") + "]");
+            builder.Append(",case when t.item_IsPrizePicShow='1' then '是' else '否' end as [" + albezo.Code.LangHelper.GetValue(Langt, "限定游戏") + "]");
+            builder.Append(",case when t.item_IsListPrizePicRolling='1' then '是' else '否' end as [" + albezo.Code.LangHelper.GetValue(Langt, "Column24") + "]");
+            builder.Append(",t.item_BackgroundImage as [" + albezo.Code.LangHelper.GetValue(Langt, "Column25") + "]");
+            builder.Append(",case when t.item_IsListPrizePicShow='1' then '是' else '否' end as [" + albezo.Code.LangHelper.GetValue(Langt, "Column26") + "]");
+            builder.Append(",case when t.item_IsOnlySignin='1' then '是' else '否' end as [" + albezo.Code.LangHelper.GetValue(Langt, "Column27") + "]");
+            builder.Append(",case when t.item_IsSubstring='1' then '是' else '否' end as [" + albezo.Code.LangHelper.GetValue(Langt, "Column28") + "]");
+            builder.Append(",case when t.item_IsSubstringLeft='1' then '是' else '否' end as [" + albezo.Code.LangHelper.GetValue(Langt, "Column29") + "]");
+            builder.Append(",case when t.item_IsSubstringRight='1' then '是' else '否' end as [" + albezo.Code.LangHelper.GetValue(Langt, "Column30") + "]");
+            builder.Append(",case when t.item_IsSubstringCenter='1' then '是' else '否' end as [" + albezo.Code.LangHelper.GetValue(Langt, "Column31") + "]");
+            builder.Append(",t.item_SubstringNum as [" + albezo.Code.LangHelper.GetValue(Langt, "Column32") + "]");
+            builder.Append(" from TItem t inner join Program p on p.Program_Guid=t.program_Guid inner join Activity a on a.Activity_Guid=p.activity_Guid");
+            builder.Append(" where t.program_Guid='" + albezo.Code.units.SafeSqlLiteral(txtprogram_Guid.Text) + "' order by t.item_orderby");
 
             DataTable aa = dbhelper.ExecuteDataTable(builder.ToString());
 
