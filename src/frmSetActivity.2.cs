@@ -47,12 +47,12 @@ namespace albezo
                     sbSQL = new StringBuilder();
                     sbSQL.Append(@"select ");
 
-                    sbSQL.Append(@"ID ");
+                    sbSQL.Append(@"Activity_Guid ");
 
                     sbSQL.Append(@"from ");
 
-                    sbSQL.Append(@"tbUser " + "  ");
-                    sbSQL.Append(@"where UserName='" + userName + "' ");
+                    sbSQL.Append(@"Activity " + "  ");
+                    sbSQL.Append(@"where Activity_Title='" + userName + "' ");
 
                     System.Data.DataTable dt1 = MyHelper.ExecuteDataTable(sbSQL.ToString());
                     if (dt1.Rows.Count == 0)
@@ -64,12 +64,12 @@ namespace albezo
                     sbSQL = new StringBuilder();
                     sbSQL.Append(@"select ");
 
-                    sbSQL.Append(@"ID ");
+                    sbSQL.Append(@"Program_Guid ");
 
                     sbSQL.Append(@"from ");
 
-                    sbSQL.Append(@"tbLotteryRule " + "  ");
-                    sbSQL.Append(@"where RuleName='" + lotteryruleid + "' ");
+                    sbSQL.Append(@"Program " + "  ");
+                    sbSQL.Append(@"where Program_Title='" + lotteryruleid + "' ");
 
                     dt1 = MyHelper.ExecuteDataTable(sbSQL.ToString());
                     if (dt1.Rows.Count == 0)
@@ -81,17 +81,15 @@ namespace albezo
                     }
                     sbSQL = new StringBuilder();
                     sbSQL.Append(@"select ");
-                    sbSQL.Append(@"tbActivity.ID ");
+                    sbSQL.Append(@"Program.Program_Guid ");
                     sbSQL.Append(@"from ");
-                    sbSQL.Append(@"tbActivity " + "  ");
+                    sbSQL.Append(@"Program " + "  ");
 
-                    sbSQL.Append(@"left outer join tbLotteryRule on");
-                    sbSQL.Append(@"  tbLotteryRule.ID=tbActivity.lotteryruleID");
-                    sbSQL.Append(@" left outer join tbXML on tbXML.ActivityID=tbActivity.ID");
-                    sbSQL.Append(@" left outer join tbUser on tbUser.ID=tbXML.UserID");
+                    sbSQL.Append(@"inner join Activity on");
+                    sbSQL.Append(@"  Activity.Activity_Guid=Program.activity_Guid");
 
-                    sbSQL.Append(@" where tbUser.UserName='" + userName + "' ");
-                    sbSQL.Append(@" and tbLotteryRule.RuleName='" + lotteryruleid + "' ");
+                    sbSQL.Append(@" where Activity.Activity_Title='" + userName + "' ");
+                    sbSQL.Append(@" and Program.Program_Title='" + lotteryruleid + "' ");
 
                     dt1 = MyHelper.ExecuteDataTable(sbSQL.ToString());
                     if (dt1.Rows.Count == 0)
@@ -103,12 +101,12 @@ namespace albezo
                     sbSQL = new StringBuilder();
                     sbSQL.Append(@"select ");
 
-                    sbSQL.Append(@"ID ");
+                    sbSQL.Append(@"item_Guid ");
 
                     sbSQL.Append(@"from ");
 
-                    sbSQL.Append(@"tbActivity " + "  ");
-                    sbSQL.Append(@"where Number='" + number + "' ");
+                    sbSQL.Append(@"TItem " + "  ");
+                    sbSQL.Append(@"where item_Title='" + number + "' ");
 
                     dt1 = MyHelper.ExecuteDataTable(sbSQL.ToString());
                     if (dt1.Rows.Count == 0)
@@ -122,21 +120,18 @@ namespace albezo
                     string xmlid = "";
                     sbSQL = new StringBuilder();
                     sbSQL.Append(@"select ");
-                    sbSQL.Append(@"tbXML.ID ");
-                    sbSQL.Append(@",tbXML.StraightMoney ");
-                    sbSQL.Append(@",tbXML.GroupMoney ");
+                    sbSQL.Append(@"TItem.item_Guid as ID ");
+                    sbSQL.Append(@",TItem.item_PlaceNum as StraightMoney ");
+                    sbSQL.Append(@",TItem.item_EveryTurn as GroupMoney ");
                     sbSQL.Append(@"from ");
-                    sbSQL.Append(@"tbLotteryActivityPrize" + "  ");
-                    sbSQL.Append(@"left outer join tbActivity on");
-                    sbSQL.Append(@" tblotteryactivityprize.ActivityID =tbActivity.ID");
-                    sbSQL.Append(@" left outer join tbXML on tbXML.ActivityID=tbLotteryActivityPrize.ActivityID and tbXML.AwardID=tbLotteryActivityPrize.LotteryRuleAwardID");
-                    sbSQL.Append(@" left outer join tbUser on");
-                    sbSQL.Append(@" tbUser.ID =tbXML.UserID");
-                    sbSQL.Append(@" left outer join tbLotteryrule on");
-                    sbSQL.Append(@" tbLotteryrule.ID =tbActivity.LotteryRuleID");
-                    sbSQL.Append(@" where tbXML.ParentID=0 and tbUser.UserName='" + userName + "' ");
-                    sbSQL.Append(@" and tbLotteryrule.RuleName='" + lotteryruleid + "' ");
-                    sbSQL.Append(@" and tbActivity.Number='" + number + "' ");
+                    sbSQL.Append(@"TItem" + "  ");
+                    sbSQL.Append(@"inner join Program on");
+                    sbSQL.Append(@" Program.Program_Guid =TItem.program_Guid");
+                    sbSQL.Append(@" inner join Activity on");
+                    sbSQL.Append(@" Activity.Activity_Guid =Program.activity_Guid");
+                    sbSQL.Append(@" where Activity.Activity_Title='" + userName + "' ");
+                    sbSQL.Append(@" and Program.Program_Title='" + lotteryruleid + "' ");
+                    sbSQL.Append(@" and TItem.item_Title='" + number + "' ");
 
                     dt1 = MyHelper.ExecuteDataTable(sbSQL.ToString());
                     if (dt1.Rows.Count == 0)
@@ -162,21 +157,11 @@ namespace albezo
                     }
                     sbSQL = new StringBuilder();
                     sbSQL.Append(@"select ");
-                    sbSQL.Append(@"tbChild.ID ");
+                    sbSQL.Append(@"prize_Guid ");
                     sbSQL.Append(@"from ");
-                    sbSQL.Append(@"tbLotteryActivityPrize" + "  ");
-                    sbSQL.Append(@"left outer join tbActivity on");
-                    sbSQL.Append(@" tblotteryactivityprize.ActivityID =tbActivity.ID");
-                    sbSQL.Append(@" left outer join tbXML on tbXML.ActivityID=tbLotteryActivityPrize.ActivityID and tbXML.AwardID=tbLotteryActivityPrize.LotteryRuleAwardID");
-                    sbSQL.Append(@" left outer join tbUser on");
-                    sbSQL.Append(@" tbUser.ID =tbXML.UserID");
-                    sbSQL.Append(@" left outer join tbLotteryrule on");
-                    sbSQL.Append(@" tbLotteryrule.ID =tbActivity.LotteryRuleID");
-                    sbSQL.Append(@" left outer join tbXML as tbChild on tbChild.ParentID=tbXML.ID");
-                    sbSQL.Append(@" where tbXML.ParentID=0 and tbUser.UserName='" + userName + "' ");
-                    sbSQL.Append(@" and tbLotteryrule.RuleName='" + lotteryruleid + "' ");
-                    sbSQL.Append(@" and tbActivity.Number='" + number + "' ");
-                    sbSQL.Append(@" and tbChild.Project='" + award + "' ");
+                    sbSQL.Append(@"NetLotteryPrize" + "  ");
+                    sbSQL.Append(@" where item_Guid='" + xmlid + "' ");
+                    sbSQL.Append(@" and prize_Title='" + award + "' ");
 
                     dt1 = MyHelper.ExecuteDataTable(sbSQL.ToString());
                     if (dt1.Rows.Count == 1)
@@ -227,7 +212,7 @@ namespace albezo
                         }
                     }
 
-                    sbSQL =new System.Text.StringBuilder(@"select COUNT(*) as AwardLevel from tbxml where ParentID='" + xmlid + "' ");
+                    sbSQL =new System.Text.StringBuilder(@"select COUNT(*) as AwardLevel from NetLotteryPrize where item_Guid='" + xmlid + "' ");
                     DataTable dt3 = MyHelper.ExecuteDataTable(sbSQL.ToString());
 
                     int icount = 1;
@@ -243,13 +228,13 @@ namespace albezo
                     }
                     
                     string guid = albezo.Code.units.GetNewGuid();
-                    sbSQL = new System.Text.StringBuilder(@"insert into tbXML ");
-                    sbSQL.Append(@"(ID,ParentID ");
-                    sbSQL.Append(@",Project ");
-                    sbSQL.Append(@",StraightMoney ");
-                    sbSQL.Append(@",GroupMoney ");
-                    sbSQL.Append(@",ActivityID ");
-                    sbSQL.Append(@",XMLCount ");
+                    sbSQL = new System.Text.StringBuilder(@"insert into NetLotteryPrize ");
+                    sbSQL.Append(@"(prize_Guid,item_Guid ");
+                    sbSQL.Append(@",prize_Title ");
+                    sbSQL.Append(@",prize_Num ");
+                    sbSQL.Append(@",prize_EveryNum ");
+                    sbSQL.Append(@",prize_PicPath ");
+                    sbSQL.Append(@",prize_ButtonID ");
                     sbSQL.Append(@")"); 
                        
 
@@ -258,6 +243,7 @@ namespace albezo
                     if (MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0)
                     {
 
+                        lbxPrize.SelectedIndex = -1; //mono 的 Items.Insert(0) 不移动选中项
                         lbxPrize.Items.Insert(0, award);
                         lbxPrize.SelectedItem = award== null ? "" : award;
                         try
@@ -278,7 +264,7 @@ namespace albezo
                     }
 
                 }
-                MessageBox.Show(string.Format(albezo.Code.LangHelper.GetValue(Langt, "成功更新{0}条,错误{1}条"), okNum, errMsg));
+                MessageBox.Show(string.Format(albezo.Code.LangHelper.GetValue(Langt, "成功更新{0}条,错误{1}条"), okNum, errNum) + "\n" + errMsg);
             }
             catch (Exception ex)
             {

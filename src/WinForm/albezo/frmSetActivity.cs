@@ -63,6 +63,7 @@ namespace albezo
                     string winrate = dt.Rows[i][LangHelper.GetValue(Langt, "中奖率(‱)")].ToString() == "是" ? "1" : "0";
                     string pickup = dt.Rows[i][LangHelper.GetValue(Langt, "允许领取未抽取")].ToString() == "是" ? "1" : "0";
                     string drawbegin = dt.Rows[i][LangHelper.GetValue(Langt, "开始抽取时间")].ToString() == "是" ? "1" : "0";
+                    string limitgame = dt.Rows[i][LangHelper.GetValue(Langt, "限定游戏")].ToString() == "是" ? "1" : "0";
 
                     int pickuponly = 0;
                     int.TryParse(dt.Rows[i][LangHelper.GetValue(Langt, "PickupOnly")].ToString(), out pickuponly);
@@ -86,13 +87,14 @@ namespace albezo
                     string column28 = dt.Rows[i][LangHelper.GetValue(Langt, "Column28")].ToString() == "是" ? "1" : "0";
                     string column29 = dt.Rows[i][LangHelper.GetValue(Langt, "Column29")].ToString() == "是" ? "1" : "0";
                     string column31 = dt.Rows[i][LangHelper.GetValue(Langt, "Column31")].ToString() == "是" ? "1" : "0";
+                    string column26 = dt.Rows[i][LangHelper.GetValue(Langt, "Column26")].ToString() == "是" ? "1" : "0";
                     string column30 = dt.Rows[i][LangHelper.GetValue(Langt, "Column30")].ToString() == "是" ? "1" : "0";
 
                     int column32 = 0;
                     int.TryParse(dt.Rows[i][LangHelper.GetValue(Langt, "Column32")].ToString(), out column32);
 
                     sbSQL = new StringBuilder();
-                    sbSQL.Append("select * from lottery_activity where GUID = '" + strindex + "' ");
+                    sbSQL.Append("select * from Activity where Activity_Title = '" + strindex + "' ");
 
                     DataTable dtpi = MyHelper.ExecuteDataTable(sbSQL.ToString());
                     if (dtpi.Rows.Count == 0)
@@ -103,7 +105,7 @@ namespace albezo
                     }
 
                     sbSQL = new StringBuilder();
-                    sbSQL.Append("select * from lottery_activity where ActivityNo = '" + strcode + "' ");
+                    sbSQL.Append("select * from Program where Program_Title = '" + strcode + "' ");
 
                     dtpi = MyHelper.ExecuteDataTable(sbSQL.ToString());
                     if (dtpi.Rows.Count == 0)
@@ -115,10 +117,10 @@ namespace albezo
 
                     string GroupGUID = "";
                     sbSQL = new StringBuilder();
-                    sbSQL.Append("select a.GUID ");
-                    sbSQL.Append(" from lottery_activity a ");
-                    sbSQL.Append(" where a.GUID = '" + strindex + "' ");
-                    sbSQL.Append(" and a.ActivityNo = '" + strcode + "' ");
+                    sbSQL.Append("select p.Program_Guid as GUID ");
+                    sbSQL.Append(" from Program p inner join Activity a on a.Activity_Guid = p.activity_Guid ");
+                    sbSQL.Append(" where a.Activity_Title = '" + strindex + "' ");
+                    sbSQL.Append(" and p.Program_Title = '" + strcode + "' ");
 
                     dtpi = MyHelper.ExecuteDataTable(sbSQL.ToString());
                     if (dtpi.Rows.Count == 0)
@@ -142,11 +144,9 @@ namespace albezo
 
                     sbSQL = new StringBuilder();
                     sbSQL.Append("select b.* ");
-                    sbSQL.Append(" from lottery_activity a ");
-                    sbSQL.Append(" inner join lottery_activity b on b.GroupGUID = a.GUID ");
-                    sbSQL.Append(" where a.GUID = '" + strindex + "' ");
-                    sbSQL.Append(" and a.ActivityNo = '" + strcode + "' ");
-                    sbSQL.Append(" and b.ActivityName = '" + strname + "' ");
+                    sbSQL.Append(" from TItem b ");
+                    sbSQL.Append(" where b.program_Guid = '" + GroupGUID + "' ");
+                    sbSQL.Append(" and b.item_Title = '" + strname + "' ");
 
                     dtpi = MyHelper.ExecuteDataTable(sbSQL.ToString());
                     if (dtpi.Rows.Count == 1)
@@ -178,7 +178,7 @@ namespace albezo
                     }
 
                     int order = 1;
-                    sbSQL = new StringBuilder("select max(XID) as MaxXID from lottery_activity where GroupGUID = '" + GroupGUID + "' ");
+                    sbSQL = new StringBuilder("select max(item_orderby) as MaxXID from TItem where program_Guid = '" + GroupGUID + "' ");
                     dtpi = MyHelper.ExecuteDataTable(sbSQL.ToString());
                     if (dtpi.Rows.Count == 1)
                     {
@@ -193,20 +193,21 @@ namespace albezo
                     }
 
                     string newGuid = units.GetNewGuid();
-                    sbSQL = new StringBuilder("insert into lottery_activity (");
-                    sbSQL.Append("GUID,GroupGUID,ActivityName,DisplayIndex,AddFixDayAfterPass,MapCode,FixDayFlag,AllowRaw,");
-                    sbSQL.Append("PickupBeginFlag,PickupEndFlag,DrawEndFlag,WinRateFlag,AllowPickup,DrawBeginFlag,");
-                    sbSQL.Append("PickupOnly,RewardBase,LotteryType,Once,Column25,XID,BeginTime,EndTime,DisplayType,");
-                    sbSQL.Append("BonusRule,Column24,IncomeRule,Column24Copy,Column27,Column28,Column29,Column31,Column30,Column32");
+                    sbSQL = new StringBuilder("insert into TItem (");
+                    sbSQL.Append("item_Guid,program_Guid,item_Title,item_IsPrizeRolling,item_IsPrizePicRolling,item_IsPrizeShow,item_IsPrizePicShow,item_IsPrizeRand,");
+                    sbSQL.Append("item_Isuser_NoShow,item_Isuser_NoRolling,item_Isuser_NameRolling,item_IsUserPicShow,item_IsUserPicRolling,item_Isuser_NameShow,");
+                    sbSQL.Append("item_PlaceNum,item_OpenPrizeNum,item_EveryTurn,item_ColumnsNum,item_BackgroundImage,item_orderby,item_Remark,item_Isitem_RemarkShow,item_Isitem_TitleShow,");
+                    sbSQL.Append("item_IsListPrizeTitleRolling,item_IsListPrizePicRolling,item_IsListPrizeTitleShow,item_IsListPrizePicShow,item_IsOnlySignin,item_IsSubstring,item_IsSubstringLeft,item_IsSubstringCenter,item_IsSubstringRight,item_SubstringNum");
                     sbSQL.Append(") values ('");
                     sbSQL.Append(newGuid + "','" + GroupGUID + "','" + strname + "' ");
-                    sbSQL.Append(",'" + displayindex + "','" + fixday + "','" + mapcode + "','" + fixday + "','" + lumosity + "','" + pickupbegin + "','" + pickupend + "','" + drawend + "','" + winrate + "','" + pickup + "','" + drawbegin + "' ");
+                    sbSQL.Append(",'" + displayindex + "','" + fixday + "','" + mapcode + "','" + limitgame + "','" + lumosity + "','" + pickupbegin + "','" + pickupend + "','" + drawend + "','" + winrate + "','" + pickup + "','" + drawbegin + "' ");
                     sbSQL.Append(",'" + pickuponly.ToString() + "','" + rewardbase.ToString() + "','" + lotterytype.ToString() + "','" + once.ToString() + "','" + column25 + "'," + order.ToString() + ",'" + begintime + "','" + endtime + "','" + displaytype + "' ");
-                    sbSQL.Append(",'" + bonus + "','" + column24 + "','" + income + "','" + column24 + "','" + column27 + "' ");
+                    sbSQL.Append(",'" + bonus + "','" + column24 + "','" + income + "','" + column26 + "','" + column27 + "' ");
                     sbSQL.Append(",'" + column28 + "','" + column29 + "','" + column31 + "','" + column30 + "','" + column32.ToString() + "')");
 
                     if (MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0)
                     {
+                        lbxItem.SelectedIndex = -1; //mono 的 Items.Insert(0) 不移动选中项
                         lbxItem.Items.Insert(0, strname);
                         lbxItem.SelectedItem = strname;
                         txtprize_Guid.Text = "";

@@ -87,7 +87,7 @@ namespace albezo
                     string ProPapr_itemName = "";
                     try
                     {
-                        ProPapr_itemName = units.program_MainpartDataTable().Select(vJiGl01UUJfXfNWas3.DyyVDbaRvM1YfIq9il.KX0HrYNeb(132364) + ProPapr_itemID + vJiGl01UUJfXfNWas3.DyyVDbaRvM1YfIq9il.KX0HrYNeb(9452))[0][vJiGl01UUJfXfNWas3.DyyVDbaRvM1YfIq9il.KX0HrYNeb(63148)].ToString();
+                        ProPapr_itemName = ((DataTable)cmbprogram_Mainpart.DataSource).Select(vJiGl01UUJfXfNWas3.DyyVDbaRvM1YfIq9il.KX0HrYNeb(132364) + ProPapr_itemID + vJiGl01UUJfXfNWas3.DyyVDbaRvM1YfIq9il.KX0HrYNeb(9452))[0][vJiGl01UUJfXfNWas3.DyyVDbaRvM1YfIq9il.KX0HrYNeb(63148)].ToString();
                     }
                     catch
                     { }
@@ -307,6 +307,7 @@ namespace albezo
 
                     if (MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0)
                     {
+                        lbxProgram.SelectedIndex = -1; //mono 的 Items.Insert(0) 不移动选中项
                         lbxProgram.Items.Insert(0, ProName);
                         lbxProgram.SelectedItem = ProName;
 

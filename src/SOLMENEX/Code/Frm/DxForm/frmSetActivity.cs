@@ -222,8 +222,8 @@ namespace albezo
                     #endregion
 
                     sbSQL = new StringBuilder();
-                    sbSQL.Append(" select Activity_Guid i0,Program_Guid i1,Item_Guid i2 from TY_Activity a left join TY_ActivityProgram p on a.Guid=p.Activity_Guid left join TY_ActivityItem i on p.Guid=i.Program_Guid ");
-                    sbSQL.Append(" left join TY_Item d on i.Item_Guid=d.Guid where d.Name=N'" + value1 + "'  ");
+                    sbSQL.Append(" select Activity_Guid i0 from Activity a ");
+                    sbSQL.Append(" where a.Activity_Title=N'" + value1 + "'  ");
                     DataTable dtactivity = MyHelper.ExecuteDataTable(sbSQL.ToString());
                     if (dtactivity.Rows.Count == 1)
                     {
@@ -232,13 +232,13 @@ namespace albezo
                     }
                     else
                     {
-                        if (value21 == "1")//先删除抽奖活动中奖记录
+                        if (value21 == "1")//默认活动只有一个
                         {
-                            MyHelper.ExecuteNonQuery(" Delete from TY_Winnerdist ");
+                            MyHelper.ExecuteNonQuery(" update Activity set Activity_IsDefault=0 ");
                         }
                         int drOrder = 1;
-                        sbSQL = new StringBuilder(" select max(p.PrintOrder)+1 c1 ");
-                        sbSQL.Append(" from TY_Activity a left join TY_ActivityProgram p on a.Guid=p.Activity_Guid  ");
+                        sbSQL = new StringBuilder(" select max(a.MakeCode)+1 c1 ");
+                        sbSQL.Append(" from Activity a  ");
                         dtactivity = MyHelper.ExecuteDataTable(sbSQL.ToString());
                         if (dtactivity.Rows.Count == 1)
                         {
@@ -252,10 +252,11 @@ namespace albezo
                             }
                         }
                         string newGuid = units.GetNewGuid();
-                        sbSQL = new StringBuilder(" Insert into TY_Activity(Guid,Name,prizedrawAutoFlag,prizedrawManualFlag,UseStartDate,UseendDate,StartTime ");
-                        sbSQL.Append(",EndTime,FrontEndUrl,picurl,pic,picW,picH,dmurl,dmpic,hotelsurl,hotelspic,Remark,CreatedOn,Order1,period_on,prizeRange_on,BGPicFlag,NumFlag,VIPSet_Guid ");
-                        sbSQL.Append(",GiftWalley,oncepay,onceget,IsBomb,MondayFlag,DayFlag,ymdFlag,WaveetylcardFlag,Buyc,RandomSeatPic,GameFlag,SMSsendFlag,Agio ");
-                        sbSQL.Append(",Price,sendc,randompcl,LotteryGuid) values(N'");
+                        sbSQL = new StringBuilder(" Insert into Activity(Activity_Guid,Activity_Title,Activity_FirstCouplet,Activity_SecondCouplet,Activity_BackgroundImage,Activity_SigninBackgroundImage,Activity_BackMusic ");
+                        sbSQL.Append(",Activity_XinyunBangdanText,Activity_IsDefault,MakeCode,Activity_BeginTextBegin,Activity_BeginTextEnd,Activity_BeginTextLoading,Activity_BeginTextDrawing,Activity_BeginTextEnding,Activity_BeginTextFull ");
+                        sbSQL.Append(",Activity_Subhead,Activity_IsShowTitle,Activity_IsShowSubhead,Activity_IsShowCouplet,Activity_IsShowXinyunBangdan,Activity_IsShowBegin,Activity_BeginTime,Activity_EndTime,Activity_Contact,Activity_Tel,Activity_Mobile,Activity_Fax ");
+                        sbSQL.Append(",Activity_Address,Activity_Postcode,Activity_HostOrganizer,Activity_CoOrganizer,Activity_Email,Activity_Homepage,Activity_IsShowSigninTitle,Activity_IsShowSigninSubhead,Activity_IsOpenBackMusic,Activity_IsShowTicketTitle ");
+                        sbSQL.Append(",Activity_SigninTitle,Activity_SigninSubhead,Activity_TicketTitle) values(N'");
                         sbSQL.Append(newGuid + "','" + value1 + "','" + value2 + "','" + value3 + "','" + value17 + "','" + value18 + "','" + value19 + "','" + value20 + "'," + value21 + "," + drOrder.ToString() + ",'" + value22 + "','" + value26 + "','" + value23 + "','" + value24 + "','" + value25 + "','" + value27 + "'");
                         sbSQL.Append(",N'" + value4 + "'");
                         sbSQL.Append("," + value5);
@@ -289,6 +290,7 @@ namespace albezo
                             txtprogram_Guid.Text = "";
                             txtitem_Guid.Text = "";
                             txtprize_Guid.Text = "";
+                            lbxActivity.SelectedIndex = -1; //mono 的 Items.Insert(0) 不移动选中项
                             lbxActivity.Items.Insert(0, value1);
                             lbxActivity.SelectedItem = value1;
                             try
