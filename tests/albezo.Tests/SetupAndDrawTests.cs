@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using albezo.Code;
@@ -553,6 +554,207 @@ namespace albezo.Tests
                 finally
                 {
                     Unseed();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Clicks a tab's 导出, saves the file where the save dialog is told, and reads it back (title row = column names).
+        /// </summary>
+        private static DataTable Export(FormDriver driver, Form setup, int page, string button, string path)
+        {
+            driver.WhenFileDialogShown(path);
+            Click(setup, page, button);
+            return File.Exists(path) ? ExcelNPOIHelper.ImportExceltoDt(path, "", 0) : null;
+        }
+
+        /// <summary>
+        /// Writes the rows to the Excel file and imports it through the tab's 导入 as a person would (browse, import).
+        /// </summary>
+        private static void Import(FormDriver driver, Form setup, int page, string button, DataTable rows, string path)
+        {
+            ExcelNPOIHelper.ExportExcel(rows, path, "", "Sheet1", 0, null);
+            driver.WhenShown<frmImportInfo>(form =>
+            {
+                driver.WhenFileDialogShown(path);
+                FormDriver.Click(form, "btnOpenFile");
+                FormDriver.Click(form, "btnLendIN");
+            });
+            Click(setup, page, button);
+        }
+
+        private static DataRow Copy(DataTable sheet, string column, string from, string to)
+        {
+            DataRow row = sheet.Rows.Add(sheet.Rows.Cast<DataRow>().First(r => r[column].ToString() == from).ItemArray);
+            row[column] = to;
+            return row;
+        }
+
+        [Fact]
+        public void TheActivityTabExportsItsActivitiesAndImportsAnAddedOne()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "albezo-activities-" + Guid.NewGuid() + ".xls");
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    Seed();
+                    frmSetActivity setup = OpenSetup();
+                    DataTable sheet = Export(driver, setup, 0, "btnactivityExport", path);
+                    DataRow seeded = sheet.Rows.Cast<DataRow>().Single(r => r["活动标题"].ToString() == "设置抽奖活动");
+                    Assert.Equal(new[] { "是", "是", "是", "否" }, new[] { "显示标题", "设为默认活动", "显示开始按钮", "开启背景音乐" }.Select(c => seeded[c].ToString()).ToArray());
+                    Assert.Contains(sheet.Rows.Cast<DataRow>(), r => r["活动标题"].ToString() == "第二活动");
+
+                    DataRow added = Copy(sheet, "活动标题", "设置抽奖活动", "导入的活动");
+                    added["设为默认活动"] = "否";
+                    added["按钮-开始"] = "开抽";
+                    Import(driver, setup, 0, "btnactivityImport", sheet, path);
+                    Assert.Contains("导入的活动", List(setup, "lbxActivity"));
+                    Assert.Equal("导入的活动", FormDriver.Find<TextBox>(setup, "txtactivity_Title").Text);
+                    Assert.Equal(new[] { "1", "0", "1", "0", "开抽" }, Rows("select Activity_IsShowTitle,Activity_IsDefault,Activity_IsShowBegin,Activity_IsOpenBackMusic,Activity_BeginTextBegin from Activity where Activity_Title='导入的活动'").Rows[0].ItemArray.Select(Convert.ToString).ToArray());
+                    // the activities already there are skipped
+                    Assert.Contains(driver.Messages, m => m.StartsWith("成功导入1条") && m.Contains("行,活动设置抽奖活动已存在,跳过"));
+                }
+                finally
+                {
+                    Run("delete from Activity where Activity_Title='导入的活动'");
+                    Unseed();
+                    File.Delete(path);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheProgramTabExportsTheActivitysProgramsAndImportsAnAddedOne()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "albezo-programs-" + Guid.NewGuid() + ".xls");
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    Seed();
+                    frmSetActivity setup = OpenSetup();
+                    DataTable sheet = Export(driver, setup, 1, "btnprogramExport", path);
+                    Assert.Equal(new[] { "设置抽奖方案", "第二方案" }, sheet.Rows.Cast<DataRow>().Select(r => r["节目名称"].ToString()).ToArray());
+                    Assert.Equal(new[] { "设置抽奖活动", "user_Name", "3", "否" }, new[] { "活动名称", "主要信息", "滚动间隔时间", "是否打开开始音乐" }.Select(c => sheet.Rows[0][c].ToString()).ToArray());
+
+                    DataRow added = Copy(sheet, "节目名称", "设置抽奖方案", "导入的方案");
+                    added["滚动公告间隔时间"] = "100";
+                    Import(driver, setup, 1, "btnprogramImport", sheet, path);
+                    Assert.Contains("导入的方案", List(setup, "lbxProgram"));
+                    Assert.Equal("导入的方案", FormDriver.Find<TextBox>(setup, "txtprogram_Title").Text);
+                    Assert.Equal(new[] { A, "user_Name", "3", "100", "3" }, Rows("select activity_Guid,program_mainpart,program_Interval,program_RollingNoticeInterval,program_OrderBy from Program where Program_Title='导入的方案'").Rows[0].ItemArray.Select(Convert.ToString).ToArray());
+                }
+                finally
+                {
+                    Run("delete from Program where Program_Title='导入的方案'");
+                    Unseed();
+                    File.Delete(path);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheItemTabExportsTheProgramsItemsAndImportsAnAddedOne()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "albezo-items-" + Guid.NewGuid() + ".xls");
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    Seed();
+                    frmSetActivity setup = OpenSetup();
+                    DataTable sheet = Export(driver, setup, 2, "btnitemExport", path);
+                    Assert.Equal(new[] { "设置一等奖", "设置二等奖" }, sheet.Rows.Cast<DataRow>().Select(r => r["活动名称"].ToString()).ToArray());
+                    Assert.Equal(new[] { "设置抽奖活动", "设置抽奖方案", "4", "2", "是" }, new[] { "活动序号", "活动编号", "PickupOnly", "LotteryType", "DisplayType" }.Select(c => sheet.Rows[1][c].ToString()).ToArray());
+
+                    DataRow added = Copy(sheet, "活动名称", "设置二等奖", "导入的奖项");
+                    added["PickupOnly"] = "6";
+                    added["限定游戏"] = "是";
+                    Import(driver, setup, 2, "btnitemImport", sheet, path);
+                    Assert.Contains("导入的奖项", List(setup, "lbxItem"));
+                    Assert.Equal("导入的奖项", FormDriver.Find<TextBox>(setup, "txtitem_Title").Text);
+                    Assert.Equal(new[] { P, "6", "2", "2", "3", "1", "0" }, Rows("select program_Guid,item_PlaceNum,item_EveryTurn,item_ColumnsNum,item_orderby,item_IsPrizePicShow,item_IsPrizePicRolling from TItem where item_Title='导入的奖项'").Rows[0].ItemArray.Select(Convert.ToString).ToArray());
+                }
+                finally
+                {
+                    Run("delete from TItem where item_Title='导入的奖项'");
+                    Unseed();
+                    File.Delete(path);
+                }
+            }
+        }
+
+        [Fact]
+        public void ThePrizeTabExportsTheItemsPrizesAndImportsAnAddedOne()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "albezo-prizes-" + Guid.NewGuid() + ".xls");
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    Seed();
+                    frmSetActivity setup = OpenSetup();
+                    Select(setup, "lbxItem", "设置二等奖");
+                    DataTable sheet = Export(driver, setup, 3, "btnprizeExport", path);
+                    Assert.Equal(new[] { "设置抽奖活动,设置抽奖方案,设置二等奖,手机,2,1,", "设置抽奖活动,设置抽奖方案,设置二等奖,耳机,2,1," }, sheet.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)).ToArray());
+
+                    DataRow added = Copy(sheet, "活动期奖项名", "耳机", "导入的奖品");
+                    added["平级金额"] = "4";
+                    added["同级个数"] = "2";
+                    Import(driver, setup, 3, "btnprizeImport", sheet, path);
+                    Assert.Contains("导入的奖品", List(setup, "lbxPrize"));
+                    Assert.Equal("导入的奖品", FormDriver.Find<TextBox>(setup, "txtprize_Title").Text);
+                    Assert.Contains(driver.Messages, m => m.StartsWith("成功更新1条,错误2条"));
+                    Assert.Equal(new[] { I2, "4", "2", "3" }, Rows("select item_Guid,prize_Num,prize_EveryNum,prize_ButtonID from NetLotteryPrize where prize_Title='导入的奖品'").Rows[0].ItemArray.Select(Convert.ToString).ToArray());
+                }
+                finally
+                {
+                    Run("delete from NetLotteryPrize where prize_Title='导入的奖品'");
+                    Unseed();
+                    File.Delete(path);
+                }
+            }
+        }
+
+        [Fact]
+        public void AnExportWithNoRowsAndAnImportedRowOfAnotherActivitysProgramGiveTheCodesMessages()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "albezo-items-" + Guid.NewGuid() + ".xls");
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    Seed();
+                    frmSetActivity setup = OpenSetup();
+                    DataTable sheet = Export(driver, setup, 2, "btnitemExport", path);
+                    File.Delete(path);
+
+                    // the second activity has no programs: nothing to save
+                    Select(setup, "lbxActivity", "第二活动");
+                    Assert.Null(Export(driver, setup, 1, "btnprogramExport", path));
+                    Assert.StartsWith("未查询到模板文件", driver.Messages.Single());
+                    driver.Messages.Clear();
+
+                    // a text line (the txt/csv tab, columns in the template's order) naming the program under the other activity
+                    DataRow added = Copy(sheet, "活动名称", "设置一等奖", "导入的奖项");
+                    added["活动序号"] = "第二活动";
+                    driver.WhenShown<frmImportInfo>(form =>
+                    {
+                        FormDriver.Find<TabControl>(form, "tabControl1").SelectedTab = FormDriver.Find<TabPage>(form, "tabPage1");
+                        Application.DoEvents();
+                        FormDriver.Find<TextBox>(form, "txtUserInfo").Text = string.Join(",", added.ItemArray) + "\r\n";
+                        FormDriver.Click(form, "btnLendINTXT");
+                    });
+                    Click(setup, 2, "btnitemImport");
+                    Assert.Contains(driver.Messages, m => m.StartsWith("活动导入成功 0 个,1 个失败。第1行,活动编号在活动表中不存在！设置抽奖方案，与活动序号第二活动不匹配！"));
+                    Assert.Empty(Column("select item_Guid from TItem where item_Title='导入的奖项'"));
+                }
+                finally
+                {
+                    Run("delete from TItem where item_Title='导入的奖项'");
+                    Unseed();
+                    File.Delete(path);
                 }
             }
         }
