@@ -215,12 +215,18 @@ namespace albezo
         }
        
         /// <summary>
+        /// 正在读入选择的节目：遮罩位、主要信息的联动不执行（显示保存的值）
+        /// </summary>
+        private bool program_Loading = false;
+
+        /// <summary>
         /// 更改选择的节目
         /// </summary>
         private void program_SelectedIndexChanged()
         {
             try
             {
+                program_Loading = true;
                 #region 程序处理
                 string activity_Guid = this.txtactivity_Guid.Text.ToString();
                 string program = lbxProgram.SelectedItem.ToString();
@@ -285,6 +291,10 @@ namespace albezo
             catch
             {
 
+            }
+            finally
+            {
+                program_Loading = false;
             }
         }
         #endregion

@@ -428,7 +428,8 @@ BEGIN
 END;
 -- 轮次计划 frmItemPlanTurn：环节（即 TItem 的奖项：编号 item_orderby、名额 item_PlaceNum）、分组、选手、环节选手（每组每轮的名额）
 CREATE VIEW albezo_Entry AS SELECT item_Guid, program_Guid, item_orderby AS item_Num, item_Title, IFNULL(item_PlaceNum, 0) AS item_PlanNum, IFNULL(item_PlaceNum, 0) AS item_PlaceNum, IFNULL(item_EveryTurn, 0) AS item_EveryTurn FROM TItem;
-CREATE TABLE albezo_Class (class_Guid TEXT, class_No TEXT, class_Title TEXT);
+-- 分组即人员分类（frmClass 维护的 _albezo_cls_CLSFirst，频道 2）
+CREATE VIEW albezo_Class AS SELECT Class_Guid AS class_Guid, Class_No AS class_No, Class_Title AS class_Title FROM _albezo_cls_CLSFirst WHERE Channel_Id = 2;
 CREATE TABLE albezo_User (user_No TEXT, user_Num TEXT, user_Type INTEGER, user_TempNum INTEGER);
 CREATE TABLE albezo_Users (user_No TEXT);
 CREATE TABLE albezo_UserItem (itemuser_Guid TEXT, item_Guid TEXT, class_Guid TEXT, user_No TEXT, itemuser_ItemType INTEGER, itemuser_PlaceNum INTEGER, itemuser_TempNum INTEGER, itemuser_Display TEXT, itemuser_SortID INTEGER, itemuser_RandVal INTEGER);
@@ -651,7 +652,8 @@ CREATE VIEW Award AS
 -- 抽奖 frmLottery：轮次计划（TurnPlanTable = turnplan）
 CREATE TABLE turnplan (turnplan_pgid TEXT, turnplan_classid TEXT, turnplan_everynum INTEGER, turnplan_turnno INTEGER, turnplan_orderno INTEGER, turnplan_isvalid INTEGER);
 -- 抽奖 frmLottery：指定中奖、奖项与方案、方案、签到、奖品发放、部门（getdesignateuser、PrintByFastReport）
-CREATE TABLE designateuser (item_Guid TEXT, x_user_ID TEXT);
+-- 指定中奖人员（designateuser）：即项目人员名单 frmItemuser 写入的 NetLotteryItemUser（itemuser_TypeID 2=指定中奖）
+CREATE VIEW designateuser AS SELECT item_Guid, user_No AS x_user_ID FROM NetLotteryItemUser WHERE itemuser_TypeID = 2;
 CREATE TABLE linkitemgroup (Item_Guid TEXT, x_Program_Guid TEXT);
 CREATE TABLE Program (Program_Guid TEXT, x_Activity_Guid TEXT, Program_Title TEXT, SortIndex INTEGER, activity_Guid TEXT, program_IsAllowRepickSameitem TEXT, program_IsallowRepickAnotheritem TEXT, program_IsShowCongratulationsPic TEXT, program_mainpart TEXT, program_MainPartDefaultXX TEXT, program_user_NameDefaultXX TEXT, program_PrizeTitleDefaultXX TEXT, program_PrizeTitleDefaultWait TEXT, program_mainpartMaxLength INTEGER, program_IsShowRollingNotice TEXT, program_RollingNoticeBatchNum INTEGER, program_RollingNoticeInterval INTEGER, program_RollingNoticeDirect TEXT, program_MainPartDefaultWait TEXT, program_user_NameDefaultWait TEXT, program_CongratulationsImage TEXT, program_BackgroundImage TEXT, program_IsOpenBeginMusic TEXT, program_BeginMusic TEXT, program_IsOpenEndMusic TEXT, program_EndMusic TEXT, program_EndSeconds INTEGER, program_OrderBy INTEGER, program_IsShowStar TEXT, program_StarBegin INTEGER, program_StarEnd INTEGER, program_StarChar TEXT, program_Interval INTEGER, program_IsRollingNoticeBatch TEXT, program_IsShowAwardCount TEXT, program_IsRollingNoticeItemAsc TEXT, program_IsRollingNoticeItemDesc TEXT, program_RollingNoticeTitleFormat TEXT, program_RollingNoticeConFormat TEXT, program_RollingNoticeUserFormat TEXT, program_AwardCountFormat TEXT, program_RollingNoticeUserColumnsNum INTEGER);
 -- 仅限已签到人员（Set_UserCount、getdesignateuser）：签到名单写入签到时间（signInTime）且未作废的签到记录
@@ -662,8 +664,11 @@ CREATE TABLE Department (Department_Guid TEXT, Department_Name TEXT);
 CREATE TABLE dqs_user (user_phone TEXT, grade_level TEXT, InstTitle TEXT, instId TEXT, instDistrictcode TEXT, SchoolId TEXT, SchoolTitle TEXT, SchoolDistrictcode TEXT);
 CREATE TABLE dqs_schoolPrize (instId TEXT, grade_level TEXT);
 -- 抽奖 frmLottery：轮次条件、指定人员、未中奖统计（StartAwards、GetNextUserData、EndAwards、InitDeskPrize）
-CREATE TABLE albezo_Activity_Turn (turnplan_Guid TEXT, turnplan_TurnNo INTEGER, turnplan_class_Guid TEXT, turnplan_class_Title TEXT, turnplan_EveryTurn INTEGER);
-CREATE TABLE albezo_Activity_Designate (designate_project TEXT, designate_isuse INTEGER, designate_type INTEGER, designate_condition TEXT);
+-- 轮次条件即轮次计划 frmItemPlanTurn 写入的 albezo_UserItem：指定（itemuser_ItemType=1）的分组每轮一行（itemuser_TempNum 轮次、itemuser_PlaceNum 该轮名额），
+-- 各分组的合计行（无轮次）即指定条件（designate_type=3，designate_condition 为分组）
+CREATE VIEW albezo_Activity_Turn AS SELECT iu.item_Guid AS turnplan_Guid, iu.itemuser_TempNum AS turnplan_TurnNo, iu.class_Guid AS turnplan_class_Guid, c.class_Title AS turnplan_class_Title, iu.itemuser_PlaceNum AS turnplan_EveryTurn
+    FROM albezo_UserItem iu LEFT JOIN albezo_Class c ON c.class_Guid = iu.class_Guid WHERE iu.itemuser_ItemType = 1 AND iu.itemuser_TempNum IS NOT NULL AND iu.user_No IS NULL;
+CREATE VIEW albezo_Activity_Designate AS SELECT item_Guid AS designate_project, 1 AS designate_isuse, 3 AS designate_type, class_Guid AS designate_condition FROM albezo_UserItem WHERE itemuser_ItemType = 1 AND itemuser_TempNum IS NULL AND user_No IS NULL;
 -- 奖项已抽满（EndAwards）：每个有效的中奖行一行（抽奖写入 Prize 的中奖行，取消中奖的不算）
 CREATE VIEW albezo_Activity_AwardsNull AS SELECT Item_Guid AS awardsnull_itemGuid, 1 AS awardsnull_NoAwards, IFNULL(Award_EveryNum, 1) AS awardsnull_PrizeCount FROM Prize WHERE Award_ID IS NOT NULL AND Del_User IS NULL;
 CREATE TABLE albezo_content4turnplan (Item_Guid TEXT, turnplan_turnNo INTEGER, turnplan_class_OrderID INTEGER, turnplan_class_Title TEXT, turnplan_class_EveryTurn INTEGER);
@@ -1838,3 +1843,6 @@ INSERT INTO Sys_buttonTitles (form_Name, prog_Name, button_Text, tempValue, disa
     ('frmLottery', 'lblRollingNotice', '滚动通知', '17', '', 17),
     ('frmLottery', 'menuStrip1', '菜单栏', '18', '', 18),
     ('frmLottery', 'ControlSet', '控件显示设置面板', '19', '', 19);
+-- issue 11：项目人员名单 frmItemuser 按编号添加人员时的提示
+INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value, lr_type) VALUES
+    ('2052', 'frmItemuser', '没有该编号的人员', '没有该编号的人员', 'Text');

@@ -27,6 +27,8 @@ namespace albezo.Tests
         private const string X2 = "20000000-0000-0000-0000-0000000000d2";
         private const string X3 = "20000000-0000-0000-0000-0000000000d3";
         private const string X4 = "20000000-0000-0000-0000-0000000000d4";
+        private const string C1 = "20000000-0000-0000-0000-0000000000e1";
+        private const string C2 = "20000000-0000-0000-0000-0000000000e2";
 
         private static string[] Column(string sql)
         {
@@ -83,6 +85,9 @@ namespace albezo.Tests
             Run("delete from Activity where Activity_Guid like '20000000-%'");
             Run("delete from userTable where user_No like 'S90%'");
             Run("delete from signin_Info where activity_Guid like '20000000-%'");
+            Run("delete from albezo_UserItem where item_Guid like '20000000-%'");
+            Run("delete from NetLotteryItemUser where item_Guid like '20000000-%'");
+            Run("delete from _albezo_cls_CLSFirst where Class_Guid like '20000000-%'");
         }
 
         private static frmLottery OpenDraw()
@@ -755,6 +760,174 @@ namespace albezo.Tests
                     Run("delete from TItem where item_Title='导入的奖项'");
                     Unseed();
                     File.Delete(path);
+                }
+            }
+        }
+
+        [Fact]
+        public void SelectingAProgramShowsItsSavedSettingsWithoutAMessageAndSavingItUnchangedKeepsThem()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    Seed();
+                    Run("update Program set program_MainPartDefaultXX='****',program_IsShowStar='0',program_StarChar='*',program_StarBegin=0,program_StarEnd=0,program_RollingNoticeInterval=100,program_EndSeconds=3 where Program_Guid='" + P + "'");
+                    Run("update Program set program_MainPartDefaultXX='设**',program_IsShowStar='1',program_StarChar='*',program_StarBegin=2,program_StarEnd=3 where Program_Guid='" + P2 + "'");
+                    frmSetActivity setup = OpenSetup();
+                    Func<string[]> shown = () => new[] { "txtprogram_MainPartDefaultXX", "txtprogram_StarBegin", "txtprogram_StarEnd", "txtprogram_StarChar" }.Select(n => FormDriver.Find<TextBox>(setup, n).Text).ToArray();
+
+                    // a starred program and one with the star mask off read back as saved
+                    Select(setup, "lbxProgram", "第二方案");
+                    Assert.Equal(new[] { "设**", "2", "3", "*" }, shown());
+                    Assert.True(FormDriver.Find<CheckBox>(setup, "chbprogram_IsShowStar").Checked);
+                    Select(setup, "lbxProgram", "设置抽奖方案");
+                    Assert.Equal(new[] { "****", "0", "0", "*" }, shown());
+                    Assert.Empty(driver.Messages);
+
+                    // saving it unchanged keeps them
+                    Click(setup, 1, "btnprogramSave");
+                    Assert.Contains(driver.Messages, m => m.Contains("修改节目成功"));
+                    Assert.Equal(new[] { "****" }, Column("select program_MainPartDefaultXX from Program where Program_Guid='" + P + "'"));
+                }
+                finally
+                {
+                    Unseed();
+                }
+            }
+        }
+
+        [Fact]
+        public void CopyingAnItemAddsItWithItsPrizesAfterTheOthers()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    Seed();
+                    frmSetActivity setup = OpenSetup();
+                    Select(setup, "lbxItem", "设置二等奖");
+                    Click(setup, 2, "btnitemCopy");
+                    DataTable copy = Rows("select item_Guid,item_PlaceNum,item_EveryTurn,item_orderby from TItem where program_Guid='" + P + "' and item_Title='（复制）设置二等奖'");
+                    Assert.Equal(1, copy.Rows.Count);
+                    Assert.Equal(new[] { "4", "2", "3" }, copy.Rows[0].ItemArray.Skip(1).Select(Convert.ToString).ToArray());
+                    Assert.Equal(new[] { "手机", "耳机" }, Column("select prize_Title from NetLotteryPrize where item_Guid='" + copy.Rows[0][0] + "' order by prize_ButtonID"));
+                    Assert.Equal(new[] { "设置一等奖", "设置二等奖", "（复制）设置二等奖" }, List(setup, "lbxItem"));
+                    Assert.Contains(driver.Messages, m => m.Contains("复制成功"));
+                }
+                finally
+                {
+                    Unseed();
+                }
+            }
+        }
+
+        [Fact]
+        public void ARoundPlanByCategoryGivesEachRoundsWinnersFromItsCategory()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    Seed();
+                    // two participant categories (with numbers): S901–S902 and S903–S905
+                    foreach (string[] c in new[] { new[] { C1, "A1", "设置甲组" }, new[] { C2, "B1", "设置乙组" } })
+                    {
+                        Run("insert into _albezo_cls_CLSFirst(Class_Guid,Channel_Id,Class_IsSys,Class_No,Class_Title,Class_OrderID,Class_Level,Class_Isuse) values('" + c[0] + "',2,0,'" + c[1] + "','" + c[2] + "',90,1,1)");
+                    }
+                    Run("update userTable set class_Guid='" + C1 + "' where user_No in ('S901','S902')");
+                    Run("update userTable set class_Guid='" + C2 + "' where user_No in ('S903','S904','S905')");
+                    frmSetActivity setup = OpenSetup();
+                    Select(setup, "lbxItem", "设置二等奖");
+                    string[] listed = null;
+                    driver.WhenShown<frmItemPlanTurn>(form =>
+                    {
+                        DataGridView grid = FormDriver.Find<DataGridView>(form, "dgvItemClass");
+                        FormDriver.WaitFor(() => grid.Columns.Contains("it_Turn_2"));
+                        DateTime filled = DateTime.Now.AddSeconds(1);
+                        FormDriver.WaitFor(() => DateTime.Now > filled);
+                        DataGridViewRow[] rows = grid.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["ic_class_Title"].Value).StartsWith("设置")).ToArray();
+                        listed = rows.Select(r => r.Cells["ic_class_Title"].Value + "," + r.Cells["ic_classuser_Num"].Value).ToArray();
+                        // the first category takes both places of round 1, the second both of round 2
+                        foreach (DataGridViewRow row in rows)
+                        {
+                            bool first = Convert.ToString(row.Cells["ic_class_Guid"].Value) == C1;
+                            row.Cells["ic_itemclass_Type"].Value = "指定";
+                            row.Cells["it_Turn_1"].Value = first ? "2" : "0";
+                            row.Cells["it_Turn_2"].Value = first ? "0" : "2";
+                        }
+                        FormDriver.Click(form, "btnItemClass_PlaceNumSave");
+                        form.Close();
+                    });
+                    Click(setup, 2, "btnItemPlanTurn");
+                    Assert.Equal(new[] { "设置甲组,2", "设置乙组,3" }, listed);
+                    Assert.Contains(driver.Messages, m => m.Contains("保存成功"));
+                    Assert.Equal(new[] { "1,设置甲组,2", "1,设置乙组,0", "2,设置甲组,0", "2,设置乙组,2" }, Column("select turnplan_TurnNo||','||turnplan_class_Title||','||turnplan_EveryTurn from albezo_Activity_Turn where turnplan_Guid='" + I2 + "' order by turnplan_TurnNo,turnplan_class_Guid"));
+
+                    frmLottery lottery = OpenDraw();
+                    SelectItem(lottery, "设置二等奖");
+                    DrawRound(lottery);
+                    Assert.Equal(new[] { "S901", "S902" }, Column("select Award_ID from Prize where Item_Guid='" + I2 + "' and Award_TurnNo=1 order by Award_ID"));
+                    // the first category is used up; the second round comes from the second one
+                    DrawRound(lottery);
+                    string[] second = Column("select Award_ID from Prize where Item_Guid='" + I2 + "' and Award_TurnNo=2");
+                    Assert.Equal(2, second.Length);
+                    Assert.All(second, u => Assert.Contains(u, new[] { "S903", "S904", "S905" }));
+                }
+                finally
+                {
+                    Unseed();
+                }
+            }
+        }
+
+        [Fact]
+        public void TheDesignatedWinnersListShowsWithItsCheckBoxAndIsWhatTheDrawReads()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    Seed();
+                    frmSetActivity setup = OpenSetup();
+                    Select(setup, "lbxItem", "设置一等奖");
+                    FormDriver.Find<TabControl>(setup, "tabControl5").SelectedIndex = 2;
+                    Button designate = FormDriver.Find<Button>(setup, "btnSetDesignateUser");
+                    Assert.False(designate.Visible);
+                    FormDriver.Find<CheckBox>(setup, "chbShowSetDesignateUser").Checked = true;
+                    Application.DoEvents();
+                    Assert.True(designate.Visible);
+
+                    string[] listed = null;
+                    driver.WhenShown<frmItemuser>(form =>
+                    {
+                        FormDriver.Find<TextBox>(form, "txtuser_No").Text = "S999";
+                        FormDriver.Click(form, "btnItemuserAdd");
+                        FormDriver.Find<TextBox>(form, "txtuser_No").Text = "S903";
+                        FormDriver.Click(form, "btnItemuserAdd");
+                        FormDriver.Find<TextBox>(form, "txtuser_No").Text = "S904";
+                        FormDriver.Click(form, "btnItemuserAdd");
+                        FormDriver.Find<DataGridView>(form, "dgvItemuser").CurrentCell = FormDriver.Find<DataGridView>(form, "dgvItemuser").Rows[1].Cells[0];
+                        FormDriver.Click(form, "btnItemuserDel");
+                        listed = Grid(form, "dgvItemuser");
+                        form.Close();
+                    });
+                    Click(setup, 2, "btnSetDesignateUser");
+                    Assert.Contains(driver.Messages, m => m.Contains("没有该编号的人员"));
+                    Assert.Equal(new[] { "S903,设置人员3,," }, listed);
+                    Assert.Equal(new[] { "S903" }, Column("select x_user_ID from designateuser where item_Guid='" + I1 + "'"));
+
+                    // the draw reads the designated participant; unregistered it draws the round at random as before
+                    frmLottery lottery = OpenDraw();
+                    SelectItem(lottery, "设置一等奖");
+                    System.Reflection.FieldInfo read = typeof(frmLottery).GetField("isDesignateuser", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    Assert.True(FormDriver.WaitFor(() => (bool)read.GetValue(lottery)));
+                    DrawRound(lottery);
+                    Assert.Single(Column("select Award_ID from Prize where Item_Guid='" + I1 + "'"));
+                }
+                finally
+                {
+                    Unseed();
                 }
             }
         }

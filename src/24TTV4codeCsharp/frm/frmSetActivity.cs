@@ -137,6 +137,7 @@ namespace albezo
         }
         private void chbShowSetDesignateUser_CheckedChanged(object sender, EventArgs e)
         {
+            this.btnSetDesignateUser.Visible = this.chbShowSetDesignateUser.Checked;
         }
 
         private void btnprogram_AwardCountFormatDefault_Click(object sender, EventArgs e)

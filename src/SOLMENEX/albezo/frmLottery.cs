@@ -896,7 +896,7 @@ namespace albezo
                 //参与人员条件数量
                 DataTable dt_classcount = MyHelper.ExecuteDataTable(@"select distinct turnplan_class_Guid from albezo_Activity_Turn,albezo_Activity_Designate 
                 where designate_project=turnplan_Guid and turnplan_class_Guid=designate_condition 
-                and designate_isuse = 1 and designate_type=3 and turnplan_Guid='" + EscapeSqlLiteral(item_Guid) + "' ");
+                and designate_isuse = 1 and designate_type=3 and turnplan_Guid='" + EscapeSqlLiteral(item_Guid) + "' order by turnplan_class_Guid");
 
 
 

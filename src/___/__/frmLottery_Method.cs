@@ -493,7 +493,7 @@ namespace albezo
                     item_EveryTurn = Convert.ToInt32(item_PlaceNum) - dt_Awards.Rows.Count;
                 }
 
-                strSql = "select item_title,class_id,class_Title,turnplan_classid,turnplan_everynum from turnplan,item,class where turnplan_isvalid=1 and turnplan_pgid=item_pgid and turnplan_classid=class_id and turnplan_pgid=item_pgid and item_id='" + item_Guid.Replace("'", "''") + "' and turnplan_turnno=" + turnplan_TurnNo.ToString() + " order by turnplan_orderno";
+                strSql = "select turnplan_class_Title as class_Title,turnplan_EveryTurn as turnplan_everynum from albezo_Activity_Turn where turnplan_Guid='" + item_Guid.Replace("'", "''") + "' and turnplan_TurnNo=" + turnplan_TurnNo.ToString() + " order by turnplan_class_Guid";
                 DataTable turnplandt = MyHelper.ExecuteDataTable(strSql);
                 turnplan_EveryTurn = new int[turnplandt.Rows.Count + 2];
                 turnplan_EveryTurn[0] = item_EveryTurn;

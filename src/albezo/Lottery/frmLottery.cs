@@ -151,7 +151,7 @@ namespace albezo{
        item_UserCount[2+nj]=dt_user.Rows.Count;//+++依次获取指定量+++
        if(item_UserCount[2+nj] < turnplan_EveryTurn[2+nj]){turnplan_EveryTurn[2+nj]=item_UserCount[2+nj];}//人数不足时按实际人数抽取
        int stop=item_UserCount[2+nj];
-       if(stop==0){return;}
+       if(stop==0){continue;}
        for (int t = 0; t < turnplan_EveryTurn[2+nj] ; t++){
         n = RanNum.Next(stop);
         everyTurnNo[turnIntSumAppend+t] = dt_user.Rows[n][2].ToString();

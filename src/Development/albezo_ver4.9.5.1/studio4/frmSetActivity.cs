@@ -170,6 +170,10 @@ namespace albezo
 
         private void cmbprogram_Mainpart_SelectedIndexChanged( object sender, EventArgs e )
         {
+            if( program_Loading )
+            {
+                return;
+            }
             program_Mainpart_SelectedIndexChanged();
         }
 
@@ -240,6 +244,10 @@ namespace albezo
 
         private void program_IsShowStarChange()
         {
+            if( program_Loading )
+            {
+                return;
+            }
             string strStarShow = "";
             string is_show_star = "0";
             if( chbprogram_IsShowStar.Checked )
@@ -329,7 +337,7 @@ namespace albezo
             {
                 int cloneMax = 1;
 
-                sbSQL = new StringBuilder( "SELECT count(item_Name)+1 AS counts FROM dbo.T_ITEM WHERE program_Guid='" + program_Guid + "'" );
+                sbSQL = new StringBuilder( "SELECT max(item_orderby) AS counts FROM TItem WHERE program_Guid='" + program_Guid + "'" );
                 DataTable dt = MyHelper.ExecuteDataTable( sbSQL.ToString() );
                 if( dt.Rows.Count == 1 )
                 {
@@ -344,23 +352,23 @@ namespace albezo
                 }
 
                 string NewItem_Guid = units.GetNewGuid();
+                string NewItemStr = LangHelper.GetValue(Langt, "（复制）") + lbxItem.SelectedItem.ToString();
 
-                sbSQL = new StringBuilder( "DECLARE	@return_value int" );
-
-                sbSQL.Append( " EXEC	@return_value = [dbo].[SP_CloneItem]" );
-                sbSQL.Append( "		@old_item_Guid = " );
-
-                sbSQL.Append( "		@new_item_Guid = " );
-                sbSQL.Append( "'" + units.SafeSqlLiteral( NewItem_Guid ) + "'" + ",'" + units.SafeSqlLiteral( LangHelper.GetValue(Langt, "（复制）") ) + "'" );
-
-                sbSQL.Append( "		,@item_OrderItems = " + cloneMax.ToString() + "," );
-                sbSQL.Append( " @old_program_Guid = '" + item_Guid + "'" );
+                //复制奖项（新的Guid、标题前加“（复制）”、排在最后）及其奖品
+                string itemColumns = "item_IsPrizeRolling,item_IsPrizePicRolling,item_IsPrizeShow,item_IsPrizePicShow,item_IsPrizeRand,item_Isuser_NoShow,item_Isuser_NoRolling,item_Isuser_NameRolling,item_IsUserPicShow,item_IsUserPicRolling,item_Isuser_NameShow,"
+                    + "item_PlaceNum,item_OpenPrizeNum,item_EveryTurn,item_ColumnsNum,item_BackgroundImage,item_Remark,item_Isitem_RemarkShow,item_Isitem_TitleShow,item_IsListPrizeTitleRolling,item_IsListPrizePicRolling,item_IsListPrizeTitleShow,item_IsListPrizePicShow,"
+                    + "item_IsOnlySignin,item_IsSubstring,item_IsSubstringLeft,item_IsSubstringCenter,item_IsSubstringRight,item_SubstringNum";
+                sbSQL = new StringBuilder( "INSERT INTO TItem (item_Guid,program_Guid,item_Title,item_orderby,CreateTime," + itemColumns + ")" );
+                sbSQL.Append( " SELECT '" + units.SafeSqlLiteral( NewItem_Guid ) + "',program_Guid,'" + units.SafeSqlLiteral( NewItemStr ) + "'," + cloneMax.ToString() + ",getdate()," + itemColumns );
+                sbSQL.Append( " FROM TItem WHERE item_Guid='" + item_Guid + "'" );
 
                 if( MyHelper.ExecuteNonQuery( sbSQL.ToString() ) > 0 )
                 {
-                    string NewItemStr = LangHelper.GetValue(Langt, "（复制）") + lbxItem.SelectedItem.ToString();
+                    sbSQL = new StringBuilder( "INSERT INTO NetLotteryPrize (prize_Guid,item_Guid,prize_Title,prize_Num,prize_EveryNum,prize_PicPath,prize_ButtonID)" );
+                    sbSQL.Append( " SELECT newid(),'" + units.SafeSqlLiteral( NewItem_Guid ) + "',prize_Title,prize_Num,prize_EveryNum,prize_PicPath,prize_ButtonID FROM NetLotteryPrize WHERE item_Guid='" + item_Guid + "'" );
+                    MyHelper.ExecuteNonQuery( sbSQL.ToString() );
 
-                    lbxItem.Items.Insert( 0, NewItemStr );
+                    lbxItem.Items.Add( NewItemStr );
                     lbxItem.SelectedItem = NewItemStr;
                     txtprize_Guid.Text = "";
                     tabControl5.SelectedIndex = 2;

@@ -277,7 +277,7 @@ namespace albezo
                         _status_isupgrade = true;
                     }
                     string _sql_userNum = "";
-                    _sql_userNum += "select COUNT(*) as user_Num from albezo_UserItem as itUser where 1=1  ";
+                    _sql_userNum += "select COUNT(*) as user_Num from userTable as itUser where 1=1  ";
                     if (_status_itemuser_ItemType_5)
                     {
                         _sql_userNum += " and itUser.item_Guid='" + SqlText(item_Guid) + "' and itUser.itemuser_ItemType=5  ";
@@ -290,8 +290,8 @@ namespace albezo
                     DataTable dt_temp_userNum = MyHelper.ExecuteDataTable(_sql_userNum);
                     int _sql_userNum1 = int.Parse(dt_temp_userNum.Rows[0][0].ToString());
                     string sql2 = ""; 
-                    sql2 += "select class_No,class_Title,ti.class_Guid,COUNT(*) as user_Num  from albezo_UserItem as itUser right join albezo_Class as ti on itUser.class_Guid=ti.class_Guid  ";
-                    sql2 += " where itUser.item_Guid='" + SqlText(item_Guid) + "'  ";
+                    sql2 += "select class_No,class_Title,ti.class_Guid,SUM(itUser.itemuser_PlaceNum) as user_Num,MAX(itUser.itemuser_ItemType) as itemuser_ItemType  from albezo_UserItem as itUser right join albezo_Class as ti on itUser.class_Guid=ti.class_Guid  ";
+                    sql2 += " and itUser.item_Guid='" + SqlText(item_Guid) + "' and itUser.itemuser_TempNum is null and itUser.user_No is null ";
                     sql2 += " group by class_No,class_Title,ti.class_Guid ";
 
                     DataTable dt = MyHelper.ExecuteDataTable(sql2);
@@ -321,7 +321,7 @@ namespace albezo
                         string _class_Guid = dt.Rows[i]["class_Guid"].ToString();
 
                         sql2 = "";
-                        sql2 += "select COUNT(*) as user_Num from albezo_UserItem as itUser right join albezo_User as ur on ur.user_No=itUser.user_No  ";
+                        sql2 += "select COUNT(*) as user_Num from userTable as itUser  ";
                         sql2 += " where  itUser.class_Guid='" + SqlText(_class_Guid) + "'";
                         if (_status_itemuser_ItemType_5)
                         {
@@ -353,7 +353,7 @@ namespace albezo
                         }
 
                         dgvItemClass.Rows.Add(
-                        dt.Rows[i]["class_No"].ToString(),
+                        "",
                         item_Guid,
                         dt.Rows[i]["class_Guid"].ToString(),
                         dt.Rows[i]["class_Title"].ToString(),
@@ -828,7 +828,7 @@ namespace albezo
                     _status_isupgrade = true;
                 }
                 string _sql_userNum = "";
-                _sql_userNum += "select COUNT(*) as user_Num from albezo_UserItem as itUser where 1=1  ";
+                _sql_userNum += "select COUNT(*) as user_Num from userTable as itUser where 1=1  ";
                 if (_status_itemuser_ItemType_5)
                 {
                     _sql_userNum += " and itUser.item_Guid='" + SqlText(item_Guid) + "' and itUser.itemuser_ItemType=5  ";
@@ -920,7 +920,7 @@ namespace albezo
                     _status_isupgrade = true;
                 }
                 string _sql_userNum = "";
-                _sql_userNum += "select COUNT(*) as user_Num from albezo_UserItem as itUser where 1=1  ";
+                _sql_userNum += "select COUNT(*) as user_Num from userTable as itUser where 1=1  ";
                 if (_status_itemuser_ItemType_5)
                 {
                     _sql_userNum += " and itUser.item_Guid='" + SqlText(item_Guid) + "' and itUser.itemuser_ItemType=5  ";

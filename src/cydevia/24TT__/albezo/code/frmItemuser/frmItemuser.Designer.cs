@@ -33,7 +33,13 @@ namespace albezo
             this.iu_user_Name = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.iu_class_Title = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.iu_class_Guid = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.pnlItemuser = new System.Windows.Forms.Panel();
+            this.lbluser_No = new System.Windows.Forms.Label();
+            this.txtuser_No = new System.Windows.Forms.TextBox();
+            this.btnItemuserAdd = new System.Windows.Forms.Button();
+            this.btnItemuserDel = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dgvItemuser)).BeginInit();
+            this.pnlItemuser.SuspendLayout();
             this.SuspendLayout();
             // 
             // dgvItemuser
@@ -87,17 +93,68 @@ namespace albezo
             this.iu_class_Guid.ReadOnly = true;
             this.iu_class_Guid.Visible = false;
             // 
+            // pnlItemuser
+            // 
+            this.pnlItemuser.Controls.Add(this.lbluser_No);
+            this.pnlItemuser.Controls.Add(this.txtuser_No);
+            this.pnlItemuser.Controls.Add(this.btnItemuserAdd);
+            this.pnlItemuser.Controls.Add(this.btnItemuserDel);
+            this.pnlItemuser.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlItemuser.Location = new System.Drawing.Point(0, 0);
+            this.pnlItemuser.Name = "pnlItemuser";
+            this.pnlItemuser.Size = new System.Drawing.Size(484, 36);
+            this.pnlItemuser.TabIndex = 1;
+            // 
+            // lbluser_No
+            // 
+            this.lbluser_No.AutoSize = true;
+            this.lbluser_No.Location = new System.Drawing.Point(8, 12);
+            this.lbluser_No.Name = "lbluser_No";
+            this.lbluser_No.Size = new System.Drawing.Size(29, 12);
+            this.lbluser_No.TabIndex = 0;
+            this.lbluser_No.Text = "编号";
+            // 
+            // txtuser_No
+            // 
+            this.txtuser_No.Location = new System.Drawing.Point(44, 8);
+            this.txtuser_No.Name = "txtuser_No";
+            this.txtuser_No.Size = new System.Drawing.Size(150, 21);
+            this.txtuser_No.TabIndex = 1;
+            // 
+            // btnItemuserAdd
+            // 
+            this.btnItemuserAdd.Location = new System.Drawing.Point(204, 6);
+            this.btnItemuserAdd.Name = "btnItemuserAdd";
+            this.btnItemuserAdd.Size = new System.Drawing.Size(75, 23);
+            this.btnItemuserAdd.TabIndex = 2;
+            this.btnItemuserAdd.Text = "添加";
+            this.btnItemuserAdd.UseVisualStyleBackColor = true;
+            this.btnItemuserAdd.Click += new System.EventHandler(this.btnItemuserAdd_Click);
+            // 
+            // btnItemuserDel
+            // 
+            this.btnItemuserDel.Location = new System.Drawing.Point(287, 6);
+            this.btnItemuserDel.Name = "btnItemuserDel";
+            this.btnItemuserDel.Size = new System.Drawing.Size(75, 23);
+            this.btnItemuserDel.TabIndex = 3;
+            this.btnItemuserDel.Text = "删除";
+            this.btnItemuserDel.UseVisualStyleBackColor = true;
+            this.btnItemuserDel.Click += new System.EventHandler(this.btnItemuserDel_Click);
+            // 
             // frmItemuser
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(484, 361);
             this.Controls.Add(this.dgvItemuser);
+            this.Controls.Add(this.pnlItemuser);
             this.Name = "frmItemuser";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "人员名单";
             this.Load += new System.EventHandler(this.frmItemuser_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvItemuser)).EndInit();
+            this.pnlItemuser.ResumeLayout(false);
+            this.pnlItemuser.PerformLayout();
             this.ResumeLayout(false);
 
         }
@@ -109,5 +166,10 @@ namespace albezo
         private System.Windows.Forms.DataGridViewTextBoxColumn iu_user_Name;
         private System.Windows.Forms.DataGridViewTextBoxColumn iu_class_Title;
         private System.Windows.Forms.DataGridViewTextBoxColumn iu_class_Guid;
+        private System.Windows.Forms.Panel pnlItemuser;
+        private System.Windows.Forms.Label lbluser_No;
+        private System.Windows.Forms.TextBox txtuser_No;
+        private System.Windows.Forms.Button btnItemuserAdd;
+        private System.Windows.Forms.Button btnItemuserDel;
     }
 }

@@ -106,6 +106,40 @@ namespace albezo
         }
 
         /// <summary>
+        /// 添加人员：按编号把参与人员加入本项目该类型的名单
+        /// </summary>
+        private void btnItemuserAdd_Click(object sender, EventArgs e)
+        {
+            string user_No = units.SafeSqlLiteral(txtuser_No.Text.Trim());
+            if (MyHelper.ExecuteDataTable("select user_No from userTable where user_No='" + user_No + "'").Rows.Count == 0)
+            {
+                MessageBox.Show(LangHelper.GetValue(Langt, "没有该编号的人员"));
+                txtuser_No.Focus();
+                return;
+            }
+            sbSQL = new StringBuilder("insert into NetLotteryItemUser (item_Guid,program_Guid,user_No,itemuser_TypeID)");
+            sbSQL.Append(" select item_Guid,program_Guid,'" + user_No + "'," + itemuser_TypeID.ToString() + " from TItem where item_Guid='" + units.SafeSqlLiteral(item_Guid) + "'");
+            sbSQL.Append(" and not exists (select 1 from NetLotteryItemUser where item_Guid='" + units.SafeSqlLiteral(item_Guid) + "' and user_No='" + user_No + "' and itemuser_TypeID=" + itemuser_TypeID.ToString() + ")");
+            MyHelper.ExecuteNonQuery(sbSQL.ToString());
+            txtuser_No.Text = "";
+            Search();
+        }
+
+        /// <summary>
+        /// 删除人员：把选中的人员移出本项目该类型的名单
+        /// </summary>
+        private void btnItemuserDel_Click(object sender, EventArgs e)
+        {
+            if (dgvItemuser.CurrentRow == null)
+            {
+                return;
+            }
+            string user_No = Convert.ToString(dgvItemuser.CurrentRow.Cells["iu_user_No"].Value);
+            MyHelper.ExecuteNonQuery("delete from NetLotteryItemUser where item_Guid='" + units.SafeSqlLiteral(item_Guid) + "' and user_No='" + units.SafeSqlLiteral(user_No) + "' and itemuser_TypeID=" + itemuser_TypeID.ToString());
+            Search();
+        }
+
+        /// <summary>
         /// 双击指定中奖人员：设置该人员在第几轮中奖（环节选手管理）
         /// </summary>
         private void dgvItemuser_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
