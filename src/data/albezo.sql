@@ -1846,3 +1846,7 @@ INSERT INTO Sys_buttonTitles (form_Name, prog_Name, button_Text, tempValue, disa
 -- issue 11：项目人员名单 frmItemuser 按编号添加人员时的提示
 INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value, lr_type) VALUES
     ('2052', 'frmItemuser', '没有该编号的人员', '没有该编号的人员', 'Text');
+-- issue 10：抽奖 frmLottery 的暂停菜单（frmLottery_Load 以 LangHelper.getNames 按控件名设置文字，tsmiPause_Click 以“暂停滚动”比较暂停菜单的文字）
+INSERT INTO ut_locallanguage (lang_id, lr_form_name, lr_name, lang_value, lr_type) VALUES
+    ('2052', 'frmLottery', 'tsmiPause', '暂停滚动', 'Text'),
+    ('2052', 'frmLottery', 'tsmiPause1', '暂停滚动', 'Text');

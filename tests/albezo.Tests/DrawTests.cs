@@ -358,5 +358,179 @@ namespace albezo.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// The seeded draw (quota 4, 2 a round) with five participants, its item picked.
+        /// </summary>
+        private static frmLottery OpenSeededDraw()
+        {
+            CleanUp();
+            SeedActivity();
+            for (int i = 1; i <= 5; i++)
+            {
+                Run("INSERT INTO userTable(class_Guid,user_No,user_Name, user_Dept, user_Post, user_Company, user_Mobile, user_Phone,user_Email, user_IDCard) values('','T90" + i + "','测试人员" + i + "','','','','','','','')");
+            }
+            return OpenDraw("测试抽奖活动", "测试抽奖方案", "测试一等奖");
+        }
+
+        /// <summary>
+        /// Starts a round (F8) and waits until the names roll and the button says 停止.
+        /// </summary>
+        private static void Start(FormDriver driver, frmLottery lottery)
+        {
+            Button begin = FormDriver.Find<Button>(lottery, "btnBegin");
+            FormDriver.ClickMenu(lottery, "tsmiStart");
+            Assert.True(FormDriver.WaitFor(() => begin.Text == "停止"), "did not start: " + begin.Text + " " + string.Join(" | ", driver.Messages));
+        }
+
+        /// <summary>
+        /// Stops the round (F8) and waits until the draw has saved this many winners of the item in all.
+        /// </summary>
+        private static void Stop(FormDriver driver, frmLottery lottery, int saved)
+        {
+            Label count = FormDriver.Find<Label>(lottery, "lblCountAwards");
+            FormDriver.ClickMenu(lottery, "tsmiStart");
+            // the round is over once the count of winners is shown
+            Assert.True(FormDriver.WaitFor(() => Rows("select * from Prize where Item_Guid='" + Item + "'").Rows.Count == saved && count.Text == "已抽" + saved + "人"), "not " + saved + " winners saved: " + count.Text + " " + string.Join(" | ", driver.Messages));
+        }
+
+        /// <summary>
+        /// The texts of the visible labels name1, name2 of the winners' places.
+        /// </summary>
+        private static string Shown(frmLottery lottery, string name)
+        {
+            return string.Join(" ", Enumerable.Range(1, 2).SelectMany(i => lottery.Controls.Find(name + i, true)).Where(c => c.Visible).Select(c => c.Text));
+        }
+
+        [Fact]
+        public void TheFirstPausePausesTheRollingNamesAndTheSecondContinuesThem()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    frmLottery lottery = OpenSeededDraw();
+                    Button begin = FormDriver.Find<Button>(lottery, "btnBegin");
+                    Start(driver, lottery);
+
+                    FormDriver.ClickMenu(lottery, "tsmiPause");
+                    Assert.Equal("滚动已暂停", begin.Text);
+                    string paused = Shown(lottery, "mainpart");
+                    FormDriver.WaitFor(() => Shown(lottery, "mainpart") != paused);
+                    Assert.Equal(paused, Shown(lottery, "mainpart"));
+
+                    FormDriver.ClickMenu(lottery, "tsmiPause");
+                    Assert.Equal("停止", begin.Text);
+                    Assert.True(FormDriver.WaitFor(() => Shown(lottery, "mainpart") != paused), "the names roll no more");
+                    Stop(driver, lottery, 2);
+                    Assert.Empty(driver.Messages);
+                }
+                finally
+                {
+                    CleanUp();
+                }
+            }
+        }
+
+        [Fact]
+        public void ARoundAfterACancelledRoundSavesItsWinners()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    frmLottery lottery = OpenSeededDraw();
+                    Start(driver, lottery);
+                    driver.Agree = true;
+                    FormDriver.ClickMenu(lottery, "tsmiCancel");
+                    // the start button takes the keys (F8, Space) back from the closed question
+                    Button begin = FormDriver.Find<Button>(lottery, "btnBegin");
+                    Assert.Equal("开始", begin.Text);
+                    Assert.Same(begin, lottery.ActiveControl);
+                    Assert.Equal(0, Rows("select * from Prize where Item_Guid='" + Item + "'").Rows.Count);
+
+                    Start(driver, lottery);
+                    Stop(driver, lottery, 2);
+                    Assert.Equal(new[] { "确定取消本次抽奖吗?" }, driver.Messages.Select(m => m.Split(' ')[0]));
+                }
+                finally
+                {
+                    CleanUp();
+                }
+            }
+        }
+
+        [Fact]
+        public void TheStartButtonShowsWithTheItemEachRoundShowsOnlyItsWinnersAndThePlacesDrawnReadFull()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    CleanUp();
+                    SeedActivity();
+                    Run("update TItem set item_PlaceNum=3 where item_Guid='" + Item + "'");
+                    for (int i = 1; i <= 5; i++)
+                    {
+                        Run("INSERT INTO userTable(class_Guid,user_No,user_Name, user_Dept, user_Post, user_Company, user_Mobile, user_Phone,user_Email, user_IDCard) values('','T90" + i + "','测试人员" + i + "','','','','','','','')");
+                    }
+                    frmLottery lottery = OpenDraw("测试抽奖活动", "测试抽奖方案", "测试一等奖");
+                    Button begin = FormDriver.Find<Button>(lottery, "btnBegin");
+                    Assert.True(begin.Visible);
+                    Assert.Equal("开始", begin.Text);
+
+                    Start(driver, lottery);
+                    Stop(driver, lottery, 2);
+                    Start(driver, lottery);
+                    Stop(driver, lottery, 3);
+                    // the last place: one winner on the screen, the one saved in round 2
+                    string last = Rows("select Award_MainPart from Prize where Item_Guid='" + Item + "' and Award_TurnNo=2").Rows[0][0].ToString();
+                    Assert.Equal(last, Shown(lottery, "mainpart"));
+                    Assert.True(begin.Visible);
+                    Assert.Equal("已抽完", begin.Text);
+                    Assert.Empty(driver.Messages);
+                }
+                finally
+                {
+                    CleanUp();
+                }
+            }
+        }
+
+        [Fact]
+        public void WithTheRollingNoticeOnTheRoundsWinnersScrollOnTheScreen()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    CleanUp();
+                    SeedActivity();
+                    Run("update program set program_IsShowRollingNotice='1',program_IsRollingNoticeItemAsc='1',program_RollingNoticeTitleFormat='测试中奖名单',program_RollingNoticeConFormat='Item_Title ItemNumber人',program_RollingNoticeUserFormat='UserBegin User_Name' where program_Guid='" + Program + "'");
+                    for (int i = 1; i <= 5; i++)
+                    {
+                        Run("INSERT INTO userTable(class_Guid,user_No,user_Name, user_Dept, user_Post, user_Company, user_Mobile, user_Phone,user_Email, user_IDCard) values('','T90" + i + "','测试人员" + i + "','','','','','','','')");
+                    }
+                    frmLottery lottery = OpenDraw("测试抽奖活动", "测试抽奖方案", "测试一等奖");
+                    Label notice = FormDriver.Find<Label>(lottery, "lblRollingNotice");
+                    Start(driver, lottery);
+                    Stop(driver, lottery, 2);
+
+                    Assert.True(FormDriver.WaitFor(() => notice.Visible && notice.Text.Contains("测试中奖名单")), "no notice: " + notice.Text);
+                    Assert.Contains("测试一等奖 2人", notice.Text);
+                    foreach (DataRow winner in Rows("select u.user_No,u.user_Name from Prize p, userTable u where u.user_No=p.Award_ID and p.Item_Guid='" + Item + "'").Rows)
+                    {
+                        Assert.Contains(winner[0] + " " + winner[1], notice.Text);
+                    }
+                    int top = notice.Top;
+                    Assert.True(FormDriver.WaitFor(() => notice.Top != top), "the notice does not scroll");
+                    Assert.Empty(driver.Messages);
+                }
+                finally
+                {
+                    CleanUp();
+                }
+            }
+        }
     }
 }

@@ -24,7 +24,7 @@ namespace albezo
                 {
                     try
                     {
-                        string strNext = "pbxprizingPicGuid" + (intNext + 1).ToString();
+                        string strNext = "LayoutPrizePic" + (intNext + 1).ToString();
                         PictureBox CarryPictureBoxNext = this.Controls.Find(strNext, true)[0] as PictureBox;
                         CarryPictureBoxNext.Visible = false;
 
@@ -33,7 +33,7 @@ namespace albezo
                     { }
                     try
                     {
-                        string strNext = "pbxprizingPicName" + (intNext + 1).ToString();
+                        string strNext = "user_Name" + (intNext + 1).ToString();
                         Label CarryLabelNext = this.Controls.Find(strNext, true)[0] as Label;
                         CarryLabelNext.Visible = false;
 
@@ -42,7 +42,7 @@ namespace albezo
                     { }
                     try
                     {
-                        string strNext = "pbxprizingPicNameValue" + (intNext + 1).ToString();
+                        string strNext = "item_PrizeTitle" + (intNext + 1).ToString();
                         Label CarryLabelNext = this.Controls.Find(strNext, true)[0] as Label;
                         CarryLabelNext.Visible = false;
 
@@ -51,7 +51,7 @@ namespace albezo
                     { }
                     try
                     {
-                        string strNext = "pbxprizingPic" + (intNext + 1).ToString();
+                        string strNext = "user_pic" + (intNext + 1).ToString();
                         PictureBox CarryPictureBoxNext = this.Controls.Find(strNext, true)[0] as PictureBox;
                         CarryPictureBoxNext.Visible = false;
 
@@ -60,7 +60,7 @@ namespace albezo
                     { }
                     try
                     {
-                        string strNext = "pbxprizingPicValue" + (intNext + 1).ToString();
+                        string strNext = "mainpart" + (intNext + 1).ToString();
                         Label CarryLabelNext = this.Controls.Find(strNext, true)[0] as Label;
                         CarryLabelNext.Visible = false;
 

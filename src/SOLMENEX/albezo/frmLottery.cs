@@ -31,6 +31,7 @@ namespace albezo
         {
             LangHelper.lang = LangHelper.GetDefaultLangID();
             Langt = LangHelper.ReadResource(this.Name);
+            LangHelper.getNames(this, Langt);
 
             //每次抽奖后自动打印的设置（与 PrintByFastReport 读取的参数相同）
             try

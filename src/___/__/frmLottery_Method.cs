@@ -150,6 +150,7 @@ namespace albezo
 
                 lblCountAwards.Text = "";
                 CountAwards();
+                btnBegin.Visible = activity_IsShowBegin;
                 if (!(dt_Awards.Rows.Count < item_PlaceNum))
                 {
                     btnBegin.Text = activity_BeginTextFull;

@@ -23,6 +23,12 @@ namespace albezo
 
         public void RollingNoticeGet()
         {
+            //抽奖结束的线程中：在界面线程中执行（滚动计时器只在界面线程中计时）
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(RollingNoticeGet));
+                return;
+            }
             lblRollingNotice.Text = "";
             lblRollingNotice.Visible = false;
 
@@ -49,43 +55,23 @@ namespace albezo
                 int intBatch = 0;
 
 
-                sbSQL = new StringBuilder("SELECT DISTINCT ItemNoBatch FROM wy_lot_user WHERE 1=1 ");
-                if (program_IsRollingNoticeBatch)
-                {
-                    sbSQL.Append("ORDER BY ItemNoBatch DESC ");
-                }
-                sbSQL.Append("AND ");
-                
-                sbSQL.Append("SELECT TOP 1 * FROM wy_lot_unicom where Guid= ");
+                //中奖人员：抽奖保存在 Prize 的有效中奖行（人员取自 userTable，奖项取自 TItem）
+                string wy_lot_user = "(SELECT p.Program_Guid AS Guid,p.Award_Batch AS ItemNoBatch,p.Award_Date AS CreateTime,p.Award_ID AS User_No,p.Item_Guid AS ItemType_No,t.item_Title AS ItemTitle,t.item_orderby AS ItemNo,t.item_Title AS ItemName,u.user_Dept AS User_Dep,u.user_Name AS User_Name,u.class_Guid AS Dep_Code,u.user_Dept AS Dep_Name,p.Award_MainPart AS Main_Name FROM Prize p INNER JOIN TItem t ON t.item_Guid=p.Item_Guid LEFT JOIN userTable u ON u.user_No=p.Award_ID WHERE p.Award_ID IS NOT NULL AND p.Del_User IS NULL) wy_lot_user";
+                sbSQL = new StringBuilder("SELECT MIN(ItemNoBatch) AS ItemNoBatch,ItemType_No,ItemNo,ItemName,ItemTitle FROM " + wy_lot_user + " WHERE Guid=");
                 sbSQL.Append("'" + program_Guid.Replace("'", "''") + "' ");
-
-                sbSQL.Append("ORDER BY CreateTime DESC ");
-
-                if (program_IsRollingNoticeBatch)
-                {
-                    sbSQL.Append("SELECT * FROM wy_lot_user WHERE 1=1 ");
-                }
-                else if (program_IsRollingNoticeItemAsc)
-                {
-                    sbSQL.Append("SELECT * FROM wy_lot_user WHERE 1=1 ");
-                }
-                else if (program_IsRollingNoticeItemDesc)
-                {
-                    sbSQL.Append("SELECT * FROM wy_lot_user WHERE 1=1 ");
-                }
-                sbSQL.Append("AND ");
+                sbSQL.Append("GROUP BY ItemType_No,ItemNo,ItemName,ItemTitle");
 
                 if (program_IsRollingNoticeBatch)
                 {
-                    sbSQL.Append("ItemNoBatch =? ORDER BY CreateTime  ");
+                    sbSQL.Append(",ItemNoBatch ORDER BY ItemNoBatch DESC ");
                 }
                 else if (program_IsRollingNoticeItemAsc)
                 {
-                    sbSQL.Append("ItemType_No =? AND ItemNo=? ORDER BY CreateTime  ");
+                    sbSQL.Append(" ORDER BY ItemNo,MIN(CreateTime) ");
                 }
                 else if (program_IsRollingNoticeItemDesc)
                 {
-                    sbSQL.Append("ItemType_No =? AND ItemNo=? ORDER BY CreateTime DESC ");
+                    sbSQL.Append(" ORDER BY ItemNo DESC,MIN(CreateTime) DESC ");
                 }
 
                 DataTable dtNBatch = new DataTable();
@@ -132,16 +118,16 @@ namespace albezo
                     strItemName = dtNBatch.Rows[j]["ItemName"].ToString();
                     strItemTitle = dtNBatch.Rows[j]["ItemTitle"].ToString();
 
-                    sbSQL = new StringBuilder("SELECT DISTINCT User_No,ItemType_No,ItemTitle,ItemNo FROM wy_lot_user where Guid=");
+                    sbSQL = new StringBuilder("SELECT DISTINCT User_No,User_Dep,User_Name,ItemTitle,ItemType_No,Dep_Code,Dep_Name,ItemNo,ItemName,Main_Name FROM " + wy_lot_user + " where Guid=");
                     sbSQL.Append("'" + program_Guid.Replace("'", "''") + "' ");
 
                     if (program_IsRollingNoticeBatch)
                     {
-                        sbSQL.Append("AND ItemNoBatch =" + intBatch.ToString());
+                        sbSQL.Append("AND ItemNoBatch =" + intBatch.ToString() + " ");
                     }
 
-                    sbSQL.Append("AND ItemName =N'" + strItemType.Replace("'", "''") + "' ");
-                    sbSQL.Append("AND ItemType_No=N'" + strItemNo.Replace("'", "''") + "' ");
+                    sbSQL.Append("AND ItemType_No =N'" + strItemType.Replace("'", "''") + "' ");
+                    sbSQL.Append("AND ItemName=N'" + strItemName.Replace("'", "''") + "' ");
 
                     DataTable dtUser = new DataTable();
                     dtUser = MyHelper.ExecuteDataTable(sbSQL.ToString());
