@@ -517,5 +517,45 @@ namespace albezo.Tests
                 }
             }
         }
+
+        private static string[] GridNos(frmUserManage form)
+        {
+            return FormDriver.Find<DataGridView>(form, "dgvUser").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["编号"].Value.ToString()).ToArray();
+        }
+
+        [Fact]
+        public void ASearchByNameOrNumberFromALowerRowShowsTheMatchingRows()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    Seed();
+                    for (int i = 1; i <= 9; i++)
+                    {
+                        Run("insert into userTable(class_Guid,user_No,user_Name) values('','PT50" + i + "','" + (i == 2 ? "测试搜索李" : "测试搜索") + "')");
+                    }
+                    frmUserManage form = Open();
+                    Set(form, "txtuser_Nos", "PT50");
+                    FormDriver.Click(form, "btnSearch");
+                    SelectRows(form, "PT508");
+                    Set(form, "txtuser_Names", "搜索李");
+                    FormDriver.Click(form, "btnSearch");
+                    Assert.Equal(new[] { "PT502" }, GridNos(form));
+
+                    Set(form, "txtuser_Names", "");
+                    FormDriver.Click(form, "btnSearch");
+                    SelectRows(form, "PT509");
+                    Set(form, "txtuser_Nos", "PT503");
+                    FormDriver.Click(form, "btnSearch");
+                    Assert.Equal(new[] { "PT503" }, GridNos(form));
+                    Assert.Equal("PT503", FormDriver.Find<TextBox>(form, "txtuser_No").Text);
+                }
+                finally
+                {
+                    Unseed();
+                }
+            }
+        }
     }
 }

@@ -380,6 +380,7 @@ namespace albezo
                             + vJiGl01UUJfXfNWas3.DyyVDbaRvM1YfIq9il.KX0HrYNeb(25614) + LangHelper.GetValue(Langt,vJiGl01UUJfXfNWas3.DyyVDbaRvM1YfIq9il.KX0HrYNeb(207472)) + vJiGl01UUJfXfNWas3.DyyVDbaRvM1YfIq9il.KX0HrYNeb(25702) + LangHelper.GetValue(Langt,vJiGl01UUJfXfNWas3.DyyVDbaRvM1YfIq9il.KX0HrYNeb(207518))
                             + vJiGl01UUJfXfNWas3.DyyVDbaRvM1YfIq9il.KX0HrYNeb(25790) + LangHelper.GetValue(Langt,vJiGl01UUJfXfNWas3.DyyVDbaRvM1YfIq9il.KX0HrYNeb(207564)) + vJiGl01UUJfXfNWas3.DyyVDbaRvM1YfIq9il.KX0HrYNeb(25880) + LangHelper.GetValue(Langt,vJiGl01UUJfXfNWas3.DyyVDbaRvM1YfIq9il.KX0HrYNeb(207610));
 
+            pager1.bindingSource.Position = 0;//换数据前当前行回到首行：原当前行可能超出新的（较短的）列表
             pager1.bindingSource.DataSource = pg.QueryDataTable().Tables[0];
 			pager1.bindingNavigator.BindingSource = pager1.bindingSource;
 			dgvUser.AutoGenerateColumns = true;
