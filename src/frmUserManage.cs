@@ -316,7 +316,7 @@ namespace albezo
         /// </summary>
         private void ExcelExportIn()
         {
-            MicrosoftExcelExportIn();
+            this.Invoke(new InvokeHandler(MicrosoftExcelExportIn));
         }
         #endregion
 

@@ -298,8 +298,11 @@ namespace albezo.Tests
                 {
                     Seed();
                     frmUserManage form = Open();
+                    System.Collections.Generic.List<int> bindThreads = new System.Collections.Generic.List<int>();
+                    FormDriver.Find<MyControl.Pager>(form, "pager1").bindingSource.DataSourceChanged += delegate { bindThreads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId); };
                     ImportExcel(driver, form, path);
                     Assert.StartsWith("导入完成! 已存在(跳过): 0 条, 新增: 2 条.", driver.Messages.Single());
+                    Assert.Equal(new[] { System.Threading.Thread.CurrentThread.ManagedThreadId }, bindThreads.Distinct().ToArray());
                     Assert.Equal(new[] { "PT101", "PT102" }, UserNos("PT%"));
                     DataRow user = User("PT102");
                     Assert.Equal(new object[] { "测试导入乙", "财务部", Category }, new[] { user["user_Name"], user["user_Dept"], user["class_Guid"] });
