@@ -317,14 +317,14 @@ namespace albezo
 
                                 string pathBig="";
                                 string pathSmall;
-                                pathBig = AppDomain.CurrentDomain.BaseDirectory + @"attached_file\user\bigpic";
-                                pathSmall = AppDomain.CurrentDomain.BaseDirectory + @"attached_file\user\smallpic";
+                                pathBig = AppDomain.CurrentDomain.BaseDirectory + "alg/face/160_180/" + user_No;
+                                pathSmall = AppDomain.CurrentDomain.BaseDirectory + "alg/face/80_90/" + user_No;
                                 Files.CreateDir(pathBig);
                                 Files.CreateDir(pathSmall);
 
-                                string aa = user_pic + @".jpg";
-                                pathBig = pathBig + @"\" + aa;
-                                pathSmall = pathSmall + @"\" + aa;
+                                string aa = "headIcon.bmp";
+                                pathBig = pathBig + "/" + aa;
+                                pathSmall = pathSmall + "/" + aa;
                                 if (p == pathBig){
                                 }else{
                                     try
@@ -332,7 +332,7 @@ namespace albezo
                                         using (FileStream fs = new FileStream(p, FileMode.Open, FileAccess.Read))
                                         {
                                             Bitmap ba = albezo.Code.clsImage.SizeImage(Image.FromStream(fs), HeadPicWidth, HeadPicHeight);
-                                            ba.Save(pathBig);
+                                            ba.Save(pathBig, System.Drawing.Imaging.ImageFormat.Bmp);
                                             ba.Dispose();
                                         }
                                     }
@@ -342,7 +342,7 @@ namespace albezo
                                         using (FileStream fs = new FileStream(p, FileMode.Open, FileAccess.Read))
                                         {
                                             Bitmap ba = albezo.Code.clsImage.SizeImage(Image.FromStream(fs), HeadSmallPicWidth, HeadSmallPicHeight);
-                                            ba.Save(pathSmall);
+                                            ba.Save(pathSmall, System.Drawing.Imaging.ImageFormat.Bmp);
                                             ba.Dispose();
                                         }
                                     }

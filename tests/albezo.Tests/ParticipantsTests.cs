@@ -560,5 +560,85 @@ namespace albezo.Tests
                 }
             }
         }
+
+        private static string Picture(string path, System.Drawing.Color color)
+        {
+            using (System.Drawing.Bitmap picture = new System.Drawing.Bitmap(120, 140))
+            {
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(picture))
+                {
+                    g.Clear(color);
+                }
+                picture.Save(path, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+            return path;
+        }
+
+        /// <summary>
+        /// Clicks the participant's row and returns the middle of the photo the screen shows (null: none).
+        /// </summary>
+        private static System.Drawing.Color? Shown(frmUserManage form, string userNo)
+        {
+            SelectRows(form, userNo);
+            FormDriver.ClickControl(form, "dgvUser");
+            System.Drawing.Bitmap photo = (System.Drawing.Bitmap)FormDriver.Find<PictureBox>(form, "pbxFaceShow").Image;
+            return photo == null ? (System.Drawing.Color?)null : photo.GetPixel(photo.Width / 2, photo.Height / 2);
+        }
+
+        [Fact]
+        public void APhotoImportedTakenOrChangedIsTheOneItsRowShows()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "albezo-photos-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            Picture(Path.Combine(folder, "PT601.jpg"), System.Drawing.Color.Red);
+            string changed = Picture(Path.Combine(folder, "changed.jpg"), System.Drawing.Color.Lime);
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    Seed();
+                    Run("insert into userTable(class_Guid,user_No,user_Name) values('" + Category + "','PT601','测试照片甲')");
+                    Run("insert into userTable(class_Guid,user_No,user_Name) values('" + Category + "','PT602','测试照片乙')");
+                    driver.Agree = true;
+                    frmUserManage form = Open();
+                    Assert.Null(Shown(form, "PT601"));
+                    Tab(form, "tabPage2");
+                    PickCategory(driver, form, "btnSelectClassPic", Category);
+                    Set(form, "tbxHeadPicPath", folder);
+                    FormDriver.Find<RadioButton>(form, "rbtPicTouser_No").Checked = true;
+                    Set(form, "txtPicNumMaxLength", "0");
+                    FormDriver.Click(form, "btnImportPic");
+                    Assert.True(Said(driver, "用户关联照片导入成功! 1 个."));
+                    Assert.Equal("PT601", User("PT601")["user_Pic"]);
+                    Assert.True(Shown(form, "PT601").Value.R > 200 && Shown(form, "PT601").Value.G < 60);
+
+                    Shown(form, "PT602");
+                    Set(form, "txtUserPicOrign", changed);// as 修改照片's file dialog puts it (mono's dialog can hang over some pictures in the folder it opens)
+                    FormDriver.Click(form, "btnSave");
+                    Assert.True(Shown(form, "PT602").Value.G > 200 && Shown(form, "PT602").Value.R < 60);
+
+                    Shown(form, "PT601");
+                    driver.WhenShown<frmSigninByVideo>(video =>
+                    {
+                        FormDriver.WaitFor(() => FormDriver.Find<PictureBox>(video, "pbxVideo").Image != null);
+                        FormDriver.Click(video, "btnPhoto");
+                        FormDriver.Click(video, "btnSave");
+                    });
+                    FormDriver.Click(form, "btnPhoto");
+                    Assert.True(Said(driver, "照片保存成功！"));
+                    System.Drawing.Color taken = Shown(form, "PT601").Value;
+                    Assert.False(taken.R > 200 && taken.G < 60, taken.ToString());
+                }
+                finally
+                {
+                    Unseed();
+                    Directory.Delete(folder, true);
+                    if (Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + "alg"))
+                    {
+                        Directory.Delete(AppDomain.CurrentDomain.BaseDirectory + "alg", true);
+                    }
+                }
+            }
+        }
     }
 }

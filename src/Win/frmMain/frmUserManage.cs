@@ -310,7 +310,7 @@ namespace albezo
 
                     try
                     {
-                        using (FileStream fs_pic = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "ThumbImages/" + mm.Cells[LangHelper.GetValue(Langt, "UserID")].Value.ToString() + ".jpg",
+                        using (FileStream fs_pic = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "alg/face/80_90/" + mm.Cells[LangHelper.GetValue(Langt, "UserID")].Value.ToString() + "/headIcon.bmp",
                         FileMode.Open, FileAccess.Read))
                         {
                             pbxFaceShow.Image = System.Drawing.Image.FromStream(fs_pic);

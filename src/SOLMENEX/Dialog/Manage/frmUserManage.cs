@@ -349,15 +349,15 @@ namespace albezo
                     FaceShowHeight = 90;
                 }
 
-                string srcDir = System.AppDomain.CurrentDomain.BaseDirectory + "alg/face/160_180/";
+                string srcDir = System.AppDomain.CurrentDomain.BaseDirectory + "alg/face/160_180/" + user_No + "/";
                 Files.CreateDir(srcDir);
-                string srcDir2 = System.AppDomain.CurrentDomain.BaseDirectory + "alg/face/80_90/";
+                string srcDir2 = System.AppDomain.CurrentDomain.BaseDirectory + "alg/face/80_90/" + user_No + "/";
                 Files.CreateDir(srcDir2);
 
-                string fn = UserPicOrign.Substring(UserPicOrign.LastIndexOf(@"\") + 1, UserPicOrign.Length - UserPicOrign.LastIndexOf(@"\") - 1);
+                string fn = "headIcon.bmp";//与视频拍照、行选中显示同名
 
-                srcDir = srcDir + @"\" + user_No + @"\" + fn;
-                srcDir2 = srcDir2 + @"\" + user_No + @"\" + fn;
+                srcDir = srcDir + fn;
+                srcDir2 = srcDir2 + fn;
 
                 if (Files.ExistsFile(srcDir) == false)
                 {
@@ -366,7 +366,7 @@ namespace albezo
                         using (FileStream streamImage = new FileStream(UserPicOrign, FileMode.Open, FileAccess.Read))
                         {
                             Bitmap bmp = clsImage.SizeImage(Image.FromStream(streamImage), FaceWidth, FaceHeight);
-                            bmp.Save(srcDir);
+                            bmp.Save(srcDir, System.Drawing.Imaging.ImageFormat.Bmp);
                             bmp.Dispose();
                         }
                     }
@@ -378,7 +378,7 @@ namespace albezo
                         using (FileStream streamImage = new FileStream(UserPicOrign, FileMode.Open, FileAccess.Read))
                         {
                             Bitmap bmp = clsImage.SizeImage(Image.FromStream(streamImage), FaceShowWidth, FaceShowHeight);
-                            bmp.Save(srcDir2);
+                            bmp.Save(srcDir2, System.Drawing.Imaging.ImageFormat.Bmp);
                             bmp.Dispose();
                         }
                     }
@@ -402,13 +402,13 @@ namespace albezo
                             using (FileStream streamImage = new FileStream(UserPicOrign, FileMode.Open, FileAccess.Read))
                             {
                                 Bitmap bmp = clsImage.SizeImage(Image.FromStream(streamImage), FaceWidth, FaceHeight);
-                                bmp.Save(srcDir);
+                                bmp.Save(srcDir, System.Drawing.Imaging.ImageFormat.Bmp);
                                 bmp.Dispose();
                             }
                             using (FileStream streamImage = new FileStream(UserPicOrign, FileMode.Open, FileAccess.Read))
                             {
                                 Bitmap bmp = clsImage.SizeImage(Image.FromStream(streamImage), FaceShowWidth, FaceShowHeight);
-                                bmp.Save(srcDir2);
+                                bmp.Save(srcDir2, System.Drawing.Imaging.ImageFormat.Bmp);
                                 bmp.Dispose();
                             }
 
@@ -655,6 +655,7 @@ namespace albezo
             fsv.user_No = txtuser_No.Text;
             fsv.Owner = this;
             fsv.ShowDialog();
+            RefreshUserPic(fsv.user_No);
         }
 
         private void dgvUser_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
