@@ -92,12 +92,16 @@ namespace albezo.Tests
 
         /// <summary>
         /// When a file dialog shows (Open or Save), choose the file as a person would:
-        /// type its full path in the file name box and press the dialog's Open (Save) button.
+        /// type its full path in the file name box (and pick the file type: 1 = the filter's first) and press the dialog's Open (Save) button.
         /// </summary>
-        public void WhenFileDialogShown(string path)
+        public void WhenFileDialogShown(string path, int filterIndex = 0)
         {
             dialogs.Add(new KeyValuePair<Type, Action<Form>>(typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic), form =>
             {
+                if (filterIndex > 0)
+                {
+                    form.Controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDownList).SelectedIndex = filterIndex - 1;
+                }
                 form.Controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 ((Button)form.AcceptButton).PerformClick();
             }));

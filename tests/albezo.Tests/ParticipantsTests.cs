@@ -640,5 +640,43 @@ namespace albezo.Tests
                 }
             }
         }
+
+        [Fact]
+        public void ExportAllWritesEachFileTypeInItsFormat()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "albezo-export-" + Guid.NewGuid().ToString("N"));
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    Seed();
+                    Run("insert into userTable(class_Guid,user_No,user_Name) values('" + Category + "','PT701','测试导出')");
+                    driver.Agree = true;
+                    frmUserManage form = Open();
+                    for (int type = 1; type <= 3; type++)
+                    {
+                        driver.WhenFileDialogShown(path, type);
+                        driver.Messages.Clear();
+                        FormDriver.Click(form, "btnExportAll");
+                        Assert.True(Said(driver, "已经成功导出为Excel文件！"));
+                    }
+                    foreach (string ext in new[] { ".xls", ".xlsx" })
+                    {
+                        IWorkbook book = WorkbookFactory.Create(path + ext);
+                        Assert.Equal(ext == ".xls" ? typeof(HSSFWorkbook) : typeof(NPOI.XSSF.UserModel.XSSFWorkbook), book.GetType());
+                        Assert.Contains("PT701", Enumerable.Range(0, book.GetSheetAt(0).LastRowNum + 1).Select(r => book.GetSheetAt(0).GetRow(r).GetCell(0).ToString()));
+                    }
+                    Assert.Contains(File.ReadAllLines(path + ".csv"), line => line.StartsWith("PT701,PT701,测试导出,"));
+                }
+                finally
+                {
+                    Unseed();
+                    foreach (string ext in new[] { ".xls", ".xlsx", ".csv" })
+                    {
+                        File.Delete(path + ext);
+                    }
+                }
+            }
+        }
     }
 }

@@ -213,7 +213,7 @@ namespace albezo.Code
             else
             {
               //类型判断
-              if (saveFileDialog1.FilterIndex == 1)
+              if (saveFileDialog1.FilterIndex == 1 || saveFileDialog1.FilterIndex == 2)//xls、xlsx：ExcelNPOIHelper 按扩展名写
               {
                 if (columnCount > 255)
                 {
@@ -234,7 +234,7 @@ namespace albezo.Code
                   }
                 }
               }
-              else if (saveFileDialog1.FilterIndex == 2)//保存为csv文件
+              else if (saveFileDialog1.FilterIndex == 3)//保存为csv文件
               {
                 System.IO.FileStream fs = new System.IO.FileStream(fPath, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write);
                 System.IO.StreamWriter sw = new System.IO.StreamWriter(fs);
@@ -340,7 +340,7 @@ namespace albezo.Code
             else
             {
               //类型判断
-              if (saveFileDialog1.FilterIndex == 1)
+              if (saveFileDialog1.FilterIndex == 1 || saveFileDialog1.FilterIndex == 2)//xls、xlsx：ExcelNPOIHelper 按扩展名写
               {
                 if (columnCount > 255)
                 {
@@ -361,7 +361,7 @@ namespace albezo.Code
                   }
                 }
               }
-              else if (saveFileDialog1.FilterIndex == 2)//保存为csv文件
+              else if (saveFileDialog1.FilterIndex == 3)//保存为csv文件
               {
                 System.IO.FileStream fs = new System.IO.FileStream(fPath, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write);
                 System.IO.StreamWriter sw = new System.IO.StreamWriter(fs);
@@ -467,7 +467,7 @@ namespace albezo.Code
             else
             {
               //类型判断
-              if (saveFileDialog1.FilterIndex == 1)
+              if (saveFileDialog1.FilterIndex == 1 || saveFileDialog1.FilterIndex == 2)//xls、xlsx：ExcelNPOIHelper 按扩展名写
               {
                 if (columnCount > 255)
                 {
@@ -488,7 +488,7 @@ namespace albezo.Code
                   }
                 }
               }
-              else if (saveFileDialog1.FilterIndex == 2)//保存为csv文件
+              else if (saveFileDialog1.FilterIndex == 3)//保存为csv文件
               {
                 System.IO.FileStream fs = new System.IO.FileStream(fPath, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write);
                 System.IO.StreamWriter sw = new System.IO.StreamWriter(fs);
