@@ -324,13 +324,13 @@ namespace albezo
                         }
                         try
                         {
-                            using (FileStream bigStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "Files\\images\\bigImage\\" + prizeTable.Rows[0]["prize_Pic"].ToString(), FileMode.Open, FileAccess.Read))
+                            using (FileStream bigStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"PicImages\" + prizeTable.Rows[0]["prize_Pic"].ToString(), FileMode.Open, FileAccess.Read))
                             {
                                 this.pbxprize_Pic1.Image = Image.FromStream(bigStream);
                                 bigStream.Close();
                                 bigStream.Dispose();
                             }
-                            using (FileStream smallStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "Files\\images\\smallImage\\" + prizeTable.Rows[0]["prize_Pic"].ToString(), FileMode.Open, FileAccess.Read))
+                            using (FileStream smallStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"PicImages\" + prizeTable.Rows[0]["prize_Pic"].ToString(), FileMode.Open, FileAccess.Read))
                             {
                                 this.pbxprize_PicSmall1.Image = Image.FromStream(smallStream);
                                 smallStream.Close();

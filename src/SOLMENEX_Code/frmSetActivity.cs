@@ -35,13 +35,13 @@ else
 }}catch{}
 }
 void btnprize_PicOpen_Click(object sender,EventArgs e)
-{units.BrowerOpenFile(LangHelper.GetValue(Langt,"纰紧碫碨碤碣碭碤碱碞碥碱碶碰碶碩碴碪碸碮碱碻碭碹碫碉碱碹碨碬碗碹碤碱碽碤碮碥碨碥碨碤碨碤碤碱碬碫碱碹碦碍碣碣碨碤礁"),"纰紧碫碨碁碤碣碭碤碔碱碸礁",txtprize_PicPath);
+{units.BrowerOpenFile(LangHelper.GetValue(Langt,"纰紧碫碨碤碣碭碤碱碞碥碱碶碰碶碩碴碪碸碮碱碻碭碹碫碉碱碹碨碬碗碹碤碱碽碤碮碥碨碥碨碤碨碤碤碱碬碫碱碹碦碍碣碣碨碤礁"),"PicImages",txtprize_PicPath);
 try{int maxWidth=100;int maxHeight=100;try{maxWidth=int.Parse(units.GetMyParametersValue(408).ToString());}catch{maxWidth=100;}
 try{maxHeight=int.Parse(units.GetMyParametersValue(409).ToString());}catch{maxHeight=100;}
-using(FileStream fs=new FileStream(AppDomain.CurrentDomain.BaseDirectory+"纰紧氮碌碳碉碘碉碘碫碨碤碣碭碤碱碞碥碱碶碰碶碩碸碯碬碍碯碱碻碭碹碫碉碱碹碨礁"+txtprize_PicPath.Text,FileMode.Open,FileAccess.Read))
-{string p=AppDomain.CurrentDomain.BaseDirectory+"纰紧悲碨碉碏碮碃碩碤碤碱碻碭碹碫礁";Files.CreateDir(p);p=p+"纰紧碍礁"+txtprize_PicPath.Text;
+using(FileStream fs=new FileStream(AppDomain.CurrentDomain.BaseDirectory+@"PicImages\"+txtprize_PicPath.Text,FileMode.Open,FileAccess.Read))
+{string p=AppDomain.CurrentDomain.BaseDirectory+"PicImages/small";Files.CreateDir(p);p=p+"/"+txtprize_PicPath.Text;
 Bitmap b=clsImage.SizeImage(System.Drawing.Image.FromStream(fs),maxWidth,maxHeight);
-b.Save(p);b.Dispose();pbxPrizePic.Image=System.Drawing.Image.FromStream(fs);
+b.Save(p);b.Dispose();fs.Position=0;pbxPrizePic.Image=System.Drawing.Image.FromStream(fs);
 pbxPrizePic.SizeMode=PictureBoxSizeMode.StretchImage;fs.Close();fs.Dispose();}
 }catch{pbxPrizePic.Image=null;}
 }

@@ -92,7 +92,7 @@ namespace albezo
                 DataGridViewRow curRow = dgvAwardList.CurrentRow;
                 lbuser_No.Text = curRow.Cells[LangHelper.GetValue(Langt, "工号")].Value.ToString();
                 lbuser_Name.Text = curRow.Cells[LangHelper.GetValue(Langt, "姓名")].Value.ToString();
-                sbSQL = new StringBuilder(("Select ID,Descr from tbPrize where IsInactive=0 and Round=" + (curRow.Cells["Round"].Value.ToString().Replace("'", "''") + " order by Descr")));
+                sbSQL = new StringBuilder(("Select ID,Descr,Pic from tbPrize where IsInactive=0 and Round=" + (curRow.Cells["Round"].Value.ToString().Replace("'", "''") + " order by Descr")));
                 System.Data.DataTable dt = MyHelper.ExecuteDataTable(sbSQL.ToString());
                 chbPrize.DataSource = dt;
                 chbPrize.DisplayMember = "Descr";
@@ -115,14 +115,14 @@ namespace albezo
 
                         try
                         {
-                            using (FileStream stream = new FileStream(((AppDomain.CurrentDomain.BaseDirectory + @"\UploadFiles\") + dt.Rows[i]["Pic"].ToString()), FileMode.Open, FileAccess.Read))
+                            using (FileStream stream = new FileStream(((AppDomain.CurrentDomain.BaseDirectory + @"PicImages\") + dt.Rows[i]["Pic"].ToString()), FileMode.Open, FileAccess.Read))
                             {
                                 this.pbxprize_Pic1.Image = Image.FromStream(stream);
                                 stream.Close();
                                 stream.Dispose();
                             }
 
-                            using (FileStream stream2 = new FileStream(((AppDomain.CurrentDomain.BaseDirectory + @"\UploadFiles\") + dt.Rows[i]["Pic"].ToString()), FileMode.Open, FileAccess.Read))
+                            using (FileStream stream2 = new FileStream(((AppDomain.CurrentDomain.BaseDirectory + @"PicImages\") + dt.Rows[i]["Pic"].ToString()), FileMode.Open, FileAccess.Read))
                             {
                                 this.pbxprize_PicSmall1.Image = Image.FromStream(stream2);
                                 stream2.Close();

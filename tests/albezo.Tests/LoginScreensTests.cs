@@ -172,5 +172,36 @@ namespace albezo.Tests
             }
             Assert.Equal("1.0.0.0", units.GetMyParametersValue(101));
         }
+
+        [Fact]
+        public void TheBrowseButtonFillsTheLocalDatabaseWithTheChosenFileCopiedIntoTheProgramsFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "albezo-browse-" + System.Guid.NewGuid().ToString("N"));
+            string chosen = Path.Combine(folder, "albezo.mdb");
+            Directory.CreateDirectory(folder);
+            File.Copy(Path.Combine(Path.GetDirectoryName(new DBHelper().xmlpath), "albezo.mdb"), chosen);
+            // where units.BrowerOpenFile puts it: the program's folder (frmConn names no subfolder)
+            string copy = System.AppDomain.CurrentDomain.BaseDirectory + @"\albezo.mdb";
+            File.Delete(copy);
+            try
+            {
+                using (FormDriver driver = new FormDriver())
+                {
+                    frmConn conn = new frmConn();
+                    conn.Show();
+                    Application.DoEvents();
+                    driver.WhenFileDialogShown(chosen);
+                    FormDriver.Click(conn, "btnBorowser");
+                    Assert.Empty(driver.Messages);
+                    Assert.Equal("albezo.mdb", FormDriver.Find<TextBox>(conn, "txtDataBase").Text);
+                    Assert.Equal(new FileInfo(chosen).Length, new FileInfo(copy).Length);
+                }
+            }
+            finally
+            {
+                File.Delete(copy);
+                Directory.Delete(folder, true);
+            }
+        }
     }
 }

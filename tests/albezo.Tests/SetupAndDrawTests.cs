@@ -931,5 +931,69 @@ namespace albezo.Tests
                 }
             }
         }
+
+        [Fact]
+        public void APrizePictureChosenInSetupIsSavedAndShownInThePreviewTheDrawAndTheWinnersList()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "albezo-pic-" + Guid.NewGuid().ToString("N"));
+                System.IO.Directory.CreateDirectory(folder);
+                string name = "奖品" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".png";
+                // a size no default picture has
+                using (System.Drawing.Bitmap picture = new System.Drawing.Bitmap(37, 23))
+                {
+                    picture.Save(System.IO.Path.Combine(folder, name));
+                }
+                Func<Control, string, string> size = (form, box) =>
+                {
+                    System.Drawing.Image image = FormDriver.Find<PictureBox>(form, box).Image;
+                    return image == null ? "none" : image.Width + "x" + image.Height;
+                };
+                try
+                {
+                    Seed();
+                    Run("update TItem set item_IsPrizePicShow='1' where item_Guid='" + I1 + "'");
+                    frmSetActivity setup = OpenSetup();
+                    Select(setup, "lbxItem", "设置一等奖");
+                    Select(setup, "lbxPrize", "笔记本电脑");
+                    driver.WhenFileDialogShown(System.IO.Path.Combine(folder, name));
+                    Click(setup, 3, "btnprize_PicOpen");
+                    Assert.Equal(name, FormDriver.Find<TextBox>(setup, "txtprize_PicPath").Text);
+                    Assert.Equal("37x23", size(setup, "pbxPrizePic"));
+                    Click(setup, 3, "btnprizeSave");
+                    Assert.Equal(new[] { name }, Column("select prize_PicPath from NetLotteryPrize where prize_Guid='" + X1 + "'"));
+                    // selecting the prize again shows the copy, not the chosen file
+                    System.IO.Directory.Delete(folder, true);
+                    Select(setup, "lbxPrize", null);
+                    Select(setup, "lbxPrize", "笔记本电脑");
+                    Assert.Equal("37x23", size(setup, "pbxPrizePic"));
+
+                    frmLottery lottery = OpenDraw();
+                    SelectItem(lottery, "设置一等奖");
+                    Assert.Equal("37x23", size(lottery, "pbxprizingPic"));
+                    DrawRound(lottery);
+
+                    frmLuckyList winners = new frmLuckyList();
+                    winners.activity_Guid = A;
+                    winners.Show();
+                    Application.DoEvents();
+                    DataGridView list = FormDriver.Find<DataGridView>(winners, "dgvAwardList");
+                    list.ClearSelection();
+                    list.CurrentCell = list.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    list.Rows[0].Selected = true;
+                    Application.DoEvents();
+                    Assert.Equal("37x23", size(winners, "pbxprize_PicSmall1"));
+                    // no "复制失败" on the way
+                    Assert.Equal(new[] { "修改奖品成功!" }, driver.Messages.Select(m => m.Split(' ')[0]));
+                }
+                finally
+                {
+                    Unseed();
+                    System.IO.File.Delete(AppDomain.CurrentDomain.BaseDirectory + @"PicImages\" + name);
+                    System.IO.File.Delete(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PicImages", "small", name));
+                }
+            }
+        }
     }
 }

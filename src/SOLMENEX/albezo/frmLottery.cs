@@ -734,7 +734,7 @@ namespace albezo
                             }
                             try
                             {
-                                using (FileStream fs = new FileStream(System.AppDomain.CurrentDomain.BaseDirectory + @"Resources/Image/prizing/" + dgvPrizing.Rows[0].Cells["dgvPrizingPrizePic"].Value.ToString(), FileMode.Open, FileAccess.Read))
+                                using (FileStream fs = new FileStream(System.AppDomain.CurrentDomain.BaseDirectory + @"PicImages\" + dgvPrizing.Rows[0].Cells["dgvPrizingPrizePic"].Value.ToString(), FileMode.Open, FileAccess.Read))
                                 {
                                     pbxprizingPic.Image = Image.FromStream(fs);
                                     //关闭, 释放流占用的资源

@@ -383,7 +383,7 @@ namespace albezo
                                 {
                                     try
                                     {
-                                        using (FileStream fs = new FileStream(System.AppDomain.CurrentDomain.BaseDirectory + @"设计器\奖品\" + dgvPrizing.SelectedRows[0].Cells["dgvPrizingPrizePic"].Value.ToString(), FileMode.Open, FileAccess.Read))
+                                        using (FileStream fs = new FileStream(System.AppDomain.CurrentDomain.BaseDirectory + @"PicImages\" + dgvPrizing.SelectedRows[0].Cells["dgvPrizingPrizePic"].Value.ToString(), FileMode.Open, FileAccess.Read))
                                         {
                                             pbxprizingPic.Image = Image.FromStream(fs);
                                             fs.Close();

@@ -235,7 +235,7 @@ namespace albezo{
         pbxprizingPic.Image.Dispose();pbxprizingPic.Image=null;
        }
        try{
-        using (FileStream prizeStream=new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"data\prize\" + dgvPrizing.Rows[RandKey].Cells["dgvPrizingPrizePic"].Value.ToString(), FileMode.Open, FileAccess.Read)){
+        using (FileStream prizeStream=new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"PicImages\" + dgvPrizing.Rows[RandKey].Cells["dgvPrizingPrizePic"].Value.ToString(), FileMode.Open, FileAccess.Read)){
          pbxprizingPic.Image = Image.FromStream(prizeStream);
          prizeStream.Close();prizeStream.Dispose();
         }

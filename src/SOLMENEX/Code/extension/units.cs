@@ -523,7 +523,7 @@ namespace albezo.Code
                     //检测目录是否存在
                     Files.CreateDir(DirPathName);
 
-                    string fileName = op.FileName.Substring(op.FileName.LastIndexOf("\\") + 1, op.FileName.Length - op.FileName.LastIndexOf("\\") - 1);
+                    string fileName = op.FileName.Substring(op.FileName.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
                     DirPathName = DirPathName + @"\" + fileName;
 
                     if (!Files.ExistsFile(DirPathName))
@@ -553,7 +553,7 @@ namespace albezo.Code
                     }
                     else
                     {
-                        if (op.FileName == DirPathName)
+                        if (op.FileName.Replace('\\', '/').Replace("//", "/") == DirPathName.Replace('\\', '/').Replace("//", "/"))
                         {
                             _TextControl.Text = fileName;
                         }

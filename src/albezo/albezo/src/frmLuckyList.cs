@@ -336,7 +336,7 @@ namespace albezo
             string piceFile = "";
             try
             {
-                piceFile = dgvPrizeCount.SelectedRows[0].Cells["picTitle"].Value.ToString();
+                piceFile = dgvPrizeCount.SelectedRows[0].Cells["dgvpcprize_PicPath"].Value.ToString();
             }
             catch { }
 
@@ -353,7 +353,7 @@ namespace albezo
             }
             try
             {
-                using (FileStream fsPic = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"\image\" + piceFile, FileMode.Open, FileAccess.Read))
+                using (FileStream fsPic = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"PicImages\" + piceFile, FileMode.Open, FileAccess.Read))
                 {
                     pbxprize_Pic.Image = Image.FromStream(fsPic);
                     fsPic.Close();
@@ -372,7 +372,7 @@ namespace albezo
 
             try
             {
-                using (FileStream fsPic = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"\image\small" + piceFile, FileMode.Open, FileAccess.Read))
+                using (FileStream fsPic = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"PicImages\" + piceFile, FileMode.Open, FileAccess.Read))
                 {
                     pbxprize_PicSmall.Image = Image.FromStream(fsPic);
                     fsPic.Close();
