@@ -995,5 +995,37 @@ namespace albezo.Tests
                 }
             }
         }
+
+        [Fact]
+        public void AnActivityBackgroundChosenWithItsBrowseButtonIsCopiedAndPreviewed()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "albezo-pic-" + Guid.NewGuid().ToString("N"));
+                System.IO.Directory.CreateDirectory(folder);
+                string name = "背景" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".png";
+                string path = System.IO.Path.Combine(folder, name);
+                using (System.Drawing.Bitmap picture = new System.Drawing.Bitmap(41, 29))
+                {
+                    picture.Save(path);
+                }
+                try
+                {
+                    Seed();
+                    frmSetActivity setup = OpenSetup();
+                    driver.WhenFileDialogShown(path);
+                    Click(setup, 0, "btnactivity_BackgroundImageOpen");
+                    Assert.Equal(name, FormDriver.Find<TextBox>(setup, "txtactivity_BackgroundImage").Text);
+                    Assert.Equal(new System.Drawing.Size(41, 29), FormDriver.Find<PictureBox>(setup, "pbxactivity_BackgroundImage").BackgroundImage.Size);
+                    Assert.Empty(driver.Messages);
+                }
+                finally
+                {
+                    Unseed();
+                    System.IO.File.Delete(path);
+                    System.IO.File.Delete(AppDomain.CurrentDomain.BaseDirectory + @"home\images\" + name);
+                }
+            }
+        }
     }
 }

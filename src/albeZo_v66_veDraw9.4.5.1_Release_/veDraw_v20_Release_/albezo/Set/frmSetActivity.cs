@@ -217,7 +217,7 @@ namespace albezo
 
         private void btnactivity_BackgroundImageOpen_Click(object sender, EventArgs e)
         {
-            albezo.Code.units.BrowerOpenFile(LangHelper.GetValue(this.Langt, "请选择一个图像文件(*.gif;*.jpg;*.bmp;*.png)"), @"gif|*.gif|jpg|*.jpg|bmp|*.bmp|png|*.png", this.txtactivity_BackgroundImage);
+            albezo.Code.units.BrowerOpenFile(LangHelper.GetValue(this.Langt, "请选择一个图像文件(*.gif;*.jpg;*.bmp;*.png)") + "|*.gif;*.jpg;*.bmp;*.png", @"home\images", this.txtactivity_BackgroundImage);
         }
 
         private void btnactivityDownOne_Click(object sender, EventArgs e)
@@ -288,12 +288,12 @@ namespace albezo
 
         private void btnprogram_BackgroundImageOpen_Click(object sender, EventArgs e)
         {
-            albezo.Code.units.BrowerOpenFile(LangHelper.GetValue(this.Langt, "请选择一个图像文件(*.gif;*.jpg;*.bmp;*.png)"), @"gif|*.gif|jpg|*.jpg|bmp|*.bmp|png|*.png", this.txtprogram_BackgroundImage);
+            albezo.Code.units.BrowerOpenFile(LangHelper.GetValue(this.Langt, "请选择一个图像文件(*.gif;*.jpg;*.bmp;*.png)") + "|*.gif;*.jpg;*.bmp;*.png", @"home\images", this.txtprogram_BackgroundImage);
         }
 
         private void btnprogram_CongratulationsImageOpen_Click(object sender, EventArgs e)
         {
-            albezo.Code.units.BrowerOpenFile(LangHelper.GetValue(this.Langt, "请选择一个图像文件(*.gif;*.jpg;*.bmp;*.png)"), @"gif|*.gif|jpg|*.jpg|bmp|*.bmp|png|*.png", this.txtprogram_CongratulationsImage);
+            albezo.Code.units.BrowerOpenFile(LangHelper.GetValue(this.Langt, "请选择一个图像文件(*.gif;*.jpg;*.bmp;*.png)") + "|*.gif;*.jpg;*.bmp;*.png", @"home\images", this.txtprogram_CongratulationsImage);
         }
 
         private void btnprogramDownOne_Click(object sender, EventArgs e)
