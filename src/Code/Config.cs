@@ -25,7 +25,11 @@ namespace albezo.Code
             XmlDocument doc = new XmlDocument();
             if (File.Exists(configName))
             {
-                doc.Load(configName);
+                // 恢复数据时文件可能正被写入，以共享方式读取
+                using (FileStream stream = new FileStream(configName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                {
+                    doc.Load(stream);
+                }
             }
             else
             {

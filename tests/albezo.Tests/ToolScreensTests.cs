@@ -38,7 +38,8 @@ namespace albezo.Tests
                     units.SetMyParametersValue(101, "after the backup");
                     FormDriver.Find<TextBox>(form, "txtRecoveryFromFile").Text = zip;
                     FormDriver.Click(form, "btnRecovery");
-                    Assert.True(FormDriver.WaitFor(() => units.GetMyParametersValue(101) == "1.0.0.0"), string.Join(" | ", driver.Messages));
+                    Assert.True(FormDriver.WaitFor(() => form.Controls.OfType<StatusStrip>().Single().Items[0].Text == "恢复完成"), string.Join(" | ", driver.Messages));
+                    Assert.Equal("1.0.0.0", units.GetMyParametersValue(101));
                 }
             }
             finally
