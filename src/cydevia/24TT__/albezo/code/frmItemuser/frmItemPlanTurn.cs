@@ -246,8 +246,8 @@ namespace albezo
             {
                 dgvItemClassShowThreadStart(o_item_Guid);
             };
-            Thread th = new Thread(threadstart);
-            th.Start();
+            // 在窗口的线程中填表（mono 的表格在其它线程中修改时绘制会出错）
+            threadstart();
         }
         private void dgvItemClassShowThreadStart(object o_item_Guid)
         {
