@@ -860,6 +860,7 @@ namespace albezo.Tests
                         form.Close();
                     });
                     Click(setup, 2, "btnItemPlanTurn");
+                    Assert.True(listed != null, string.Join(" | ", driver.Messages));
                     Assert.Equal(new[] { "设置甲组,2", "设置乙组,3" }, listed);
                     Assert.Contains(driver.Messages, m => m.Contains("保存成功"));
                     Assert.Equal(new[] { "1,设置甲组,2", "1,设置乙组,0", "2,设置甲组,0", "2,设置乙组,2" }, Column("select turnplan_TurnNo||','||turnplan_class_Title||','||turnplan_EveryTurn from albezo_Activity_Turn where turnplan_Guid='" + I2 + "' order by turnplan_TurnNo,turnplan_class_Guid"));
@@ -997,7 +998,7 @@ namespace albezo.Tests
         }
 
         [Fact]
-        public void AnActivityBackgroundChosenWithItsBrowseButtonIsCopiedAndPreviewed()
+        public void AnActivityBackgroundChosenWithItsBrowseButtonIsCopiedPreviewedAndShownByTheDraw()
         {
             using (FormDriver driver = new FormDriver())
             {
@@ -1017,7 +1018,11 @@ namespace albezo.Tests
                     Click(setup, 0, "btnactivity_BackgroundImageOpen");
                     Assert.Equal(name, FormDriver.Find<TextBox>(setup, "txtactivity_BackgroundImage").Text);
                     Assert.Equal(new System.Drawing.Size(41, 29), FormDriver.Find<PictureBox>(setup, "pbxactivity_BackgroundImage").BackgroundImage.Size);
-                    Assert.Empty(driver.Messages);
+                    Click(setup, 0, "btnactivitySave");
+                    // the draw shows the activity's background where the program and item have none
+                    frmLottery lottery = OpenDraw();
+                    SelectItem(lottery, "设置一等奖");
+                    Assert.Equal(new System.Drawing.Size(41, 29), lottery.BackgroundImage.Size);
                 }
                 finally
                 {

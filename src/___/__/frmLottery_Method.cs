@@ -81,7 +81,7 @@ namespace albezo
                 {
                     try
                     {
-                        using (FileStream fs = new FileStream(System.AppDomain.CurrentDomain.BaseDirectory + @"设计器\皮肤\" + item_BackgroundImage, FileMode.Open, FileAccess.Read))
+                        using (FileStream fs = new FileStream(System.AppDomain.CurrentDomain.BaseDirectory + @"home\images\" + item_BackgroundImage, FileMode.Open, FileAccess.Read))
                         {
                             this.BackgroundImage = Image.FromStream(fs);
                             panel1.BackgroundImage = Image.FromStream(fs);
@@ -95,7 +95,7 @@ namespace albezo
                         {
                             try
                             {
-                                using (FileStream fs = new FileStream(System.AppDomain.CurrentDomain.BaseDirectory + @"设计器\皮肤\" + program_BackgroundImage, FileMode.Open, FileAccess.Read))
+                                using (FileStream fs = new FileStream(System.AppDomain.CurrentDomain.BaseDirectory + @"home\images\" + program_BackgroundImage, FileMode.Open, FileAccess.Read))
                                 {
                                     this.BackgroundImage = Image.FromStream(fs);
                                     panel1.BackgroundImage = Image.FromStream(fs);
@@ -109,7 +109,7 @@ namespace albezo
                                 {
                                     try
                                     {
-                                        using (FileStream fs = new FileStream(System.AppDomain.CurrentDomain.BaseDirectory + @"设计器\皮肤\" + activity_BackgroundImage, FileMode.Open, FileAccess.Read))
+                                        using (FileStream fs = new FileStream(System.AppDomain.CurrentDomain.BaseDirectory + @"home\images\" + activity_BackgroundImage, FileMode.Open, FileAccess.Read))
                                         {
                                             this.BackgroundImage = Image.FromStream(fs);
                                             panel1.BackgroundImage = Image.FromStream(fs);

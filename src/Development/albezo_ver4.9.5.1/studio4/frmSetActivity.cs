@@ -23,25 +23,25 @@ namespace albezo
         private void btnitem_BackgroundImageOpen_Click( object sender, EventArgs e )
         {
             units.BrowerOpenFile( LangHelper.GetValue(Langt,
-                                "jpg|*.jpg|bmp|*.bmp|jpeg|*.jpeg|gif|*.gif|png|*.png|tif|*.tif|all|*.*" ), "jpg|*.jpg|bmp|*.bmp|jpeg|*.jpeg|gif|*.gif|png|*.png|tif|*.tif|all|*.*", txtitem_BackgroundImage );
+                                "jpg|*.jpg|bmp|*.bmp|jpeg|*.jpeg|gif|*.gif|png|*.png|tif|*.tif|all|*.*" ), @"home\images", txtitem_BackgroundImage );
         }
 
         private void btnprogram_BeginMusicOpen_Click( object sender, EventArgs e )
         {
             units.BrowerOpenFile( LangHelper.GetValue(Langt,
-                                "wma|*.wma|wav|*.wav|avi|*.avi|mpg|*.mpg|mp3|*.mp3||*.wmv" ), "wma|*.wma|wav|*.wav|avi|*.avi|mpg|*.mpg|mp3|*.mp3|wmv|*.wmv", txtprogram_BeginMusic );
+                                "wma|*.wma|wav|*.wav|avi|*.avi|mpg|*.mpg|mp3|*.mp3||*.wmv" ), "Music", txtprogram_BeginMusic );
         }
 
         private void btnprogram_EndMusicOpen_Click( object sender, EventArgs e )
         {
             units.BrowerOpenFile( LangHelper.GetValue(Langt,
-                                "wma|*.wma|wav|*.wav|avi|*.avi|mpg|*.mpg|mp3|*.mp3||*.wmv" ), "wma|*.wma|wav|*.wav|avi|*.avi|mpg|*.mpg|mp3|*.mp3|wmv|*.wmv", txtprogram_EndMusic );
+                                "wma|*.wma|wav|*.wav|avi|*.avi|mpg|*.mpg|mp3|*.mp3||*.wmv" ), "Music", txtprogram_EndMusic );
         }
 
         private void btnactivity_BackMusicOpen_Click( object sender, EventArgs e )
         {
             units.BrowerOpenFile( LangHelper.GetValue(Langt,
-                                "wma|*.wma|wav|*.wav|avi|*.avi|mpg|*.mpg|mp3|*.mp3||*.wmv" ), "wma|*.wma|wav|*.wav|avi|*.avi|mpg|*.mpg|mp3|*.mp3|wmv|*.wmv", txtactivity_BackMusic );
+                                "wma|*.wma|wav|*.wav|avi|*.avi|mpg|*.mpg|mp3|*.mp3||*.wmv" ), "Music", txtactivity_BackMusic );
         }
 
         private void btnUserManage_Click( object sender, EventArgs e )
@@ -684,7 +684,7 @@ namespace albezo
         private void btnactivity_SigninBackgroundImageOpen_Click( object sender, EventArgs e )
         {
             units.BrowerOpenFile( LangHelper.GetValue(Langt,
-                    "jpg|*.jpg|bmp|*.bmp|jpeg|*.jpeg|gif|*.gif|png|*.png|tif|*.tif|all|*.*" ), "jpg|*.jpg|bmp|*.bmp|jpeg|*.jpeg|gif|*.gif|png|*.png|tif|*.tif|all|*.*", txtactivity_SigninBackgroundImage );
+                    "jpg|*.jpg|bmp|*.bmp|jpeg|*.jpeg|gif|*.gif|png|*.png|tif|*.tif|all|*.*" ), @"home\images", txtactivity_SigninBackgroundImage );
         }
 
         private void chbIsAllowNewUserNo_CheckedChanged_1( object sender, EventArgs e )

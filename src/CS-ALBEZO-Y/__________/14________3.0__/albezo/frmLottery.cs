@@ -61,7 +61,7 @@ namespace albezo
 				{
 					try
 					{
-						using (FileStream fs = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "Images\\" + activity_BackgroundImage, FileMode.Open, FileAccess.Read))
+						using (FileStream fs = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "home\\images\\" + activity_BackgroundImage, FileMode.Open, FileAccess.Read))
 						{
 							BackgroundImage = Image.FromStream(fs);
 							panel1.BackgroundImage = Image.FromStream(fs);
@@ -215,7 +215,7 @@ namespace albezo
 						{
 							pbxCongratulationsPic.Image.Dispose();
 						}
-						using (FileStream fs = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "Images\\" + program_CongratulationsImage, FileMode.Open, FileAccess.Read))
+						using (FileStream fs = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "home\\images\\" + program_CongratulationsImage, FileMode.Open, FileAccess.Read))
 						{
 							pbxCongratulationsPic.Image = Image.FromStream(fs);
 							pbxCongratulationsPic.SizeMode = PictureBoxSizeMode.StretchImage;
@@ -243,7 +243,7 @@ namespace albezo
 				}
 				try
 				{
-					using (FileStream fs = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "Images\\" + program_BackgroundImage, FileMode.Open, FileAccess.Read))
+					using (FileStream fs = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "home\\images\\" + program_BackgroundImage, FileMode.Open, FileAccess.Read))
 					{
 						BackgroundImage = Image.FromStream(fs);
 						panel1.BackgroundImage = Image.FromStream(fs);
@@ -255,7 +255,7 @@ namespace albezo
 				{
 					try
 					{
-						using (FileStream fs = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "Images\\" + activity_BackgroundImage, FileMode.Open, FileAccess.Read))
+						using (FileStream fs = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "home\\images\\" + activity_BackgroundImage, FileMode.Open, FileAccess.Read))
 						{
 							BackgroundImage = Image.FromStream(fs);
 							panel1.BackgroundImage = Image.FromStream(fs);
