@@ -406,6 +406,7 @@ namespace albezo
             switch (program_RollingNoticeDirect)
             {
                 case "0":
+                case "ToLeft":
                     lblRollingNotice.Left = lblRollingNotice.Left - 3;
                     if (lblRollingNotice.Right < 0)
                     {
@@ -413,6 +414,7 @@ namespace albezo
                     }
                     break;
                 case "2":
+                case "ToRight":
                     if (lblRollingNotice.Left < this.Width)
                     {
                         lblRollingNotice.Left = lblRollingNotice.Left + 3;
@@ -423,6 +425,7 @@ namespace albezo
                     }
                     break;
                 case "1":
+                case "ToUp":
                     if (point.Y + lblRollingNotice.Height > 0)
                     {
                         lblRollingNotice.Location = new System.Drawing.Point(point.X, point.Y - 3);

@@ -506,7 +506,7 @@ namespace albezo.Tests
                 {
                     CleanUp();
                     SeedActivity();
-                    Run("update program set program_IsShowRollingNotice='1',program_IsRollingNoticeItemAsc='1',program_RollingNoticeTitleFormat='测试中奖名单',program_RollingNoticeConFormat='Item_Title ItemNumber人',program_RollingNoticeUserFormat='UserBegin User_Name' where program_Guid='" + Program + "'");
+                    Run("update program set program_IsShowRollingNotice='1',program_IsRollingNoticeItemAsc='1',program_RollingNoticeTitleFormat='测试中奖名单',program_RollingNoticeConFormat='Item_Title ItemNumber人',program_RollingNoticeUserFormat='UserBegin User_Name',program_RollingNoticeDirect='ToLeft' where program_Guid='" + Program + "'");
                     for (int i = 1; i <= 5; i++)
                     {
                         Run("INSERT INTO userTable(class_Guid,user_No,user_Name, user_Dept, user_Post, user_Company, user_Mobile, user_Phone,user_Email, user_IDCard) values('','T90" + i + "','测试人员" + i + "','','','','','','','')");
@@ -517,13 +517,15 @@ namespace albezo.Tests
                     Stop(driver, lottery, 2);
 
                     Assert.True(FormDriver.WaitFor(() => notice.Visible && notice.Text.Contains("测试中奖名单")), "no notice: " + notice.Text);
-                    Assert.Contains("测试一等奖 2人", notice.Text);
+                    // on one line, its format without spaces
+                    Assert.Contains("测试一等奖2人", notice.Text);
                     foreach (DataRow winner in Rows("select u.user_No,u.user_Name from Prize p, userTable u where u.user_No=p.Award_ID and p.Item_Guid='" + Item + "'").Rows)
                     {
                         Assert.Contains(winner[0] + " " + winner[1], notice.Text);
                     }
-                    int top = notice.Top;
-                    Assert.True(FormDriver.WaitFor(() => notice.Top != top), "the notice does not scroll");
+                    // the set-up's direction (向左移动)
+                    int left = notice.Left;
+                    Assert.True(FormDriver.WaitFor(() => notice.Left < left), "the notice does not scroll left");
                     Assert.Empty(driver.Messages);
                 }
                 finally

@@ -82,6 +82,7 @@ namespace albezo
                     switch (program_RollingNoticeDirect)
                     {
                         case "向左": 
+                        case "ToLeft":
                         case "Left":
 
                             program_RollingNoticeConFormat = program_RollingNoticeConFormat.Replace("\r\n", "").Replace(" ", "");
@@ -190,6 +191,7 @@ namespace albezo
                         switch (program_RollingNoticeDirect)
                         {
                             case "向左":
+                            case "ToLeft":
                             case "Left":
 
                                 strCons = "";
@@ -268,9 +270,11 @@ namespace albezo
                 switch (program_RollingNoticeDirect)
                 {
                     case "向左":
+                    case "ToLeft":
                     case "Left":
                         break;
                     case "向右":
+                    case "ToRight":
                         lblRollingNotice.Location = new Point(this.Width - lblRollingNotice.Width - 10, 100);
                         break;
                     default:
