@@ -24,6 +24,17 @@ namespace albezo.Tests
         /// </summary>
         public bool Agree;
 
+        static FormDriver()
+        {
+            // mono's file dialog falls back to the desktop when the folder it last used is gone (a test's temporary folder),
+            // and waits there for good when the desktop folder does not exist, as on a new machine
+            string desktop = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
+            if (desktop.Length > 0)
+            {
+                System.IO.Directory.CreateDirectory(desktop);
+            }
+        }
+
         public FormDriver()
         {
             timer.Tick += delegate
