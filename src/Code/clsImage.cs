@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Windows.Forms;
 
 namespace albezo.Code
 {
@@ -25,6 +26,32 @@ namespace albezo.Code
                 g.DrawImage(srcImage, new Rectangle(0, 0, iWidth, iHeight), new Rectangle(0, 0, srcImage.Width, srcImage.Height), GraphicsUnit.Pixel);
             }
             return b;
+        }
+
+        /// <summary>
+        /// 摄像头的一帧：在窗口的线程中显示到图片框，并释放上一帧
+        /// </summary>
+        /// <param name="box">预览框</param>
+        /// <param name="frame">这一帧（摄像头线程中复制的图片）</param>
+        public static void ShowFrame(PictureBox box, Bitmap frame)
+        {
+            try
+            {
+                box.BeginInvoke(new MethodInvoker(delegate
+                {
+                    Image old = box.Image;
+                    box.Image = frame;
+                    if (old != null)
+                    {
+                        old.Dispose();
+                    }
+                }));
+            }
+            catch
+            {
+                //窗口已关闭
+                frame.Dispose();
+            }
         }
     }
 }

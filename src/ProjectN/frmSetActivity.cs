@@ -413,8 +413,8 @@ namespace albezo
             this.chbprogram_IsRollingNoticeItemAsc.Checked = true;
             this.chbprogram_IsRollingNoticeItemDesc.Checked = false;
             this.txtprogram_RollingNoticeTitleFormat.Text = LangHelper.GetValue(this.Langt,"中奖名单<东西>");
-            this.txtprogram_RollingNoticeConFormat.Text = "第$ROW排:$USERNAME&nbsp;&nbsp;&nbsp;&nbsp;";
-            this.txtprogram_RollingNoticeUserFormat.Text = "<FONT color=#ff0000>&nbsp;&nbsp;[$ROW]&nbsp;$USERNAME</FONT>&nbsp;&nbsp;";
+            this.txtprogram_RollingNoticeConFormat.Text = "Item_Title(ItemNumber):";
+            this.txtprogram_RollingNoticeUserFormat.Text = "  [UserBegin] User_Name  ";
             this.txtprogram_AwardCountFormat.Text = "&nbsp;&nbsp;获得奖项次数：$COUNT&nbsp;&nbsp;";
             this.chbprogram_IsShowAwardCount.Checked = true;
             this.txtprogram_RollingNoticeUserColumnsNum.Text = "1";

@@ -306,9 +306,9 @@ namespace albezo
             {
                 if (this.dgvAwardList.Rows.Count >= 1)
                 {
-                    DataGridViewRow currentRow = this.dgvAwardList.CurrentRow;
                     this.sbSQL = new StringBuilder("SELECT * FROM TT_Prize ");
-                    this.sbSQL.Append("WHERE FenleiY_Guid = '" + SqlText(currentRow.Cells["activity_Guid"].Value.ToString()) + "' AND prize_Name = '" + SqlText(currentRow.Cells["prize_Guid"].Value.ToString()) + "' ");
+                    //奖品下拉框的值即奖品的 prize_Guid
+                    this.sbSQL.Append("WHERE prize_Guid = '" + SqlText(this.chbPrize.SelectedValue.ToString()) + "' ");
                     DataTable prizeTable = this.MyHelper.ExecuteDataTable(this.sbSQL.ToString());
                     if (prizeTable.Rows.Count > 0)
                     {

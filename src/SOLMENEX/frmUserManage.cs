@@ -310,43 +310,44 @@ namespace albezo
                                 sbSQL.Append(@"user_Pic='" + units.SafeSqlLiteral(user_pic) + @"'");
                                 sbSQL.Append(@" WHERE user_No='" + units.SafeSqlLiteral(user_No) + @"'");
                                 sbSQL.Append(@" AND class_Guid in ('" + class_Guidlist + @"')");
+                                //只为分组内更新了的人员写入照片
                                 if (MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0)
                                 {
                                     okpic++;
-                                }
 
-                                string pathBig="";
-                                string pathSmall;
-                                pathBig = AppDomain.CurrentDomain.BaseDirectory + "alg/face/160_180/" + user_No;
-                                pathSmall = AppDomain.CurrentDomain.BaseDirectory + "alg/face/80_90/" + user_No;
-                                Files.CreateDir(pathBig);
-                                Files.CreateDir(pathSmall);
+                                    string pathBig="";
+                                    string pathSmall;
+                                    pathBig = AppDomain.CurrentDomain.BaseDirectory + "alg/face/160_180/" + user_No;
+                                    pathSmall = AppDomain.CurrentDomain.BaseDirectory + "alg/face/80_90/" + user_No;
+                                    Files.CreateDir(pathBig);
+                                    Files.CreateDir(pathSmall);
 
-                                string aa = "headIcon.bmp";
-                                pathBig = pathBig + "/" + aa;
-                                pathSmall = pathSmall + "/" + aa;
-                                if (p == pathBig){
-                                }else{
-                                    try
-                                    {
-                                        using (FileStream fs = new FileStream(p, FileMode.Open, FileAccess.Read))
+                                    string aa = "headIcon.bmp";
+                                    pathBig = pathBig + "/" + aa;
+                                    pathSmall = pathSmall + "/" + aa;
+                                    if (p == pathBig){
+                                    }else{
+                                        try
                                         {
-                                            Bitmap ba = albezo.Code.clsImage.SizeImage(Image.FromStream(fs), HeadPicWidth, HeadPicHeight);
-                                            ba.Save(pathBig, System.Drawing.Imaging.ImageFormat.Bmp);
-                                            ba.Dispose();
+                                            using (FileStream fs = new FileStream(p, FileMode.Open, FileAccess.Read))
+                                            {
+                                                Bitmap ba = albezo.Code.clsImage.SizeImage(Image.FromStream(fs), HeadPicWidth, HeadPicHeight);
+                                                ba.Save(pathBig, System.Drawing.Imaging.ImageFormat.Bmp);
+                                                ba.Dispose();
+                                            }
                                         }
-                                    }
-                                    catch{}
-                                    try
-                                    {
-                                        using (FileStream fs = new FileStream(p, FileMode.Open, FileAccess.Read))
+                                        catch{}
+                                        try
                                         {
-                                            Bitmap ba = albezo.Code.clsImage.SizeImage(Image.FromStream(fs), HeadSmallPicWidth, HeadSmallPicHeight);
-                                            ba.Save(pathSmall, System.Drawing.Imaging.ImageFormat.Bmp);
-                                            ba.Dispose();
+                                            using (FileStream fs = new FileStream(p, FileMode.Open, FileAccess.Read))
+                                            {
+                                                Bitmap ba = albezo.Code.clsImage.SizeImage(Image.FromStream(fs), HeadSmallPicWidth, HeadSmallPicHeight);
+                                                ba.Save(pathSmall, System.Drawing.Imaging.ImageFormat.Bmp);
+                                                ba.Dispose();
+                                            }
                                         }
+                                        catch{}
                                     }
-                                    catch{}
                                 }
                             }
                         }

@@ -299,7 +299,8 @@ namespace albezo
         private void video_NewFrame(object sender, NewFrameEventArgs eventArgs)
         {
             Bitmap video = (Bitmap)eventArgs.Frame.Clone();
-            pictureBox1.Image = video;
+            //在窗口的线程中换上这一帧，并释放上一帧
+            clsImage.ShowFrame(pictureBox1, video);
         }
 
 

@@ -668,14 +668,17 @@ CREATE TABLE dqs_schoolPrize (instId TEXT, grade_level TEXT);
 -- 各分组的合计行（无轮次）即指定条件（designate_type=3，designate_condition 为分组）
 CREATE VIEW albezo_Activity_Turn AS SELECT iu.item_Guid AS turnplan_Guid, iu.itemuser_TempNum AS turnplan_TurnNo, iu.class_Guid AS turnplan_class_Guid, c.class_Title AS turnplan_class_Title, iu.itemuser_PlaceNum AS turnplan_EveryTurn
     FROM albezo_UserItem iu LEFT JOIN albezo_Class c ON c.class_Guid = iu.class_Guid WHERE iu.itemuser_ItemType = 1 AND iu.itemuser_TempNum IS NOT NULL AND iu.user_No IS NULL;
-CREATE VIEW albezo_Activity_Designate AS SELECT item_Guid AS designate_project, 1 AS designate_isuse, 3 AS designate_type, class_Guid AS designate_condition FROM albezo_UserItem WHERE itemuser_ItemType = 1 AND itemuser_TempNum IS NULL AND user_No IS NULL;
+-- 奖项的参与人员（NetLotteryItemUser itemuser_TypeID 1）即允许名单（designate_type=1），禁止中奖人员（TypeID 0）即禁止名单（designate_type=2），条件为“奖品”
+CREATE VIEW albezo_Activity_Designate AS SELECT item_Guid AS designate_project, 1 AS designate_isuse, 3 AS designate_type, class_Guid AS designate_condition FROM albezo_UserItem WHERE itemuser_ItemType = 1 AND itemuser_TempNum IS NULL AND user_No IS NULL
+    UNION SELECT item_Guid, 1, 2 - itemuser_TypeID, '奖品' FROM NetLotteryItemUser WHERE itemuser_TypeID IN (0, 1);
 -- 奖项已抽满（EndAwards）：每个有效的中奖行一行（抽奖写入 Prize 的中奖行，取消中奖的不算）
 CREATE VIEW albezo_Activity_AwardsNull AS SELECT Item_Guid AS awardsnull_itemGuid, 1 AS awardsnull_NoAwards, IFNULL(Award_EveryNum, 1) AS awardsnull_PrizeCount FROM Prize WHERE Award_ID IS NOT NULL AND Del_User IS NULL;
 CREATE TABLE albezo_content4turnplan (Item_Guid TEXT, turnplan_turnNo INTEGER, turnplan_class_OrderID INTEGER, turnplan_class_Title TEXT, turnplan_class_EveryTurn INTEGER);
 -- 抽奖 frmLottery：抽奖人员范围与重置（Set_UserCount、DeleteAwardListAll）
 CREATE TABLE t_program (program_Guid TEXT, activity_Guid TEXT, program_SerialNum INTEGER, pro_Guid TEXT, pro_Activityguid TEXT);
 CREATE TABLE t_userAllowed (item_Guid TEXT, activity_Guid TEXT);
-CREATE TABLE t_allowuser (userNO TEXT);
+-- 允许名单中的人员：各奖项的参与人员（Set_UserCount 再按 t_user.item_Guid 限定本奖项）
+CREATE VIEW t_allowuser AS SELECT user_No AS userNO FROM NetLotteryItemUser WHERE itemuser_TypeID = 1;
 -- 已中奖人员（Set_UserCount 排除已中奖者）：即抽奖保存写入 Prize 的中奖行（Award_ID = 人员编号 user_No）
 CREATE VIEW t_award AS SELECT Award_ID AS userNO, Award_ID AS user_Guid, Item_Guid AS item_Guid, Program_Guid AS program_Guid FROM Prize WHERE Award_ID IS NOT NULL AND Del_User IS NULL;
 CREATE VIEW lotteryWithResult AS SELECT Award_ID AS userNO, Item_Guid AS item_Guid FROM Prize WHERE Award_ID IS NOT NULL AND Del_User IS NULL;

@@ -506,7 +506,14 @@ namespace albezo.Tests
                 {
                     CleanUp();
                     SeedActivity();
-                    Run("update program set program_IsShowRollingNotice='1',program_IsRollingNoticeItemAsc='1',program_RollingNoticeTitleFormat='测试中奖名单',program_RollingNoticeConFormat='Item_Title ItemNumber人',program_RollingNoticeUserFormat='UserBegin User_Name',program_RollingNoticeDirect='ToLeft' where program_Guid='" + Program + "'");
+                    // the formats a program added on the set-up screen starts with
+                    frmSetActivity setup = OpenSetup();
+                    FormDriver.Find<ListBox>(setup, "lbxActivity").SelectedItem = "测试抽奖活动";
+                    Page(setup, 1);
+                    FormDriver.Click(setup, "btnprogramAdd");
+                    string formats = "program_RollingNoticeConFormat='" + FormDriver.Find<TextBox>(setup, "txtprogram_RollingNoticeConFormat").Text + "',program_RollingNoticeUserFormat='" + FormDriver.Find<TextBox>(setup, "txtprogram_RollingNoticeUserFormat").Text + "'";
+                    setup.Close();
+                    Run("update program set program_IsShowRollingNotice='1',program_IsRollingNoticeItemAsc='1',program_RollingNoticeTitleFormat='测试中奖名单'," + formats + ",program_RollingNoticeDirect='ToLeft' where program_Guid='" + Program + "'");
                     for (int i = 1; i <= 5; i++)
                     {
                         Run("INSERT INTO userTable(class_Guid,user_No,user_Name, user_Dept, user_Post, user_Company, user_Mobile, user_Phone,user_Email, user_IDCard) values('','T90" + i + "','测试人员" + i + "','','','','','','','')");
@@ -518,10 +525,10 @@ namespace albezo.Tests
 
                     Assert.True(FormDriver.WaitFor(() => notice.Visible && notice.Text.Contains("测试中奖名单")), "no notice: " + notice.Text);
                     // on one line, its format without spaces
-                    Assert.Contains("测试一等奖2人", notice.Text);
+                    Assert.Contains("测试一等奖(2):", notice.Text);
                     foreach (DataRow winner in Rows("select u.user_No,u.user_Name from Prize p, userTable u where u.user_No=p.Award_ID and p.Item_Guid='" + Item + "'").Rows)
                     {
-                        Assert.Contains(winner[0] + " " + winner[1], notice.Text);
+                        Assert.Contains("[" + winner[0] + "] " + winner[1], notice.Text);
                     }
                     // the set-up's direction (向左移动)
                     int left = notice.Left;

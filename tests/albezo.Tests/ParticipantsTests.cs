@@ -591,6 +591,7 @@ namespace albezo.Tests
             string folder = Path.Combine(Path.GetTempPath(), "albezo-photos-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             Picture(Path.Combine(folder, "PT601.jpg"), System.Drawing.Color.Red);
+            Picture(Path.Combine(folder, "PT603.jpg"), System.Drawing.Color.Blue);
             string changed = Picture(Path.Combine(folder, "changed.jpg"), System.Drawing.Color.Lime);
             using (FormDriver driver = new FormDriver())
             {
@@ -599,6 +600,8 @@ namespace albezo.Tests
                     Seed();
                     Run("insert into userTable(class_Guid,user_No,user_Name) values('" + Category + "','PT601','测试照片甲')");
                     Run("insert into userTable(class_Guid,user_No,user_Name) values('" + Category + "','PT602','测试照片乙')");
+                    // of no category: the import into the category leaves him without a photo
+                    Run("insert into userTable(class_Guid,user_No,user_Name) values('','PT603','测试照片丙')");
                     driver.Agree = true;
                     frmUserManage form = Open();
                     Assert.Null(Shown(form, "PT601"));
@@ -611,6 +614,7 @@ namespace albezo.Tests
                     Assert.True(Said(driver, "用户关联照片导入成功! 1 个."));
                     Assert.Equal("PT601", User("PT601")["user_Pic"]);
                     Assert.True(Shown(form, "PT601").Value.R > 200 && Shown(form, "PT601").Value.G < 60);
+                    Assert.Null(Shown(form, "PT603"));
 
                     Shown(form, "PT602");
                     Set(form, "txtUserPicOrign", changed);// as 修改照片's file dialog puts it (mono's dialog can hang over some pictures in the folder it opens)

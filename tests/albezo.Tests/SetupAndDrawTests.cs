@@ -840,6 +840,7 @@ namespace albezo.Tests
                     frmSetActivity setup = OpenSetup();
                     Select(setup, "lbxItem", "设置二等奖");
                     string[] listed = null;
+                    string told = null;
                     driver.WhenShown<frmItemPlanTurn>(form =>
                     {
                         DataGridView grid = FormDriver.Find<DataGridView>(form, "dgvItemClass");
@@ -856,12 +857,32 @@ namespace albezo.Tests
                             row.Cells["it_Turn_1"].Value = first ? "2" : "0";
                             row.Cells["it_Turn_2"].Value = first ? "0" : "2";
                         }
+                        // a round given more than its places is told until it is mended
+                        ToolStripStatusLabel status = (ToolStripStatusLabel)typeof(frmItemPlanTurn).GetField("tsslMsg", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                        rows[0].Cells["it_Turn_1"].Value = "3";
+                        told = status.Text;
+                        rows[0].Cells["it_Turn_1"].Value = "2";
+                        told += "|" + status.Text;
                         FormDriver.Click(form, "btnItemClass_PlaceNumSave");
                         form.Close();
                     });
                     Click(setup, 2, "btnItemPlanTurn");
                     Assert.True(listed != null, string.Join(" | ", driver.Messages));
                     Assert.Equal(new[] { "设置甲组,2", "设置乙组,3" }, listed);
+                    Assert.Equal("第1轮分配的名额超过了该轮名额！|", told);
+                    // reopened, the totals count every category's places
+                    string[] totals = null;
+                    driver.WhenShown<frmItemPlanTurn>(form =>
+                    {
+                        DataGridView grid = FormDriver.Find<DataGridView>(form, "dgvItemClass");
+                        FormDriver.WaitFor(() => grid.Columns.Contains("it_Turn_2"));
+                        DateTime filled = DateTime.Now.AddSeconds(1);
+                        FormDriver.WaitFor(() => DateTime.Now > filled);
+                        totals = grid.Rows.Cast<DataGridViewRow>().Skip(grid.Rows.Count - 3).Select(r => r.Cells["ic_class_Title"].Value + "," + r.Cells["ic_itemclass_PlaceNum"].Value).ToArray();
+                        form.Close();
+                    });
+                    Click(setup, 2, "btnItemPlanTurn");
+                    Assert.Equal(new[] { "剩余名额,0", "已分配,4" }, totals.Take(2));
                     Assert.Contains(driver.Messages, m => m.Contains("保存成功"));
                     Assert.Equal(new[] { "1,设置甲组,2", "1,设置乙组,0", "2,设置甲组,0", "2,设置乙组,2" }, Column("select turnplan_TurnNo||','||turnplan_class_Title||','||turnplan_EveryTurn from albezo_Activity_Turn where turnplan_Guid='" + I2 + "' order by turnplan_TurnNo,turnplan_class_Guid"));
 
@@ -925,6 +946,52 @@ namespace albezo.Tests
                     Assert.True(FormDriver.WaitFor(() => (bool)read.GetValue(lottery)));
                     DrawRound(lottery);
                     Assert.Single(Column("select Award_ID from Prize where Item_Guid='" + I1 + "'"));
+                }
+                finally
+                {
+                    Unseed();
+                }
+            }
+        }
+
+        [Fact]
+        public void AnItemsParticipantListIsAllItDrawsFromAndItsForbiddenListNeverWins()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    Seed();
+                    frmSetActivity setup = OpenSetup();
+                    Action<string, string, string[]> list = (item, button, userNos) =>
+                    {
+                        Select(setup, "lbxItem", item);
+                        driver.WhenShown<frmItemuser>(form =>
+                        {
+                            foreach (string userNo in userNos)
+                            {
+                                FormDriver.Find<TextBox>(form, "txtuser_No").Text = userNo;
+                                FormDriver.Click(form, "btnItemuserAdd");
+                            }
+                            form.Close();
+                        });
+                        Click(setup, 2, button);
+                    };
+                    list("设置一等奖", "btnSetItemuser_No", new[] { "S902", "S904" });
+                    list("设置二等奖", "btnSetForbidUser", new[] { "S901" });
+                    System.Reflection.FieldInfo pool = typeof(frmLottery).GetField("UserCount", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+                    frmLottery lottery = OpenDraw();
+                    SelectItem(lottery, "设置一等奖");
+                    Assert.Equal(2, (int)pool.GetValue(lottery));
+                    DrawRound(lottery);
+                    DrawRound(lottery);
+                    Assert.Equal(new[] { "S902", "S904" }, Column("select Award_ID from Prize where Item_Guid='" + I1 + "' order by Award_ID"));
+                    // the other three, less the forbidden one
+                    SelectItem(lottery, "设置二等奖");
+                    Assert.Equal(2, (int)pool.GetValue(lottery));
+                    DrawRound(lottery);
+                    Assert.Equal(new[] { "S903", "S905" }, Column("select Award_ID from Prize where Item_Guid='" + I2 + "' order by Award_ID"));
                 }
                 finally
                 {

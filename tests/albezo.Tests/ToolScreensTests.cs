@@ -68,6 +68,13 @@ namespace albezo.Tests
                     FormDriver.Click(form, "btnSave");
                     Assert.Equal("Generated Camera", units.GetMyParametersValue(401));
                     Assert.Equal("320x240", units.GetMyParametersValue(402));
+                    // the preview, started with the screen, shows the camera's frames, each freeing the one before
+                    PictureBox preview = FormDriver.Find<PictureBox>(form, "pictureBox1");
+                    System.Drawing.Image frame = preview.Image;
+                    Assert.True(FormDriver.WaitFor(() => preview.Image != frame));
+                    frame = preview.Image;
+                    Assert.True(FormDriver.WaitFor(() => preview.Image != frame));
+                    Assert.Throws<ArgumentException>(() => frame.Width);
                     form.Close();
 
                     frmSetVideo again = new frmSetVideo();

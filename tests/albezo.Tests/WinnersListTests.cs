@@ -162,19 +162,31 @@ namespace albezo.Tests
         [Fact]
         public void ChangingThePrizeGivesTheWinnerAnotherPrizeOfHisItemAsReceived()
         {
+            string[] pictures = { AppDomain.CurrentDomain.BaseDirectory + @"PicImages\榜单笔记本.png", AppDomain.CurrentDomain.BaseDirectory + @"PicImages\榜单平板.png" };
             using (FormDriver driver = new FormDriver())
             {
                 try
                 {
-                    Seed(null);
+                    // the two prizes' pictures, of sizes no default picture has
+                    for (int i = 0; i < 2; i++)
+                    {
+                        using (System.Drawing.Bitmap image = new System.Drawing.Bitmap(41 + i, 29))
+                        {
+                            image.Save(pictures[i]);
+                        }
+                    }
+                    Seed("update NetLotteryPrize set prize_PicPath=prize_Title||'.png' where prize_Guid in ('" + Z1 + "','" + Z2 + "')");
                     driver.Agree = true;
                     frmLuckyList form = OpenWinners();
                     Select(form, "WL701");
                     ComboBox prizes = FormDriver.Find<ComboBox>(form, "chbPrize");
                     // the prizes of the winner's item only
                     Assert.Equal(new[] { "榜单平板", "榜单笔记本" }, prizes.Items.Cast<DataRowView>().Select(r => r["Descr"].ToString()));
+                    PictureBox shown = FormDriver.Find<PictureBox>(form, "pbxprize_Pic1");
+                    Assert.Equal(new System.Drawing.Size(41, 29), shown.Image.Size);
                     prizes.SelectedValue = Z2;
                     Application.DoEvents();
+                    Assert.Equal(new System.Drawing.Size(42, 29), shown.Image.Size);
                     FormDriver.Click(form, "btnPrizeChange");
                     Assert.StartsWith("你确定这些中奖人领取奖品[榜单平板]？", driver.Messages.Single());
                     DataRow win = Win(W1);
@@ -186,6 +198,7 @@ namespace albezo.Tests
                 finally
                 {
                     Unseed();
+                    Array.ForEach(pictures, File.Delete);
                 }
             }
         }

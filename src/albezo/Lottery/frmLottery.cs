@@ -278,7 +278,7 @@ namespace albezo{
       MessageBox.Show(this.Owner, LangHelper.GetValue(Langt,"当前活动没有那么多班级参加，您可以到【参加活动抽奖管理】中的班级私有化或（和）班级奖项设置管理启用班级名单后恢复，") + units.program_MainpartTitleGet(program_MainPart) +LangHelper.GetValue(Langt,"即使恢复，抽取的")+ units.program_MainpartTitleGet(program_MainPart) +LangHelper.GetValue(Langt,"量"), LangHelper.GetValue(Langt,"操作警告"));
       return null;
      }else{
-      sqlcommand=" With t_user As (Select u.*,u.user_No As user_Guid,u.user_No As userNO,u.user_Name As userName,Null As item_Guid From userTable u) Select user_GuiD," + this.program_MainPart + ",userNO,userName From t_user";//参与人员即 userTable
+      sqlcommand=" With t_user As (Select u.*,u.user_No As user_Guid,u.user_No As userNO,u.user_Name As userName,ifnull((Select Max(iu.item_Guid) From NetLotteryItemUser iu Where iu.user_No=u.user_No And iu.itemuser_TypeID In (0,1) And iu.item_Guid='" + SqlQuote(item_Guid) + "'),'') As item_Guid From userTable u) Select user_GuiD," + this.program_MainPart + ",userNO,userName From t_user";//参与人员即 userTable；item_Guid：在本奖项参与人员或禁止中奖人员名单中的为本奖项，其余为空串
       if (program_MainPart == "userNO" || program_MainPart == "userName"){
        sqlcommand += " Where user_GuiD is not null";
       }else{

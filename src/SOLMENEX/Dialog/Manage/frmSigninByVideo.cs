@@ -151,24 +151,7 @@ namespace albezo
         /// </summary>
         private void video_NewFrame(object sender, NewFrameEventArgs eventArgs)
         {
-            Bitmap video = (Bitmap)eventArgs.Frame.Clone();
-            try
-            {
-                this.BeginInvoke(new MethodInvoker(delegate
-                {
-                    Image old = pbxVideo.Image;
-                    pbxVideo.Image = video;
-                    if (old != null)
-                    {
-                        old.Dispose();
-                    }
-                }));
-            }
-            catch
-            {
-                //窗口已关闭
-                video.Dispose();
-            }
+            clsImage.ShowFrame(pbxVideo, (Bitmap)eventArgs.Frame.Clone());
         }
 
         /// <summary>

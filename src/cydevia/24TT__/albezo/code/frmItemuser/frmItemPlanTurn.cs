@@ -1020,19 +1020,6 @@ namespace albezo
                 int stats1 = 0;
                 for (int i = 0; i < dgvItemClass.Rows.Count - 3; i++)
                 {
-                    int stats2 = 0;
-                    try
-                    {
-                        stats2 = int.Parse(dgvItemClass.Rows[i].Cells["ic_itemclass_PlaceNum"].Value.ToString());
-                    }
-                    catch
-                    {
-                    }
-                    if (stats2 != -1)
-                    {
-                        stats1 += stats2;
-                    }
-
                     if (dgvItemClass.Rows[i].Cells["ic_itemclass_Type"].Value.ToString() == LangHelper.GetValue(Langt, "10") || dgvItemClass.Rows[i].Cells["ic_itemclass_Type"].Value.ToString() == "1")
                     {
                         int stats3 = 0;
@@ -1054,6 +1041,19 @@ namespace albezo
                         dgvItemClass.Rows[i].Cells["ic_itemclass_PlaceNum"].Value = stats3;
                     }
 
+                    //名额按轮次重算后再计入合计
+                    int stats2 = 0;
+                    try
+                    {
+                        stats2 = int.Parse(dgvItemClass.Rows[i].Cells["ic_itemclass_PlaceNum"].Value.ToString());
+                    }
+                    catch
+                    {
+                    }
+                    if (stats2 != -1)
+                    {
+                        stats1 += stats2;
+                    }
                 }
 
                 if (dgvItemClass.Rows[dgvItemClass.Rows.Count - 2].Cells["ic_class_Title"].Value.ToString() == LangHelper.GetValue(Langt, "440"))
@@ -1065,6 +1065,7 @@ namespace albezo
                     dgvItemClass.Rows[dgvItemClass.Rows.Count - 3].Cells["ic_itemclass_PlaceNum"].Value = item_PlaceNum - stats1;
                 }
 
+                tsslMsg.Text = "";
                 for (int i = 0; i < dgvItemClass.Columns.Count - 7; i++)
                 {
                     int stats3 = 0;
