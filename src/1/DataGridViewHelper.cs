@@ -80,11 +80,11 @@ namespace albezo.Code
                     }
                     if (master.Columns.IndexOf(dataColumnName) > -1)
                     {
-                        master.Columns.Add(Convert.ToString(LangHelper.GetValue("50117", "通用") + dataColumnName + dgvc.Index), dgvc.ValueType ?? Type.GetType("System.String"));
+                        master.Columns.Add(Convert.ToString(LangHelper.GetValue("50117", "通用") + dataColumnName + dgvc.Index), isHeadTextAsFirstRows ? Type.GetType("System.String") : (dgvc.ValueType ?? Type.GetType("System.String")));
                     }
                     else
                     {
-                        master.Columns.Add(dataColumnName, dgvc.ValueType ?? Type.GetType("System.String"));
+                        master.Columns.Add(dataColumnName, isHeadTextAsFirstRows ? Type.GetType("System.String") : (dgvc.ValueType ?? Type.GetType("System.String")));
                     }
 
 
@@ -100,11 +100,11 @@ namespace albezo.Code
 
                 if (master.Columns.IndexOf(dataColumnName) > -1)
                 {
-                    master.Columns.Add(Convert.ToString(LangHelper.GetValue("50117", "通用") + dataColumnName + dgvc.Index), dgvc.ValueType ?? Type.GetType("System.String"));
+                    master.Columns.Add(Convert.ToString(LangHelper.GetValue("50117", "通用") + dataColumnName + dgvc.Index), isHeadTextAsFirstRows ? Type.GetType("System.String") : (dgvc.ValueType ?? Type.GetType("System.String")));
                 }
                 else
                 {
-                    master.Columns.Add(dataColumnName, dgvc.ValueType ?? Type.GetType("System.String"));
+                    master.Columns.Add(dataColumnName, isHeadTextAsFirstRows ? Type.GetType("System.String") : (dgvc.ValueType ?? Type.GetType("System.String")));
                 }
 
 
@@ -246,7 +246,14 @@ namespace albezo.Code
                         continue;
                     }
 
-                    master.Columns.Add(dataColumnName, dgvc.ValueType ?? Type.GetType("System.String"));
+                    if (master.Columns.IndexOf(dataColumnName) > -1)
+                    {
+                        master.Columns.Add(Convert.ToString(LangHelper.GetValue("50117", "通用") + dataColumnName + dgvc.Index), isHeadTextAsFirstRows ? Type.GetType("System.String") : (dgvc.ValueType ?? Type.GetType("System.String")));
+                    }
+                    else
+                    {
+                        master.Columns.Add(dataColumnName, isHeadTextAsFirstRows ? Type.GetType("System.String") : (dgvc.ValueType ?? Type.GetType("System.String")));
+                    }
 
                     //追加标题为数据行第一行 
                     if (isHeadTextAsFirstRows)
@@ -256,7 +263,14 @@ namespace albezo.Code
                     il++;
                     continue;
                 }
-                master.Columns.Add(dataColumnName, dgvc.ValueType ?? Type.GetType("System.String"));
+                if (master.Columns.IndexOf(dataColumnName) > -1)
+                {
+                    master.Columns.Add(Convert.ToString(LangHelper.GetValue("50117", "通用") + dataColumnName + dgvc.Index), isHeadTextAsFirstRows ? Type.GetType("System.String") : (dgvc.ValueType ?? Type.GetType("System.String")));
+                }
+                else
+                {
+                    master.Columns.Add(dataColumnName, isHeadTextAsFirstRows ? Type.GetType("System.String") : (dgvc.ValueType ?? Type.GetType("System.String")));
+                }
 
                 //追加标题为数据行第一行 
                 if (isHeadTextAsFirstRows)
