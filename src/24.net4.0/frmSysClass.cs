@@ -951,7 +951,7 @@ namespace albezo
                                 sbSQL = new StringBuilder("delete from sys_class_menu where class_Guid not in (select class_Guid from sys_class)");
                                 SysHelper.ExecuteNonQuery(sbSQL.ToString());
                             }
-                            sbSQL = new StringBuilder("update sys_class set class_OrderID=class_OrderID-" + (class_OrderID - class_OrderID_OldEnd - 1).ToString() + " where channel_ID=" + channel_ID.ToString() + " and class_OrderID>=" + class_OrderID.ToString());
+                            sbSQL = new StringBuilder("update sys_class set class_OrderID=class_OrderID-" + (class_OrderID_OldEnd - class_OrderID + 1).ToString() + " where channel_ID=" + channel_ID.ToString() + " and class_OrderID>=" + class_OrderID.ToString());
                             SysHelper.ExecuteNonQuery(sbSQL.ToString());
                             ReadModule();
                             MessageBox.Show(LangHelper.GetValue(Langt, "删除成功!"));
@@ -1054,19 +1054,19 @@ namespace albezo
                     }
                     else
                     {
-                        class_Guid = trvClass.Nodes[trvClass.SelectedNode.Index - 1].Tag.ToString();
+                        class_Guid = trvClass.SelectedNode.PrevNode.Tag.ToString();
                         selectNode(this.trvClass, class_Guid);
                     }
                 }
                 else if (Type == "下一个")
                 {
-                    if (trvClassNowIndex == trvClass.Nodes.Count - 1)
+                    if (trvClass.SelectedNode.NextNode == null)
                     {
                         MessageBox.Show(LangHelper.GetValue(Langt, "已经是最后一行了。"));
                     }
                     else
                     {
-                        class_Guid = trvClass.Nodes[trvClass.SelectedNode.Index + 1].Tag.ToString();
+                        class_Guid = trvClass.SelectedNode.NextNode.Tag.ToString();
                         selectNode(this.trvClass, class_Guid);
                     }
                 }
