@@ -97,22 +97,24 @@ namespace albezo.MyControl
                 {
                     s += " " + _QueryCondition;
                 }
-                s += " order by " + _PrimaryKey + " ";
+                s += " order by ";
                 if (_OrderStr.Length > 0)
                 {
-                    s += "," + _OrderStr;
+                    s += _OrderStr + ",";
                 }
+                s += _PrimaryKey + " ";
                 s += ") as tmp)) ";
             }
             if (_QueryCondition != String.Empty)
             {
                 s += " " + _QueryCondition;
             }
-            s += " order by " + _PrimaryKey + " ";
+            s += " order by ";
             if (_OrderStr.Length > 0)
             {
-                s += "," + _OrderStr;
+                s += _OrderStr + ",";
             }
+            s += _PrimaryKey + " ";
             db = dbh.ExecuteDataSet(s);
 
 
