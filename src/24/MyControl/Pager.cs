@@ -86,6 +86,7 @@ namespace albezo.MyControl
         /// </summary>
         public void Bind()
         {
+            int requestedPage = this.PageCurrent;
             if (this.EventPaging != null)
             {
                 this.NMax = this.EventPaging(new EventPagingArg(this.PageCurrent));
@@ -98,6 +99,11 @@ namespace albezo.MyControl
             if (this.PageCurrent < 1 && this.PageCount > 0)
             {
                 this.PageCurrent = 1;
+            }
+
+            if (this.PageCurrent != requestedPage && this.EventPaging != null)
+            {
+                this.NMax = this.EventPaging(new EventPagingArg(this.PageCurrent));
             }
 
             SetBindingNavigator();
