@@ -100,6 +100,7 @@ namespace albezo
                     mp = new clsMCI();
                     mp.FileName = AppDomain.CurrentDomain.BaseDirectory + "\\Music\\" + filepath;
                     mp.play();
+                    timerMusic.Tick -= new EventHandler(TimeEventPlay);
                     timerMusic.Tick += new EventHandler(TimeEventPlay);
                     timerMusic.Interval = mp.Duration * 1000;
                     timerMusic.Enabled = true;
