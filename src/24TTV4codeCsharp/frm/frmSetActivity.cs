@@ -148,7 +148,7 @@ namespace albezo
         private void btnprogram_RollingNoticeFormatDefault_Click(object sender, EventArgs e)
         {
             this.txtprogram_RollingNoticeTitleFormat.Text = LangHelper.GetValue(Langt,"正在抽取，带{0}第{1}个奖项！");
-            this.txtprogram_RollingNoticeConFormat.Text = "[{0}]，{1}位符合条件的人正在抽取，中奖者：[{2}]，{3。";
+            this.txtprogram_RollingNoticeConFormat.Text = "[{0}]，{1}位符合条件的人正在抽取，中奖者：[{2}]，{3}。";
             this.txtprogram_RollingNoticeUserFormat.Text = "{0}，{1}，{2}，{3}，{4}，{5}，{6}，{7}，{8}，{9}";
         }
 
@@ -301,7 +301,10 @@ namespace albezo
                 {
                     using (System.IO.FileStream fs = new System.IO.FileStream(AppDomain.CurrentDomain.BaseDirectory + "home\\images\\" + this.txtactivity_BackgroundImage.Text, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                     {
-                        this.pbxactivity_BackgroundImage.BackgroundImage = Image.FromStream(fs);
+                        using (Image img = Image.FromStream(fs))
+                        {
+                            this.pbxactivity_BackgroundImage.BackgroundImage = new Bitmap(img);
+                        }
                         fs.Close();
                         fs.Dispose();
                     }
