@@ -189,9 +189,9 @@ namespace albezo.Code
             System.Collections.IList ilList = new System.Collections.ArrayList();
             string strSql = "select lang_id,lang_name,cul_name from ut_syslang";
             DataTable myTable0 = myconnSysSetup.ExecuteDataTable(strSql);
-            if (myTable0.Rows.Count > 0)
+            for (int i = 0; i < myTable0.Rows.Count; i++)
             {
-                ilList.Add(myTable0.Rows[0][1].ToString());
+                ilList.Add(myTable0.Rows[i][1].ToString());
             }
 
             return ilList;
