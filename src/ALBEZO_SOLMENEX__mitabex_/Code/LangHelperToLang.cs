@@ -153,7 +153,7 @@ namespace albezo.Code
         private static void SubContolsInsertToLang(string lr_FormName, string lr_Name, string lr_Type, string lr_Value, ref string sql)
         {
             System.Text.RegularExpressions.Regex reg = new System.Text.RegularExpressions.Regex(@"^[^0-9]+[a-zA-Z\u4e00-\u9fa5\.\/\:\-_0-9 ]+$");
-            System.Text.RegularExpressions.Match mth = reg.Match(lr_Value);
+            System.Text.RegularExpressions.Match mth = reg.Match(lr_Value ?? "");
             if (mth.Length != 0)
             {
                 DBHelper myconnSysSetup = new DBHelper("SysSetup");
@@ -173,7 +173,7 @@ namespace albezo.Code
                 {
                     strSql = "update ut_locallanguage set lang_value = '" + SqlText(lr_Value) + @"' 
                                   where lr_form_name ='" + SqlText(lr_FormName) + @"' and lower(lr_name)='" + SqlText(lr_Name.ToLower()) + @"' 
-                                  and lower(lr_type)='" + SqlText(lr_Type.ToLower()) + @"' ";
+                                  and lower(lr_type)='" + SqlText(lr_Type.ToLower()) + @"' and lang_id ='2052' ";
                     myconnSysSetup.ExecuteNonQuery(strSql);
                     sql = sql + strSql + @";";
                 }
@@ -184,13 +184,13 @@ namespace albezo.Code
                 if (myTable0.Rows.Count == 0)
                 {
                     strSql = @"insert into ut_locallanguage(lr_form_name,lr_name,lang_value,lr_type,lang_id) values 
-                                    ('" + SqlText(lr_FormName) + @"','" + SqlText(lr_Name.ToLower()) + @"','" + SqlText(units.Simplified2Traditional(lr_Value)) + @"','" + SqlText(lr_Type.ToLower()) + @"',2052)";
+                                    ('" + SqlText(lr_FormName) + @"','" + SqlText(lr_Name.ToLower()) + @"','" + SqlText(units.Simplified2Traditional(lr_Value)) + @"','" + SqlText(lr_Type.ToLower()) + @"',4)";
                     myconnSysSetup.ExecuteNonQuery(strSql);
                     sql = sql + strSql + @";";
                 }
                 else
                 {
-                    strSql = @"update ut_locallanguage set lang_value = '" + SqlText(units.Simplified2Traditional(lr_Value)) + @"' where lr_form_name ='" + SqlText(lr_FormName.ToLower()) + @"' and lower(lr_name)='" + SqlText(lr_Name.ToLower()) + @"' and lower(lr_type)='" + SqlText(lr_Type.ToLower()) + @"' ";
+                    strSql = @"update ut_locallanguage set lang_value = '" + SqlText(units.Simplified2Traditional(lr_Value)) + @"' where lang_id ='4' and lr_form_name ='" + SqlText(lr_FormName) + @"' and lower(lr_name)='" + SqlText(lr_Name.ToLower()) + @"' and lower(lr_type)='" + SqlText(lr_Type.ToLower()) + @"' ";
                     myconnSysSetup.ExecuteNonQuery(strSql);
                     sql = sql + strSql + @";";
                 }
