@@ -166,7 +166,12 @@ namespace albezo
                     this.toolStripStatusLabel1.Text = "";
                     return;
                 }
+                dtselect = null;
                 ExcelExportIn();
+                if (dtselect == null)
+                {
+                    return;
+                }
                 ok = true;
                 Close();
             }
@@ -398,6 +403,8 @@ namespace albezo
             }
             catch (Exception Exl)
             {
+                MessageBox.Show(LangHelper.GetValue(Langt, "ALBEZOFormFrmImportInfo_54") + Exl.Message);
+                this.toolStripStatusLabel1.Text = "";
             }
 
         }
