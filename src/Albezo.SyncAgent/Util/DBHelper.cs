@@ -31,6 +31,7 @@ namespace albezo
         private readonly DbProviderFactory factory;
         private readonly DbConnection connection;
         private readonly List<DbParameter> parameters = new List<DbParameter>();
+        private DbCommand readerCommand;
 
         /// <summary>
         /// 业务数据库：读取 xmlpath 配置
@@ -165,6 +166,11 @@ namespace albezo
 
         private DbCommand CreateCommand(string sql)
         {
+            if (readerCommand != null)
+            {
+                readerCommand.Parameters.Clear();
+                readerCommand = null;
+            }
             Open();
             DbCommand command = connection.CreateCommand();
             command.CommandText = sql;
@@ -191,7 +197,7 @@ namespace albezo
         {
             DbCommand command = CreateCommand(sql);
             DbDataReader reader = command.ExecuteReader(CommandBehavior.CloseConnection);
-            command.Parameters.Clear();
+            readerCommand = command;
             return reader;
         }
 
