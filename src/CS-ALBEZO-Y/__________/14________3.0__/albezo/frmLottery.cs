@@ -64,7 +64,7 @@ namespace albezo
 						using (FileStream fs = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "home\\images\\" + activity_BackgroundImage, FileMode.Open, FileAccess.Read))
 						{
 							BackgroundImage = Image.FromStream(fs);
-							panel1.BackgroundImage = Image.FromStream(fs);
+							panel1.BackgroundImage = new Bitmap(BackgroundImage);
 							fs.Close();
 							fs.Dispose();
 						}
@@ -246,7 +246,7 @@ namespace albezo
 					using (FileStream fs = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "home\\images\\" + program_BackgroundImage, FileMode.Open, FileAccess.Read))
 					{
 						BackgroundImage = Image.FromStream(fs);
-						panel1.BackgroundImage = Image.FromStream(fs);
+						panel1.BackgroundImage = new Bitmap(BackgroundImage);
 						fs.Close();
 						fs.Dispose();
 					}
@@ -258,7 +258,7 @@ namespace albezo
 						using (FileStream fs = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "home\\images\\" + activity_BackgroundImage, FileMode.Open, FileAccess.Read))
 						{
 							BackgroundImage = Image.FromStream(fs);
-							panel1.BackgroundImage = Image.FromStream(fs);
+							panel1.BackgroundImage = new Bitmap(BackgroundImage);
 							fs.Close();
 							fs.Dispose();
 						}
