@@ -91,6 +91,7 @@ namespace albezo.Code
             {
                 Directory.CreateDirectory(unZipDir);
             }
+            string rootDir = Path.GetFullPath(unZipDir).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
             using (ZipFile zipFile = new ZipFile(zipFilePath))
             {
                 if (!string.IsNullOrEmpty(password))
@@ -99,7 +100,11 @@ namespace albezo.Code
                 }
                 foreach (ZipEntry entry in zipFile)
                 {
-                    string target = Path.Combine(unZipDir, entry.Name.Replace('/', Path.DirectorySeparatorChar));
+                    string target = Path.GetFullPath(Path.Combine(rootDir, entry.Name.Replace('/', Path.DirectorySeparatorChar)));
+                    if (!target.StartsWith(rootDir, StringComparison.OrdinalIgnoreCase))
+                    {
+                        continue;
+                    }
                     if (entry.IsDirectory)
                     {
                         Directory.CreateDirectory(target);
