@@ -275,26 +275,26 @@ namespace albezo
             }
             catch { nStarEnd = 0; }
 
+            errorProvider1.SetError( txtprogram_StarBegin, "" );
+            errorProvider1.SetError( txtprogram_StarEnd, "" );
+            errorProvider1.SetError( txtprogram_StarChar, "" );
             if( is_show_star == "1" )
             {
                 if( nStarEnd < nStarBegin )
                 {
-                    MessageBox.Show( LangHelper.GetValue(Langt, "开始遮罩位要小于结束遮罩位") );
-                    txtprogram_StarEnd.Focus();
+                    errorProvider1.SetError( txtprogram_StarEnd, LangHelper.GetValue(Langt, "开始遮罩位要小于结束遮罩位") );
                     return;
                 }
                 if( starchar.Length == 0 )
                 {
-                    MessageBox.Show( LangHelper.GetValue(Langt, "星号不能为空") );
-                    txtprogram_StarChar.Focus();
+                    errorProvider1.SetError( txtprogram_StarChar, LangHelper.GetValue(Langt, "星号不能为空") );
                     return;
                 }
             }
 
             if( is_show_star == "1" && nStarBegin == 0 )
             {
-                MessageBox.Show( LangHelper.GetValue(Langt, "开始遮罩位不能为0") );
-                txtprogram_StarBegin.Focus();
+                errorProvider1.SetError( txtprogram_StarBegin, LangHelper.GetValue(Langt, "开始遮罩位不能为0") );
                 return;
             }
 
