@@ -60,7 +60,10 @@ namespace albezo
                     // 加载抽奖项的抠点背景图片
                     using (var objOffFileStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"\data\pic\" + txtitem_BackgroundImage.Text, FileMode.Open, FileAccess.Read))
                     {
-                        pbxitem_BackgroundImage.BackgroundImage = Image.FromStream(objOffFileStream);
+                        using (var objOffImage = Image.FromStream(objOffFileStream))
+                        {
+                            pbxitem_BackgroundImage.BackgroundImage = new Bitmap(objOffImage);
+                        }
                         objOffFileStream.Close();
                         objOffFileStream.Dispose();
                     }
