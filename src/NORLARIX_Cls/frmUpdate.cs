@@ -49,6 +49,8 @@ namespace albezo
                 int r = Update.GetUpdaterLocalInfo();
                 if (r > 0)
                 {
+                    this.Invoke((MethodInvoker)delegate
+                    {
                     lblLastTitle.Text = Update.LastTitle;
                     txtLastMsg.Text = Update.LastMsg;
                     lblLastUpdateTime.Text = Update.LastUpdateTime;
@@ -61,9 +63,12 @@ namespace albezo
                     llblPackJMSUrl.Tag = Update.PackJMSUrl;
                     llblFullCHTJMSUrl.Tag = Update.FullCHTJMSUrl;
                     llblPackCHTJMSUrl.Tag = Update.PackCHTJMSUrl;
+                    });
                 }
 
                 r = Update.GetUpdaterUrlInfo();
+                this.Invoke((MethodInvoker)delegate
+                {
                 if (r > 0)
                 {
                     lblLastTitle.Text = Update.LastTitle;
@@ -88,6 +93,7 @@ namespace albezo
                 {
                     lblMsg.Text = LangHelper.GetValue(Langt, vJiGl01UUJfXfNWas3.DyyVDbaRvM1YfIq9il.KX0HrYNeb(177560));
                 }
+                });
             }
             catch (Exception ex)
             {
