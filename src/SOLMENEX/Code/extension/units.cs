@@ -101,7 +101,7 @@ namespace albezo.Code
             try
             {
                 DBHelper myHelper = new DBHelper();
-                int i = myHelper.ExecuteNonQuery("update Sys_MyParameters set value=N'" + value + "' where id=" + id + "");
+                int i = myHelper.ExecuteNonQuery("update Sys_MyParameters set value=N'" + SafeSqlLiteral(value) + "' where id=" + id + "");
                 return i;
             }
             catch
@@ -243,7 +243,7 @@ namespace albezo.Code
                     break;
                 case 5:
                     //验证固定电话
-                    patternStr = @"^(\(\d{3,4}-)|\d{3.4}-)?\d{7,8}$";
+                    patternStr = @"^(\(\d{3,4}\)|\d{3,4}-)?\d{7,8}$";
                     break;
                 case 6:
                     //只能输入由数字和26个英文字母组成的字符串
@@ -307,7 +307,7 @@ namespace albezo.Code
                     break;
                 case 21:
                     //验证Base64位格式
-                    patternStr = "^([A-Za-z0-9+/]{4})*([A-Za-z0-9+/]{4}|[A-Za-z0-9+/]{3}=|[A-Za-z0-9+/]{2}==)$ ";
+                    patternStr = "^([A-Za-z0-9+/]{4})*([A-Za-z0-9+/]{4}|[A-Za-z0-9+/]{3}=|[A-Za-z0-9+/]{2}==)$";
                     break;
                 case 22:
                     //检测xml或html中标记，不包含标记属性.
@@ -1071,6 +1071,10 @@ namespace albezo.Code
                             //此窗体用来验证系统设置页面
                             frmLogin.fromForm_ID = 5;
                             frmLogin.ShowDialog();
+                            if (common.setLoginuser_No != "0000")
+                            {
+                                return;
+                            }
                             break;
                         default:
                             return;
@@ -1320,7 +1324,7 @@ namespace albezo.Code
             int tempyunnum = intorderItem_requireCount % intorderItem_processCountTemp;
 
 
-            sbSQL = new StringBuilder("select o.item_Guid,u.user_No,(select count(*) from UserOfClass where isnull(UserName,'')='' and Disable=0) as useCnt from ppr_outwip_orderItemOperator o"
+            sbSQL = new StringBuilder("select o.item_Guid,u.user_No,orderItem_Index,orderItem_processCount,operator_Koncernperi,(select count(*) from UserOfClass where isnull(UserName,'')='' and Disable=0) as useCnt from ppr_outwip_orderItemOperator o"
                 + " inner join USysApp.dbo.UserOfClass u on o.operator_No=u.user_No"
                                                                 + " where o.item_Guid=N'" + item_Guid + "'");
             if (user_No.Length > 0)
@@ -1374,11 +1378,12 @@ namespace albezo.Code
                             int.TryParse(dt_cnt.Rows[0]["cntNum"].ToString(), out cntOps_has);
                         }
 
+                        int batchCount = intorderItem_processCountTemp;
                         if (orderItem_processCount == tempnum && tempyunnum > 0)
                         {
-                            intorderItem_processCountTemp = tempyunnum;
+                            batchCount = tempyunnum;
                         }
-                        cntOps_hasOver = intorderItem_processCountTemp - cntOps_has;
+                        cntOps_hasOver = batchCount - cntOps_has;
 
                         if (orderItem_Index > 0 && orderItem_Index <= cntOps_hasOver && orderItem_processCount > 0 && orderItem_processCount <= tempnum)
                         {
@@ -1430,9 +1435,10 @@ namespace albezo.Code
                         }
 
                         ln_operator_Koncernperi = -1;
+                        int batchCount = intorderItem_processCountTemp;
                         if (regNum == tempnum && tempyunnum > 0)
                         {
-                            intorderItem_processCountTemp = tempyunnum;
+                            batchCount = tempyunnum;
                         }
                         int cntOps_sum = 0;
                         DataTable dtAddNum = MyHelper.ExecuteDataTable("select sum(orderItem_processCount) as cntNum from chkUserTurnOrder where item_Guid=N'" + item_Guid + "' and orderItem_Index=" + regNum.ToString()
@@ -1441,7 +1447,7 @@ namespace albezo.Code
                         {
                             int.TryParse(dtAddNum.Rows[0]["cntNum"].ToString(), out cntOps_sum);
                         }
-                        cntOps_hasOver = intorderItem_processCountTemp - cntOps_sum;
+                        cntOps_hasOver = batchCount - cntOps_sum;
 
                         for (int v = 0; v < cntOps_hasOver; v++)
                         {
