@@ -444,6 +444,7 @@ namespace albezo
                     using (FileStream streamImage = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "\\alg/face/80_90/" + user_No + "\\headIcon.bmp", FileMode.Open, FileAccess.Read))
                     {
                         pbxFaceShow.Image = Image.FromStream(streamImage);
+                        streamImage.Position = 0;
                         pbxFaceShowBig.Image = Image.FromStream(streamImage);
                         streamImage.Close();
                         streamImage.Dispose();
@@ -454,6 +455,7 @@ namespace albezo
                     using (FileStream streamImage = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "alg/face/user-photo.bmp", FileMode.Open, FileAccess.Read))
                     {
                         pbxFaceShow.Image = Image.FromStream(streamImage);
+                        streamImage.Position = 0;
                         pbxFaceShowBig.Image = Image.FromStream(streamImage);
                         streamImage.Close();
                         streamImage.Dispose();
