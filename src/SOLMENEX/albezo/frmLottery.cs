@@ -163,6 +163,7 @@ namespace albezo
             }
             catch
             {
+                UserCount = 0;
             }
         }
 
@@ -513,7 +514,7 @@ namespace albezo
                             turnplan_EveryTurn = new int[dtturnplan.Rows.Count + 2];//活动设置的【每轮人数】 数量此时为动态
                             turnplan_EveryTurn[0] = item_EveryTurn;
                             turnplan_EveryTurn[1] = item_EveryTurn;
-                            fixed_ClassCount = dtturnplan.Rows.Count;
+                            fixed_ClassCount = Math.Min(dtturnplan.Rows.Count, item_UserCount.Length - 2);
                             turnplan_class_Title = new string[dtturnplan.Rows.Count + 2];
                             for (int i = 0; i < dtturnplan.Rows.Count; i++)
                             {
@@ -708,6 +709,7 @@ namespace albezo
                             #region -开启随机人员动画-
                             timerRand.Start();
                             timerRand.Interval = program_Interval;
+                            timerRand.Tick -= timerRand_Tick;
                             timerRand.Tick += timerRand_Tick;
                             #endregion
                         }
@@ -716,6 +718,7 @@ namespace albezo
                             #region -开启固定人员动画-
                             timerFixed.Start();
                             timerFixed.Interval = program_Interval;
+                            timerFixed.Tick -= timerFixed_Tick;
                             timerFixed.Tick += timerFixed_Tick;
                             #endregion
                         }
@@ -766,6 +769,7 @@ namespace albezo
                             //设置计时器
                             timerPrizePic.Start();
                             timerPrizePic.Interval = 2;
+                            timerPrizePic.Tick -= TimeEventPrizePic;
                             timerPrizePic.Tick += TimeEventPrizePic;
                             #endregion
                         }
@@ -773,6 +777,7 @@ namespace albezo
                         starttime = Convert.ToDecimal(DateTime.Now.ToString("yyyyMMddHHmmssfff"));
                         timer2.Interval = 1;
                         //事件处理
+                        timer2.Tick -= TimeEventStart;
                         timer2.Tick += TimeEventStart;
                         btnBegin.Text = activity_BeginTextDrawing;
 
@@ -1070,6 +1075,11 @@ namespace albezo
         }
         private void EndAwards()
         {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MethodInvoker(EndAwards));
+                return;
+            }
             btnBegin.Text = activity_BeginTextEnding;
             EndAwardsPre();//初始化界面    
 
