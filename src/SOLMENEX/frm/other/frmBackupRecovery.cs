@@ -13,6 +13,7 @@ namespace albezo
     public class frmBackupRecovery : DockContentEx
     {
         private string rarPath;
+        private bool backupFailed;
         private Hashtable Langt;
         private IContainer components = null;
         private Label label2;
@@ -129,6 +130,7 @@ namespace albezo
             }
             catch(Exception ex)
             {
+                backupFailed = true;
                 this.toolStripStatusLabel1.Text = LangHelper.GetValue(Langt,"吉报通数据备份失败");
                 MessageBox.Show(ex.Message);
             }
@@ -170,7 +172,9 @@ namespace albezo
             this.toolStripStatusLabel1.Text = LangHelper.GetValue(Langt,"正在备份下数据...");
                 
                 Files.CreateDir(path);//创建文件夹
+                backupFailed = false;
                 Backup(zippath);
+                if (backupFailed) return;
             }
 
             //恢复
