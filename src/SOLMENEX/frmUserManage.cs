@@ -25,7 +25,7 @@ namespace albezo
                 txtUserInfoSplit.Focus();
                 return;
             }
-            sbSQL = new StringBuilder("SELECT COUNT(*) AS C_ROW FROM H_USER WHERE USER_N='SYSADMIN'");
+            sbSQL = new StringBuilder("SELECT COUNT(*) AS C_ROW FROM userTable");
             DataTable dttmp = MyHelper.ExecuteDataTable(sbSQL.ToString());
             int gg = 0;
             if (dttmp.Rows.Count > 0)
