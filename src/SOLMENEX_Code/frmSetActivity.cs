@@ -41,7 +41,7 @@ try{maxHeight=int.Parse(units.GetMyParametersValue(409).ToString());}catch{maxHe
 using(FileStream fs=new FileStream(AppDomain.CurrentDomain.BaseDirectory+@"PicImages\"+txtprize_PicPath.Text,FileMode.Open,FileAccess.Read))
 {string p=AppDomain.CurrentDomain.BaseDirectory+"PicImages/small";Files.CreateDir(p);p=p+"/"+txtprize_PicPath.Text;
 Bitmap b=clsImage.SizeImage(System.Drawing.Image.FromStream(fs),maxWidth,maxHeight);
-b.Save(p);b.Dispose();fs.Position=0;pbxPrizePic.Image=System.Drawing.Image.FromStream(fs);
+b.Save(p);b.Dispose();fs.Position=0;using(System.Drawing.Image img=System.Drawing.Image.FromStream(fs)){pbxPrizePic.Image=new Bitmap(img);}
 pbxPrizePic.SizeMode=PictureBoxSizeMode.StretchImage;fs.Close();fs.Dispose();}
 }catch{pbxPrizePic.Image=null;}
 }
