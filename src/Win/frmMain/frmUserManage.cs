@@ -313,8 +313,11 @@ namespace albezo
                         using (FileStream fs_pic = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "alg/face/80_90/" + mm.Cells[LangHelper.GetValue(Langt, "UserID")].Value.ToString() + "/headIcon.bmp",
                         FileMode.Open, FileAccess.Read))
                         {
-                            pbxFaceShow.Image = System.Drawing.Image.FromStream(fs_pic);
-                            pbxFaceShowBig.Image = System.Drawing.Image.FromStream(fs_pic);
+                            using (System.Drawing.Image img_pic = System.Drawing.Image.FromStream(fs_pic))
+                            {
+                                pbxFaceShow.Image = new System.Drawing.Bitmap(img_pic);
+                                pbxFaceShowBig.Image = new System.Drawing.Bitmap(img_pic);
+                            }
                             fs_pic.Close();
                             fs_pic.Dispose();
                         }
