@@ -317,6 +317,7 @@ namespace albezo
                             break;
                         case "左上角":
                             {
+                                startY = YExcel;
                                 startX1 = XExcel;
                                 startXNo = XExcel;
                                 startX2 = XExcel;
@@ -489,7 +490,10 @@ namespace albezo
                         //奖品图片
                         using (System.IO.FileStream bmpFile = new System.IO.FileStream(AppDomain.CurrentDomain.BaseDirectory + "1.jpg", System.IO.FileMode.Open, System.IO.FileAccess.Read))
                         {
-                            pbxPrizePic.Image = Image.FromStream(bmpFile);
+                            using (Image prizeImg = Image.FromStream(bmpFile))
+                            {
+                                pbxPrizePic.Image = new Bitmap(prizeImg);
+                            }
                             bmpFile.Close();
                             bmpFile.Dispose();
                         }
