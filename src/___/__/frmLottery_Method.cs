@@ -83,8 +83,8 @@ namespace albezo
                     {
                         using (FileStream fs = new FileStream(System.AppDomain.CurrentDomain.BaseDirectory + @"home\images\" + item_BackgroundImage, FileMode.Open, FileAccess.Read))
                         {
-                            this.BackgroundImage = Image.FromStream(fs);
-                            panel1.BackgroundImage = Image.FromStream(fs);
+                            this.BackgroundImage = new Bitmap(Image.FromStream(fs));
+                            panel1.BackgroundImage = new Bitmap(this.BackgroundImage);
                             fs.Close();
                             fs.Dispose();
                         }
@@ -97,8 +97,8 @@ namespace albezo
                             {
                                 using (FileStream fs = new FileStream(System.AppDomain.CurrentDomain.BaseDirectory + @"home\images\" + program_BackgroundImage, FileMode.Open, FileAccess.Read))
                                 {
-                                    this.BackgroundImage = Image.FromStream(fs);
-                                    panel1.BackgroundImage = Image.FromStream(fs);
+                                    this.BackgroundImage = new Bitmap(Image.FromStream(fs));
+                                    panel1.BackgroundImage = new Bitmap(this.BackgroundImage);
                                     fs.Close();
                                     fs.Dispose();
                                 }
@@ -111,8 +111,8 @@ namespace albezo
                                     {
                                         using (FileStream fs = new FileStream(System.AppDomain.CurrentDomain.BaseDirectory + @"home\images\" + activity_BackgroundImage, FileMode.Open, FileAccess.Read))
                                         {
-                                            this.BackgroundImage = Image.FromStream(fs);
-                                            panel1.BackgroundImage = Image.FromStream(fs);
+                                            this.BackgroundImage = new Bitmap(Image.FromStream(fs));
+                                            panel1.BackgroundImage = new Bitmap(this.BackgroundImage);
                                             fs.Close();
                                             fs.Dispose();
                                         }
@@ -385,7 +385,7 @@ namespace albezo
                                     {
                                         using (FileStream fs = new FileStream(System.AppDomain.CurrentDomain.BaseDirectory + @"PicImages\" + dgvPrizing.SelectedRows[0].Cells["dgvPrizingPrizePic"].Value.ToString(), FileMode.Open, FileAccess.Read))
                                         {
-                                            pbxprizingPic.Image = Image.FromStream(fs);
+                                            pbxprizingPic.Image = new Bitmap(Image.FromStream(fs));
                                             fs.Close();
                                             fs.Dispose();
                                         }
@@ -394,7 +394,7 @@ namespace albezo
                                     {
                                         using (FileStream fs = new FileStream(System.AppDomain.CurrentDomain.BaseDirectory + @"设计器\奖品\0.png", FileMode.Open, FileAccess.Read))
                                         {
-                                            pbxprizingPic.Image = Image.FromStream(fs);
+                                            pbxprizingPic.Image = new Bitmap(Image.FromStream(fs));
                                             fs.Close();
                                             fs.Dispose();
                                         }
