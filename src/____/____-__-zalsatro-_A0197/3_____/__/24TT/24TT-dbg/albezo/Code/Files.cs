@@ -234,9 +234,9 @@ namespace albezo.Code
                   }
                 }
               }
-              else if (saveFileDialog1.FilterIndex == 3)//保存为csv文件
+              else//保存为csv文件
               {
-                System.IO.FileStream fs = new System.IO.FileStream(fPath, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write);
+                System.IO.FileStream fs = new System.IO.FileStream(fPath, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                 System.IO.StreamWriter sw = new System.IO.StreamWriter(fs);
                 sw.BaseStream.Seek(0, System.IO.SeekOrigin.End);
 
@@ -271,11 +271,11 @@ namespace albezo.Code
                       j++;
                       if (j == 1)
                       {
-                        str += Convert.ToString(gridView[k, i].Value);
+                        str += CsvField(Convert.ToString(gridView[k, i].Value));
                       }
                       else
                       {
-                        str += ("," + Convert.ToString(gridView[k, i].Value));
+                        str += ("," + CsvField(Convert.ToString(gridView[k, i].Value)));
                       }
                     }
                   }
@@ -361,9 +361,9 @@ namespace albezo.Code
                   }
                 }
               }
-              else if (saveFileDialog1.FilterIndex == 3)//保存为csv文件
+              else//保存为csv文件
               {
-                System.IO.FileStream fs = new System.IO.FileStream(fPath, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write);
+                System.IO.FileStream fs = new System.IO.FileStream(fPath, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                 System.IO.StreamWriter sw = new System.IO.StreamWriter(fs);
                 sw.BaseStream.Seek(0, System.IO.SeekOrigin.End);
 
@@ -398,11 +398,11 @@ namespace albezo.Code
                       j++;
                       if (j == 1)
                       {
-                        str += Convert.ToString(templist[i].Cells[k].Value);
+                        str += CsvField(Convert.ToString(templist[i].Cells[k].Value));
                       }
                       else
                       {
-                        str += ("," + Convert.ToString(templist[i].Cells[k].Value));
+                        str += ("," + CsvField(Convert.ToString(templist[i].Cells[k].Value)));
                       }
                     }
                   }
@@ -488,9 +488,9 @@ namespace albezo.Code
                   }
                 }
               }
-              else if (saveFileDialog1.FilterIndex == 3)//保存为csv文件
+              else//保存为csv文件
               {
-                System.IO.FileStream fs = new System.IO.FileStream(fPath, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write);
+                System.IO.FileStream fs = new System.IO.FileStream(fPath, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                 System.IO.StreamWriter sw = new System.IO.StreamWriter(fs);
                 sw.BaseStream.Seek(0, System.IO.SeekOrigin.End);
 
@@ -517,11 +517,11 @@ namespace albezo.Code
                   {
                     if (j == 0)
                     {
-                      str += dt.Rows[i][j].ToString();
+                      str += CsvField(dt.Rows[i][j].ToString());
                     }
                     else
                     {
-                      str += ("," + dt.Rows[i][j].ToString());
+                      str += ("," + CsvField(dt.Rows[i][j].ToString()));
                     }
                   }
                   sw.WriteLine(str);
@@ -543,6 +543,18 @@ namespace albezo.Code
     #endregion
 
     #region Excel的应用
+    /// <summary>
+    /// 按CSV规则处理字段（含逗号、引号或换行时加引号）
+    /// </summary>
+    private static string CsvField(string value)
+    {
+      if (value.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) < 0)
+      {
+        return value;
+      }
+      return "\"" + value.Replace("\"", "\"\"") + "\"";
+    }
+
     /// <summary>
     /// 将列名转换为列索引
     /// </summary>
