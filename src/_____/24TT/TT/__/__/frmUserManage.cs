@@ -187,7 +187,7 @@ namespace albezo
                         dgvExcelColumn.ClearSelection();
                         dgvExcelColumn.Rows[e.RowIndex].Selected = true;
                     }
-                    if (dgvExcelColumn.SelectedRows.Count == 1)
+                    if (dgvExcelColumn.SelectedRows.Count == 1 && e.ColumnIndex >= 0)
                     {
                         dgvExcelColumn.CurrentCell = dgvExcelColumn.Rows[e.RowIndex].Cells[e.ColumnIndex];
                     }
@@ -452,11 +452,11 @@ namespace albezo
                     {
                         ToolStripMenuItem tsmi = cmsdgvExcelColumn.Items[i] as ToolStripMenuItem;
                         tsmi.Enabled = true;
-                        if (cmsdgvExcelColumn.Items[i].Name== "tsmiex" + tsmiName)
+                        if (cmsdgvExcelColumn.Items[i].Name== GetSysColumnMenuName(tsmiName))
                         {
                             tsmi.Enabled = true;
                         }
-                        else if (cmsdgvExcelColumn.Items[i].Name != "tsmiex" + tsmiName && tsmi.Checked == true)
+                        else if (cmsdgvExcelColumn.Items[i].Name != GetSysColumnMenuName(tsmiName) && tsmi.Checked == true)
                         {
                             tsmi.Enabled = false;
                         }
@@ -471,6 +471,18 @@ namespace albezo
             {
 
             }
+        }
+
+        /// <summary>
+        /// 由字段标识得到菜单项名称
+        /// </summary>
+        private static string GetSysColumnMenuName(string sysName)
+        {
+            if (sysName.StartsWith("sys") && sysName.Length > 3)
+            {
+                return "tsmi" + char.ToLower(sysName[3]) + sysName.Substring(4);
+            }
+            return "tsmiex" + sysName;
         }
 
         /// <summary>
