@@ -49,6 +49,11 @@ namespace albezo
         /// </summary>
         private void CreateRollPic()
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(CreateRollPic));
+                return;
+            }
             try
             {
                 int headWidth = 0;
@@ -251,6 +256,11 @@ namespace albezo
 
         private void CheckAllUser()
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(CheckAllUser));
+                return;
+            }
             dgvUser.SelectAll();
             toolStripStatusLabel1.Text = LangHelper.GetValue(Langt, "rfRc3wV8lM25cO:5680"); // 操作完成..
         }
@@ -301,7 +311,6 @@ namespace albezo
 
                     for (int i = 0; i < dgvUser.SelectedRows.Count; i++)
                     {
-                        del_dr.Add(dgvUser.SelectedRows[i]);
                         string user_No = dgvUser.SelectedRows[i].Cells[LangHelper.GetValue(Langt, "rfRc3wV8lM25cO:2516")].Value.ToString(); // "编号"
                         if (!chbIsDelPhotoOnly.Checked)
                         {
@@ -310,6 +319,7 @@ namespace albezo
 
                             if (MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0)
                             {
+                                del_dr.Add(dgvUser.SelectedRows[i]);
                                 Deleted += 1;
                             }
                             else
