@@ -202,7 +202,7 @@ namespace albezo
                     string b = "";
 
 
-                    if (("," + txtTextID.Text.ToString() + ",").IndexOf("," + aTreeNode.Text.ToString() + ",") == -1)
+                    if (("," + txtTextID.Tag?.ToString() + ",").IndexOf("," + tags[0] + ",") == -1)
                     {
                         txtTextID.Text = txtTextID.Text + "," + aTreeNode.Text;
                         txtTextID.Tag = txtTextID.Tag?.ToString() + "," + tags[0];
@@ -320,7 +320,7 @@ namespace albezo
             {
                 FetchNode(tn);
             }
-            if (!selectMult)
+            if (!selectMult && e.Node.Checked)
             {
                 if (trvSelect.Nodes == null) return;
                 ok = true;
@@ -360,13 +360,7 @@ namespace albezo
                         dtselect.Rows.Clear();
                         this.trvSelect.Nodes.Clear();
                         //把不相同当前选中标记取消
-                        foreach (TreeNode tn in trvClass.Nodes)
-                        {
-                            if (tn.Checked && node.Text != tn.Text)
-                            {
-                                tn.Checked = false;
-                            }
-                        }
+                        UncheckOthers(trvClass.Nodes, node);
                         if (dtselect.Rows.Count != 1)
                         {
                             dtselect.Rows.Add(new object[] { tags[0].ToString(), tags[1].ToString(), node.Text.ToString(), tags[2].ToString(), tags[3].ToString() });
@@ -407,6 +401,18 @@ namespace albezo
             for (int i = 0; i < node.Nodes.Count; i++)
             {
                 FetchNode(node.Nodes[i]);
+            }
+        }
+
+        private void UncheckOthers(TreeNodeCollection nodes, TreeNode keep)
+        {
+            foreach (TreeNode tn in nodes)
+            {
+                if (tn.Checked && tn != keep)
+                {
+                    tn.Checked = false;
+                }
+                UncheckOthers(tn.Nodes, keep);
             }
         }
 
