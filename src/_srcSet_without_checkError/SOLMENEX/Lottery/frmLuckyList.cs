@@ -233,7 +233,7 @@ namespace albezo
             }
             catch
             {
-                activity_Guid = cmbactivity.SelectedValue.ToString();
+                activity_Guid = Convert.ToString(cmbactivity.SelectedValue);
             }
         }
         /// <summary>
