@@ -76,6 +76,11 @@ namespace albezo
                         }
                     }
                 }
+                if (num3 == 0)
+                {
+                    MessageBox.Show(LangHelper.GetValue(this.Langt, "当前只有唯一一个项目，不需要排序"));
+                    return;
+                }
                 int num5 = numArray[0];
                 int num6 = numArray[num3 - 1];
                 string str4 = strArray[0];
