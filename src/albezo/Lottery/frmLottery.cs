@@ -266,7 +266,7 @@ namespace albezo{
      int classAllNum = 0;//班级总数，获得复制给classAllNum(班级总数)，是为了下一个判定当抽取量大于总数时，提示奖项量不合格
      DataTable dt = null;
      dt=MyHelper.ExecuteDataTable(sqlcommand);
-     classAllNum=dt.Rows.Count;
+     classAllNum=Convert.ToInt32(dt.Rows[0][0]);
      sqlcommand=" Select ifnull(max(program_SerialNum),0) From t_class,t_program";
      sqlcommand+=" Where program_SerialNum is not null";
      sqlcommand+=" And t_class.activity_Guid = t_program.activity_Guid";
