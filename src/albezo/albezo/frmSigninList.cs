@@ -244,13 +244,13 @@ namespace albezo
                     {
                         using (FileStream fs = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"Resources\Photo\" + dgvr.Cells[LangHelper.GetValue(Langt, "lbUserNo")].Value.ToString() + ".jpg", FileMode.Open, FileAccess.Read))
                         {
-                            pbxFaceShow.Image = Image.FromStream(fs);
+                            using (Image img = Image.FromStream(fs)) pbxFaceShow.Image = new Bitmap(img);
                             fs.Close();
                             fs.Dispose();
                         }
                         using (FileStream fs = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"Resources\PhotoBig\" + dgvr.Cells[LangHelper.GetValue(Langt, "lbUserNo")].Value.ToString() + ".jpg", FileMode.Open, FileAccess.Read))
                         {
-                            pbxFaceShowBig.Image = Image.FromStream(fs);
+                            using (Image img = Image.FromStream(fs)) pbxFaceShowBig.Image = new Bitmap(img);
                             fs.Close();
                             fs.Dispose();
                         }
@@ -259,13 +259,13 @@ namespace albezo
                     {
                         using (FileStream fs = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"Resources\Photo\DefaultPhotoSmall.jpg", FileMode.Open, FileAccess.Read))
                         {
-                            pbxFaceShow.Image = Image.FromStream(fs);
+                            using (Image img = Image.FromStream(fs)) pbxFaceShow.Image = new Bitmap(img);
                             fs.Close();
                             fs.Dispose();
                         }
                         using (FileStream fs = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"Resources\PhotoBig\DefaultPhoto.jpg", FileMode.Open, FileAccess.Read))
                         {
-                            pbxFaceShowBig.Image = Image.FromStream(fs);
+                            using (Image img = Image.FromStream(fs)) pbxFaceShowBig.Image = new Bitmap(img);
                             fs.Close();
                             fs.Dispose();
                         }
