@@ -128,7 +128,7 @@ namespace albezo
 					{
 						try
 						{
-							this.sbSQL = new StringBuilder("truncate table userTable");
+							this.sbSQL = new StringBuilder("delete from userTable");
 							MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
 							MessageBox.Show(LangHelper.GetValue(this.Langt, "panel000159"));
 							this.Bind_DG();
@@ -377,7 +377,7 @@ namespace albezo
 
 		private void btnEndBatchAdd_Click(object sender, EventArgs e)
 		{
-			if (this.fThreadBatchAdd.ThreadState.ToString() != "Running")
+			if ((this.fThreadBatchAdd.ThreadState & System.Threading.ThreadState.Suspended) != 0)
 			{
 				this.fThreadBatchAdd.Resume();
 			}
