@@ -355,7 +355,7 @@ namespace albezo
             {
                 using (FileStream fsPic = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"PicImages\" + piceFile, FileMode.Open, FileAccess.Read))
                 {
-                    pbxprize_Pic.Image = Image.FromStream(fsPic);
+                    using (Image imgPic = Image.FromStream(fsPic)) pbxprize_Pic.Image = new Bitmap(imgPic);
                     fsPic.Close();
                     fsPic.Dispose();
                 }
