@@ -110,6 +110,11 @@ namespace albezo
             else
             {
                 cmbprogram.SelectedValue = program_Guid;
+                if (cmbprogram.SelectedIndex < 0 && cdt.Rows.Count > 0)
+                {
+                    cmbprogram.SelectedIndex = 0;
+                    program_Guid = cmbprogram.SelectedValue.ToString();
+                }
             }
         }
 
@@ -287,7 +292,7 @@ where item_Guid = '" + item_Guid.Replace("'", "''") + "'");
 
                 }
             }
-            dgvItemshow(program_Guid);
+            dgvItemshow(cmbprogram.SelectedValue == null ? program_Guid : cmbprogram.SelectedValue.ToString());
 
             try
             {
