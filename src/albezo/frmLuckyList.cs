@@ -43,7 +43,7 @@ namespace albezo
                                 sbSQL = new StringBuilder("Update Prize set Is_Del=0 where Del_User is null and Prize_Guid='");
                                 long id;
                                 long.TryParse(dgvAwardList.SelectedRows[i].Cells["ID"].Value.ToString(), out id);
-                                sbSQL.Append((units.SafeSqlLiteral(dgvAwardList.SelectedRows[i].Cells["ID"].Value.ToString()) + "'"));
+                                sbSQL.Append((units.SafeSqlLiteral(dgvAwardList.SelectedRows[i].Cells["awards_Guid"].Value.ToString()) + "'"));
                                 if ((MyHelper.ExecuteNonQuery(sbSQL.ToString()) > 0))
                                 {
                                     dgvAwardList.SelectedRows[i].Cells[LangHelper.GetValue(Langt, "中奖状态")].Value = LangHelper.GetValue(Langt, "有效");
@@ -117,14 +117,14 @@ namespace albezo
                         {
                             using (FileStream stream = new FileStream(((AppDomain.CurrentDomain.BaseDirectory + @"PicImages\") + dt.Rows[i]["Pic"].ToString()), FileMode.Open, FileAccess.Read))
                             {
-                                this.pbxprize_Pic1.Image = Image.FromStream(stream);
+                                this.pbxprize_Pic1.Image = LoadImageCopy(stream);
                                 stream.Close();
                                 stream.Dispose();
                             }
 
                             using (FileStream stream2 = new FileStream(((AppDomain.CurrentDomain.BaseDirectory + @"PicImages\") + dt.Rows[i]["Pic"].ToString()), FileMode.Open, FileAccess.Read))
                             {
-                                this.pbxprize_PicSmall1.Image = Image.FromStream(stream2);
+                                this.pbxprize_PicSmall1.Image = LoadImageCopy(stream2);
                                 stream2.Close();
                                 stream2.Dispose();
                             }
@@ -133,14 +133,14 @@ namespace albezo
                         {
                             using (FileStream stream3 = new FileStream((AppDomain.CurrentDomain.BaseDirectory + @"\images\b1.gif"), FileMode.Open, FileAccess.Read))
                             {
-                                this.pbxprize_Pic1.Image = Image.FromStream(stream3);
+                                this.pbxprize_Pic1.Image = LoadImageCopy(stream3);
                                 stream3.Close();
                                 stream3.Dispose();
                             }
 
                             using (FileStream stream4 = new FileStream((AppDomain.CurrentDomain.BaseDirectory + @"\images\s1.gif"), FileMode.Open, FileAccess.Read))
                             {
-                                this.pbxprize_PicSmall1.Image = Image.FromStream(stream4);
+                                this.pbxprize_PicSmall1.Image = LoadImageCopy(stream4);
                                 stream4.Close();
                                 stream4.Dispose();
                             }
@@ -175,14 +175,14 @@ namespace albezo
                     {
                         using (FileStream stream5 = new FileStream(((AppDomain.CurrentDomain.BaseDirectory + @"\Images\FaceShow\") + (curRow.Cells[LangHelper.GetValue(Langt, "工号")].Value.ToString() + ".jpg")), FileMode.Open, FileAccess.Read))
                         {
-                            this.pbxFaceShow.Image = Image.FromStream(stream5);
+                            this.pbxFaceShow.Image = LoadImageCopy(stream5);
                             stream5.Close();
                             stream5.Dispose();
                         }
 
                         using (FileStream stream6 = new FileStream(((AppDomain.CurrentDomain.BaseDirectory + @"\Images\FaceShowBig\") + (curRow.Cells[LangHelper.GetValue(Langt, "工号")].Value.ToString() + ".jpg")), FileMode.Open, FileAccess.Read))
                         {
-                            this.pbxFaceShowBig.Image = Image.FromStream(stream6);
+                            this.pbxFaceShowBig.Image = LoadImageCopy(stream6);
                             stream6.Close();
                             stream6.Dispose();
                         }
@@ -191,14 +191,14 @@ namespace albezo
                     {
                         using (FileStream stream7 = new FileStream((AppDomain.CurrentDomain.BaseDirectory + @"\images\FaceShow.gif"), FileMode.Open, FileAccess.Read))
                         {
-                            this.pbxFaceShow.Image = Image.FromStream(stream7);
+                            this.pbxFaceShow.Image = LoadImageCopy(stream7);
                             stream7.Close();
                             stream7.Dispose();
                         }
 
                         using (FileStream stream8 = new FileStream((AppDomain.CurrentDomain.BaseDirectory + @"\images\c1.gif"), FileMode.Open, FileAccess.Read))
                         {
-                            this.pbxFaceShowBig.Image = Image.FromStream(stream8);
+                            this.pbxFaceShowBig.Image = LoadImageCopy(stream8);
                             stream8.Close();
                             stream8.Dispose();
                         }
@@ -211,6 +211,14 @@ namespace albezo
             catch (Exception)
             {
             }
+        }
+
+        private static Image LoadImageCopy(Stream source)
+        {
+            MemoryStream ms = new MemoryStream();
+            source.CopyTo(ms);
+            ms.Position = 0;
+            return Image.FromStream(ms);
         }
 
         private int pager1_EventPaging(EventPagingArg e)
