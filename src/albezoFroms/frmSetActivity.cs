@@ -30,11 +30,12 @@ namespace albezo
                 catch { }
                 string safeGroup_Object = Group_Object.Replace("'", "''");
                 sbSQL = new StringBuilder("SELECT count(*) as Count FROM program_Mainpart ca(nolock) WHERE Group_Object = '" + safeGroup_Object + "'");
-                int i_count = MyHelper.ExecuteDataTable(sbSQL.ToString()).Rows.Count;
+                int i_count = int.Parse(MyHelper.ExecuteDataTable(sbSQL.ToString()).Rows[0][0].ToString());
                 sbSQL = new StringBuilder(@"
                 SELECT QTY as group_Object_Qty
                 FROM group_object_MainPart gm  (nolock) 
-                LEFT JOIN group_Object_Detail go (nolock) On gm.GroupNo = go.GroupNo");
+                LEFT JOIN group_Object_Detail go (nolock) On gm.GroupNo = go.GroupNo
+                WHERE gm.GroupNo = '" + safeGroup_Object + "'");
                 int group_Object_Qty = int.Parse(MyHelper.ExecuteDataTable(sbSQL.ToString()).Rows[0][0].ToString());
                 if ((i_count < group_Object_Qty))
                 {
