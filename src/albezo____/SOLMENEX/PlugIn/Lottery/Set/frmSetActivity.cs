@@ -237,7 +237,10 @@ namespace albezo
                 {
                     using (FileStream stream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"PicImages\" + table.Rows[0]["prize_PicPath"].ToString(), FileMode.Open, FileAccess.Read))
                     {
-                        this.pbxPrizePic.Image = System.Drawing.Image.FromStream(stream);
+                        using (System.Drawing.Image image = System.Drawing.Image.FromStream(stream))
+                        {
+                            this.pbxPrizePic.Image = new Bitmap(image);
+                        }
                         this.pbxPrizePic.SizeMode = PictureBoxSizeMode.StretchImage;
                         stream.Close();
                         stream.Dispose();
