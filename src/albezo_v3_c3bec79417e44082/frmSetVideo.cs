@@ -170,9 +170,11 @@ namespace albezo
             {
                 if (DeviceExist == true)
                 {
-                    videoSource = new VideoCaptureDevice(videoDevices[cbxVideoDevice.SelectedIndex].MonikerString);
-
+                    timer1.Enabled = false;
                     CloseVideoSource();
+                    btnStart.Text = LangHelper.GetValue(Langt, "text_001"); //"播放"
+
+                    videoSource = new VideoCaptureDevice(videoDevices[cbxVideoDevice.SelectedIndex].MonikerString);
 
                     if ((videoSource.VideoCapabilities.Length != 0))
                     {
@@ -336,8 +338,16 @@ namespace albezo
         {
             frmSetVideoShow MyShow = new frmSetVideoShow();
             MyShow.ImageShow = pictureBox1.Image;
-            MyShow.SignPicWitdh = int.Parse(txtHeadPicWidth.Text);
-            MyShow.SignPicHeight = int.Parse(txtHeadPicHeight.Text);
+            try
+            {
+                MyShow.SignPicWitdh = int.Parse(txtHeadPicWidth.Text);
+                MyShow.SignPicHeight = int.Parse(txtHeadPicHeight.Text);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                return;
+            }
 
             MyShow.Show();
         }
@@ -682,6 +692,11 @@ namespace albezo
         /// </summary>
         private void txtUserInfoDemo_TextChanged(object sender, EventArgs e)
         {
+            if (txtUserInfoDemo.Text.Length == 0)
+            {
+                pbxQRCode.Image = null;
+                return;
+            }
             CreateCode_Simple(txtUserInfoDemo.Text);
         }
 
