@@ -133,7 +133,7 @@ namespace albezo
                     }
 
                     int ProPapr_HighRank = 11;
-                    int.TryParse(dt.Rows[i][LangHelper.GetValue(Langt, vJiGl01UUJfXfNWas3.DyyVDbaRvM1YfIq9il.KX0HrYNeb(130492))].ToString(), out ProPapr_HighRank);
+                    if (!int.TryParse(dt.Rows[i][LangHelper.GetValue(Langt, vJiGl01UUJfXfNWas3.DyyVDbaRvM1YfIq9il.KX0HrYNeb(130492))].ToString(), out ProPapr_HighRank)) ProPapr_HighRank = 11;
 
                     int ProPapr_maxNumberC = 0;
                     int ProPapr_UniteBonusHeight = 0;
@@ -169,7 +169,7 @@ namespace albezo
                     int.TryParse(dt.Rows[i][LangHelper.GetValue(Langt, vJiGl01UUJfXfNWas3.DyyVDbaRvM1YfIq9il.KX0HrYNeb(132208))].ToString(), out iProportionOfSeller);
 
                     int ProPapr_ProportionOfSellerInt = 1;
-                    int.TryParse(dt.Rows[i][LangHelper.GetValue(Langt, vJiGl01UUJfXfNWas3.DyyVDbaRvM1YfIq9il.KX0HrYNeb(131896))].ToString(), out ProPapr_ProportionOfSellerInt);
+                    if (!int.TryParse(dt.Rows[i][LangHelper.GetValue(Langt, vJiGl01UUJfXfNWas3.DyyVDbaRvM1YfIq9il.KX0HrYNeb(131896))].ToString(), out ProPapr_ProportionOfSellerInt)) ProPapr_ProportionOfSellerInt = 1;
                     if (iProportionOfSeller < 50 || iProportionOfSeller > 2000)
                     {
                         iErr++;
