@@ -683,7 +683,7 @@ namespace albezo
             int _total_judge = 0;
             try
             {
-                DataTable dtitem_PlaceNumTotal = MyHelper.ExecuteDataTable("select item_PlaceNum from albezo_Entry where item_Guid='" + SqlText(item_Guid) + "'");
+                DataTable dtitem_PlaceNumTotal = MyHelper.ExecuteDataTable("select item_PlanNum from albezo_Entry where item_Guid='" + SqlText(item_Guid) + "'");
                 _total_judge = int.Parse(dtitem_PlaceNumTotal.Rows[0][0].ToString());
             }
             catch { }
@@ -734,7 +734,7 @@ namespace albezo
                     }
                     catch { }
 
-                    MyHelper.ExecuteNonQuery("delete from albezo_UserItem where item_Guid='" + SqlText(item_Guid) + "' and class_Guid='" + SqlText(_ic_class_Guid) + "'");
+                    MyHelper.ExecuteNonQuery("delete from albezo_UserItem where item_Guid='" + SqlText(item_Guid) + "' and class_Guid='" + SqlText(_ic_class_Guid) + "' and user_No is null");
                     if (_itemclass_Type == -1)
                     {
                         if (_ic_itemclass_Guid.Length > 0)
@@ -1225,7 +1225,7 @@ namespace albezo
                     if (dgvItemClass.SelectedCells[0].ColumnIndex > 6)
                     {
                         it_Turn_No = dgvItemClass.SelectedCells[0].ColumnIndex-6;
-                        it_EveryTurn = int.Parse(dgvItemClass.Rows[dgvItemClass.SelectedCells[0].RowIndex].Cells[dgvItemClass.SelectedCells[0].ColumnIndex].Value.ToString());
+                        int.TryParse(Convert.ToString(dgvItemClass.Rows[dgvItemClass.SelectedCells[0].RowIndex].Cells[dgvItemClass.SelectedCells[0].ColumnIndex].Value), out it_EveryTurn);
                         if (it_EveryTurn == 0)
                         {
                             System.Windows.Forms.MessageBox.Show(LangHelper.GetValue(Langt, "551"));
