@@ -272,12 +272,12 @@ namespace albezo
                         sbSQL = new StringBuilder("SELECT top 1 * FROM _albezo_cls_CLSFirst where Channel_Id=" + channel_ID.ToString() + " and Class_Guid not in (select Class_Guid from _albezo_cls_CLSFirst where Class_Guid= '" + units.SafeSqlLiteral(class_Guid) + "') and Class_Ptr='" + units.SafeSqlLiteral(class_Ptr) + "'");
                     }
                     dtemp = MyHelper.ExecuteDataTable(sbSQL.ToString());
-                    if (dtemp.Rows.Count > 0)
+                    if (dtemp != null)
                     {
-                        if (dtemp.Rows[0][0].ToString() != "")
+                        if (dtemp.Rows.Count > 0 && dtemp.Rows[0][0].ToString() != "")
                         {
                             //前一节点 Level层级数字
-                            class_Level = int.Parse(dtemp.Rows[0]["Class_Level"].ToString()) + 1;
+                            class_Level = int.Parse(dtemp.Rows[0]["Class_Level"].ToString());
                         }
                         else
                         {
@@ -302,7 +302,7 @@ namespace albezo
                     }
                     if (class_Ptr.Length > 0)
                     {
-                        if (Path_Guid == "")
+                        if (Path_Guid == "" || Path_Guid == class_Ptr)
                         {
                             Path_Guid = class_Ptr.ToString();
                         }
@@ -387,7 +387,7 @@ namespace albezo
                             class_Level_New = int.Parse(dtemp.Rows[0]["Class_Level"].ToString());
                             if (class_Ptr.Length > 0)
                             {
-                                if (Path_GuidBase == "")
+                                if (Path_GuidBase == "" || Path_GuidBase == class_Ptr)
                                 {
                                     Path_Guid = class_Ptr.ToString();
                                 }
@@ -908,7 +908,7 @@ namespace albezo
                     }
 
                     // 下移
-                    sbSQL = new StringBuilder("UPDATE _albezo_cls_CLSFirst set Class_OrderID=Class_OrderID-" + (OrderIDmax - MaxOrderIDchild - 1).ToString() + " where Channel_Id=" + channel_ID.ToString() + " and Class_OrderID>=" + OrderIDmax.ToString());
+                    sbSQL = new StringBuilder("UPDATE _albezo_cls_CLSFirst set Class_OrderID=Class_OrderID-" + (MaxOrderIDchild - OrderIDmax + 1).ToString() + " where Channel_Id=" + channel_ID.ToString() + " and Class_OrderID>=" + OrderIDmax.ToString());
                     MyHelper.ExecuteNonQuery(sbSQL.ToString());
 
                     ReadModule();
@@ -934,6 +934,7 @@ namespace albezo
             txtclass_Guid.Text = "";
             txtclass_No.Text = "";
             txtclass_ParentTitle.Text = "";
+            txtclass_ParentTitle.Tag = null;
             txtclass_Title.Text = "";
             chbclass_IsSys.Checked = false;
             chbclass_IsUse.Checked = true;
@@ -1016,27 +1017,28 @@ namespace albezo
                 }
                 else if (Type == "Pre")
                 {
-                    if (toolBarOne == 0)
+                    if (this.trvClass.SelectedNode == null) selectNode(this.trvClass, class_Guid);
+                    if (this.trvClass.SelectedNode == null || this.trvClass.SelectedNode.PrevNode == null)
                     {
                         MessageBox.Show(LangHelper.GetValue(Langt, "已经是第一条了。:)"));
                     }
                     else
                     {
-                        class_Guid = this.trvClass.Nodes[this.trvClass.SelectedNode.Index - 1].Tag.ToString();
+                        class_Guid = this.trvClass.SelectedNode.PrevNode.Tag.ToString();
 
                         selectNode(this.trvClass, class_Guid); // 设置节点  树显示的问题
                     }
                 }
                 else if (Type == "Next")
                 {
-
-                    if (toolBarOne == this.trvClass.Nodes.Count - 1)
+                    if (this.trvClass.SelectedNode == null) selectNode(this.trvClass, class_Guid);
+                    if (this.trvClass.SelectedNode == null || this.trvClass.SelectedNode.NextNode == null)
                     {
                         MessageBox.Show(LangHelper.GetValue(Langt, "已经是最后一条了。:)"));
                     }
                     else
                     {
-                        class_Guid = this.trvClass.Nodes[this.trvClass.SelectedNode.Index + 1].Tag.ToString();
+                        class_Guid = this.trvClass.SelectedNode.NextNode.Tag.ToString();
                         selectNode(this.trvClass, class_Guid);
                     }
                 }
