@@ -84,7 +84,7 @@ namespace albezo.Code
                             FontStyle textFontStyle = FontStyle.Regular;
 
                             string[] strFont = font.Split(new char[] { ',' });
-                            string[] strStyle = strFont[2].Split(new char[] { '=' });
+                            string[] strStyle = (strFont.Length > 2 ? strFont[2] : "=").Split(new char[] { '=' });
                             string type_style = strStyle[1].ToString();
 
                             if (type_style.IndexOf(PubConstant.xml_Font_Style_Bold) == 0)
@@ -150,7 +150,7 @@ namespace albezo.Code
                             FontStyle textFontStyle = FontStyle.Regular;
 
                             string[] strFont = font.Split(new char[] { ',' });
-                            string[] strStyle = strFont[2].Split(new char[] { '=' });
+                            string[] strStyle = (strFont.Length > 2 ? strFont[2] : "=").Split(new char[] { '=' });
                             string type_style = strStyle[1].ToString();
 
                             if (type_style.IndexOf(PubConstant.xml_Font_Style_Bold) == 0)
@@ -218,7 +218,7 @@ namespace albezo.Code
                             FontStyle textFontStyle = FontStyle.Regular;
 
                             string[] strFont = font.Split(new char[] { ',' });
-                            string[] strStyle = strFont[2].Split(new char[] { '=' });
+                            string[] strStyle = (strFont.Length > 2 ? strFont[2] : "=").Split(new char[] { '=' });
                             string type_style = strStyle[1].ToString();
 
                             if (type_style.IndexOf(PubConstant.xml_Font_Style_Bold) == 0)
@@ -411,7 +411,7 @@ namespace albezo.Code
                             FontStyle textFontStyle = FontStyle.Regular;
 
                             string[] strFont = font.Split(new char[] { ',' });
-                            string[] strStyle = strFont[2].Split(new char[] { '=' });
+                            string[] strStyle = (strFont.Length > 2 ? strFont[2] : "=").Split(new char[] { '=' });
                             string type_style = strStyle[1].ToString();
 
                             if (type_style.IndexOf(PubConstant.xml_Font_Style_Bold) == 0)
