@@ -181,7 +181,7 @@ namespace albezo
                     int inremovepos = removeNum.IndexOf("," + num.ToUpper() + ",", 0);
                     if (inremovepos >= 0)
                     {
-                        i++;
+                        i += Math.Max(StepNum, 1);
                         continue;
                     }
 
@@ -230,7 +230,7 @@ namespace albezo
                     toolStripProgressBar1.Value = (i - StartNum) * 100 / iEndNum;
 
                     toolStripStatusLabel1.Text = LangHelper.GetValue(Langt,"conCreate") + (i - StartNum + 1).ToString() + "/" + iEndNum.ToString() + LangHelper.GetValue(Langt, "commNumber") + strmsg + LangHelper.GetValue(Langt, "conSkipped");
-                    i++;
+                    i += Math.Max(StepNum, 1);
                 }
             }
 
