@@ -330,7 +330,7 @@ namespace albezo.Code
 							strs[1] = fileVerion1;
 							state++;
 						}
-						else if (nfileVerion2ALst > -1 && fileVerion1.CompareTo(fileVerion2ALst[nfileVerion2ALst + 1].ToString()) > 0)
+						else if (nfileVerion2ALst > -1 && CompareVersion(fileVerion1, fileVerion2ALst[nfileVerion2ALst + 1].ToString()) > 0)
 						{
 							strs[0] = fileName;
 							strs[1] = fileVerion1;
@@ -340,6 +340,22 @@ namespace albezo.Code
 					return state;
 				}
 			}
+		}
+
+		private static int CompareVersion(string v1, string v2)
+		{
+			string[] p1 = v1.Split('.');
+			string[] p2 = v2.Split('.');
+			int n = Math.Max(p1.Length, p2.Length);
+			for (int k = 0; k < n; k++)
+			{
+				string s1 = k < p1.Length ? p1[k].Trim() : "0";
+				string s2 = k < p2.Length ? p2[k].Trim() : "0";
+				long a, b;
+				int c = (long.TryParse(s1, out a) && long.TryParse(s2, out b)) ? a.CompareTo(b) : s1.CompareTo(s2);
+				if (c != 0) return c;
+			}
+			return 0;
 		}
 
 		public int CheckForUpdateInfo(string UpdaterUrl, string localXmlFile)
