@@ -316,7 +316,7 @@ namespace albezo
                     string fontName5 = "item_PrizeTitle" + i.ToString();
                     Label lblcon5 = this.Controls.Find(fontName5, true)[0] as Label;
                     lblcon5.Location = new Point(newLeft5 + intFor * item_PrizeTitle_control_Width + intFor * intVerticalSpace
-                                      , Hlocation + (LinesCount - 1) * item_PrizeTitle_control_Height + (LinesCount - 1) * intHorizontalSpace + LinesCount * item_PrizePic_control_Height + (LinesCount - 1) * item_UserPicHeight + (LinesCount - 1) * item_user_NoHeight + (LinesCount - 1) * item_UserPicHeight + (LinesCount - 1) * item_user_NameHeight
+                                      , Hlocation + (LinesCount - 1) * item_PrizeTitle_control_Height + (LinesCount - 1) * intHorizontalSpace + LinesCount * item_PrizePic_control_Height + (LinesCount - 1) * item_UserPicHeight + (LinesCount - 1) * item_user_NoHeight + (LinesCount - 1) * item_user_NameHeight
                                       );
                 }
 
@@ -359,6 +359,7 @@ namespace albezo
                         timerAutoEnd.Enabled = true;
                         timerAutoEnd.Start();
                         timerAutoEnd.Interval = program_EndSeconds * 1000;
+                        timerAutoEnd.Tick -= new EventHandler(timerAutoEnd_Tick);
                         timerAutoEnd.Tick += new EventHandler(timerAutoEnd_Tick);
                         System.Timers.Timer dev_timer = new System.Timers.Timer(2000);
                         dev_timer.Dispose();
