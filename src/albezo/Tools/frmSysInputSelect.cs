@@ -312,7 +312,7 @@ namespace albezo
             {
                 FetchNode(tn);
             }
-            if (!selectMult)
+            if (!selectMult && e.Node.Checked)
             {
                 if (trvSelect.Nodes == null) return;
                 ok = true;
