@@ -299,7 +299,7 @@ namespace albezo
 
                                 using (fileStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"bmpDefaultDuiHuanImages\duihuan_ren.jpg", FileMode.Open, FileAccess.Read))
                                 {
-                                    PrizePic.Image = Image.FromStream(fileStream);
+                                    PrizePic.Image = new Bitmap(Image.FromStream(fileStream));
 
                                     fileStream.Close();
                                     fileStream.Dispose();
@@ -382,7 +382,7 @@ namespace albezo
                         {
                             using (fileStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"人像\" + everyTurnNo[j] + ".jpg", FileMode.Open, FileAccess.Read))
                             {
-                                PrizePic.Image = Image.FromStream(fileStream);
+                                PrizePic.Image = new Bitmap(Image.FromStream(fileStream));
 
                                 fileStream.Close();
                                 fileStream.Dispose();
@@ -392,7 +392,7 @@ namespace albezo
                         {
                             using (fileStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"bmpDefaultDuiHuanImages\duihuan_ren.jpg", FileMode.Open, FileAccess.Read))
                             {
-                                PrizePic.Image = Image.FromStream(fileStream);
+                                PrizePic.Image = new Bitmap(Image.FromStream(fileStream));
 
                                 fileStream.Close();
                                 fileStream.Dispose();

@@ -326,13 +326,13 @@ namespace albezo
                         {
                             using (FileStream bigStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"PicImages\" + prizeTable.Rows[0]["prize_Pic"].ToString(), FileMode.Open, FileAccess.Read))
                             {
-                                this.pbxprize_Pic1.Image = Image.FromStream(bigStream);
+                                this.pbxprize_Pic1.Image = new Bitmap(Image.FromStream(bigStream));
                                 bigStream.Close();
                                 bigStream.Dispose();
                             }
                             using (FileStream smallStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"PicImages\" + prizeTable.Rows[0]["prize_Pic"].ToString(), FileMode.Open, FileAccess.Read))
                             {
-                                this.pbxprize_PicSmall1.Image = Image.FromStream(smallStream);
+                                this.pbxprize_PicSmall1.Image = new Bitmap(Image.FromStream(smallStream));
                                 smallStream.Close();
                                 smallStream.Dispose();
                             }
@@ -341,13 +341,13 @@ namespace albezo
                         {
                             using (FileStream defaultBigStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "Files\\images\\Big.png", FileMode.Open, FileAccess.Read))
                             {
-                                this.pbxprize_Pic1.Image = Image.FromStream(defaultBigStream);
+                                this.pbxprize_Pic1.Image = new Bitmap(Image.FromStream(defaultBigStream));
                                 defaultBigStream.Close();
                                 defaultBigStream.Dispose();
                             }
                             using (FileStream defaultSmallStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "Files\\images\\Small.png", FileMode.Open, FileAccess.Read))
                             {
-                                this.pbxprize_PicSmall1.Image = Image.FromStream(defaultSmallStream);
+                                this.pbxprize_PicSmall1.Image = new Bitmap(Image.FromStream(defaultSmallStream));
                                 defaultSmallStream.Close();
                                 defaultSmallStream.Dispose();
                             }

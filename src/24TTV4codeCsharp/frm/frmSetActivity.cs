@@ -344,7 +344,7 @@ namespace albezo
                 {
                     using (System.IO.FileStream fs = new System.IO.FileStream(AppDomain.CurrentDomain.BaseDirectory + "home\\images\\" + this.txtactivity_SigninBackgroundImage.Text, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                     {
-                        this.pbxactivity_SigninBackgroundImage.BackgroundImage = Image.FromStream(fs);
+                        this.pbxactivity_SigninBackgroundImage.BackgroundImage = new Bitmap(Image.FromStream(fs));
                         fs.Close();
                         fs.Dispose();
                     }
@@ -384,7 +384,7 @@ namespace albezo
                 {
                     using (System.IO.FileStream fs = new System.IO.FileStream(AppDomain.CurrentDomain.BaseDirectory + "home\\images\\" + this.txtprogram_BackgroundImage.Text, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                     {
-                        this.pbxprogram_BackgroundImage.BackgroundImage = Image.FromStream(fs);
+                        this.pbxprogram_BackgroundImage.BackgroundImage = new Bitmap(Image.FromStream(fs));
                         fs.Close();
                         fs.Dispose();
                     }
@@ -398,7 +398,7 @@ namespace albezo
                         {
                             using (System.IO.FileStream fs = new System.IO.FileStream(AppDomain.CurrentDomain.BaseDirectory + "home\\images\\" + this.txtactivity_BackgroundImage.Text, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                             {
-                                this.pbxprogram_BackgroundImage.BackgroundImage = Image.FromStream(fs);
+                                this.pbxprogram_BackgroundImage.BackgroundImage = new Bitmap(Image.FromStream(fs));
                                 fs.Close();
                                 fs.Dispose();
                             }
@@ -432,7 +432,7 @@ namespace albezo
                     {
                         using (System.IO.FileStream fs = new System.IO.FileStream(AppDomain.CurrentDomain.BaseDirectory + "home\\images\\" + this.txtactivity_BackgroundImage.Text, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                         {
-                            this.pbxprogram_BackgroundImage.BackgroundImage = Image.FromStream(fs);
+                            this.pbxprogram_BackgroundImage.BackgroundImage = new Bitmap(Image.FromStream(fs));
                             fs.Close();
                             fs.Dispose();
                         }
@@ -473,7 +473,7 @@ namespace albezo
                 {
                     using (System.IO.FileStream fs = new System.IO.FileStream(AppDomain.CurrentDomain.BaseDirectory + "home\\images\\" + this.txtprogram_CongratulationsImage.Text, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                     {
-                        this.pbxprogram_CongratulationsImage.BackgroundImage = Image.FromStream(fs);
+                        this.pbxprogram_CongratulationsImage.BackgroundImage = new Bitmap(Image.FromStream(fs));
                         fs.Close();
                         fs.Dispose();
                     }

@@ -644,7 +644,7 @@ namespace albezo
                                 {
                                     using (FileStream fs = new FileStream(System.AppDomain.CurrentDomain.BaseDirectory + @"Resources/Image/activity/default.jpg", FileMode.Open, FileAccess.Read))
                                     {
-                                        pbxPhotoProgram.Image = Image.FromStream(fs);
+                                        pbxPhotoProgram.Image = new Bitmap(Image.FromStream(fs));
                                         //关闭, 释放流占用的资源
                                         fs.Close();
                                         fs.Dispose();
@@ -674,7 +674,7 @@ namespace albezo
                                 {
                                     using (FileStream fs = new FileStream(System.AppDomain.CurrentDomain.BaseDirectory + @"Resources/Image/null.jpg", FileMode.Open, FileAccess.Read))
                                     {
-                                        pbxPhotoListPrize.Image = Image.FromStream(fs);
+                                        pbxPhotoListPrize.Image = new Bitmap(Image.FromStream(fs));
                                         //关闭, 释放流占用的资源
                                         fs.Close();
                                         fs.Dispose();
@@ -739,7 +739,7 @@ namespace albezo
                             {
                                 using (FileStream fs = new FileStream(System.AppDomain.CurrentDomain.BaseDirectory + @"PicImages\" + dgvPrizing.Rows[0].Cells["dgvPrizingPrizePic"].Value.ToString(), FileMode.Open, FileAccess.Read))
                                 {
-                                    pbxprizingPic.Image = Image.FromStream(fs);
+                                    pbxprizingPic.Image = new Bitmap(Image.FromStream(fs));
                                     //关闭, 释放流占用的资源
                                     fs.Close();
                                     fs.Dispose();
@@ -749,7 +749,7 @@ namespace albezo
                             {
                                 using (FileStream fs = new FileStream(System.AppDomain.CurrentDomain.BaseDirectory + @"Resources/Image/null.jpg", FileMode.Open, FileAccess.Read))
                                 {
-                                    pbxprizingPic.Image = Image.FromStream(fs);
+                                    pbxprizingPic.Image = new Bitmap(Image.FromStream(fs));
                                     //关闭, 释放流占用的资源
                                     fs.Close();
                                     fs.Dispose();

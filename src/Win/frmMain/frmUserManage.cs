@@ -327,8 +327,8 @@ namespace albezo
                         using (FileStream fs_pic = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "ThumbImages/" + "nopic.jpg",
                        FileMode.Open, FileAccess.Read))
                         {
-                            pbxFaceShow.Image = System.Drawing.Image.FromStream(fs_pic);
-                            pbxFaceShowBig.Image = System.Drawing.Image.FromStream(fs_pic);
+                            pbxFaceShow.Image = new System.Drawing.Bitmap(System.Drawing.Image.FromStream(fs_pic));
+                            pbxFaceShowBig.Image = new System.Drawing.Bitmap(pbxFaceShow.Image);
                             fs_pic.Close();
                             fs_pic.Dispose();
                         }

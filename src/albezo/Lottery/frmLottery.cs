@@ -122,13 +122,13 @@ namespace albezo{
         }
         try{
          using (fileStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"data\UserPicture\" + everyTurnNo[i] + ".jpg", FileMode.Open, FileAccess.Read)){
-          pbxUser.Image = Image.FromStream(fileStream);
+          pbxUser.Image = new Bitmap(Image.FromStream(fileStream));
           fileStream.Close();
           fileStream.Dispose();
          }
         }catch{
          using (fileStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"img\defaultpic.jpg", FileMode.Open,FileAccess.Read)){
-          pbxUser.Image = Image.FromStream(fileStream);
+          pbxUser.Image = new Bitmap(Image.FromStream(fileStream));
           fileStream.Close();
           fileStream.Dispose();
          }
@@ -204,12 +204,12 @@ namespace albezo{
          }
          try{
           using (fileStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"data\UserPicture\" + everyTurnNo[turnIntSumAppend+t] + ".jpg", FileMode.Open, FileAccess.Read)){
-           pbxUser.Image =Image.FromStream(fileStream);
+           pbxUser.Image =new Bitmap(Image.FromStream(fileStream));
            fileStream.Close();fileStream.Dispose();
           }
          }catch{
           using (fileStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"img\defaultpic.jpg", FileMode.Open,FileAccess.Read)){
-           pbxUser.Image = Image.FromStream(fileStream);
+           pbxUser.Image = new Bitmap(Image.FromStream(fileStream));
            fileStream.Close();
            fileStream.Dispose();
           }
@@ -236,12 +236,12 @@ namespace albezo{
        }
        try{
         using (FileStream prizeStream=new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"PicImages\" + dgvPrizing.Rows[RandKey].Cells["dgvPrizingPrizePic"].Value.ToString(), FileMode.Open, FileAccess.Read)){
-         pbxprizingPic.Image = Image.FromStream(prizeStream);
+         pbxprizingPic.Image = new Bitmap(Image.FromStream(prizeStream));
          prizeStream.Close();prizeStream.Dispose();
         }
        }catch{
         using (FileStream defaultStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"data\defaultpic.jpg", FileMode.Open,FileAccess.Read)){
-         pbxprizingPic.Image = Image.FromStream(defaultStream);
+         pbxprizingPic.Image = new Bitmap(Image.FromStream(defaultStream));
          defaultStream.Close();
          defaultStream.Dispose();
         }

@@ -78,7 +78,7 @@ namespace albezo
                             // 加载奖项的图片抠点背景图片
                             using (var objOffFileStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"\data\pic\" + txtprogram_BackgroundImage.Text, FileMode.Open, FileAccess.Read))
                             {
-                                pbxitem_BackgroundImage.BackgroundImage = Image.FromStream(objOffFileStream);
+                                pbxitem_BackgroundImage.BackgroundImage = new Bitmap(Image.FromStream(objOffFileStream));
                                 objOffFileStream.Close();
                                 objOffFileStream.Dispose();
                             }
@@ -94,7 +94,7 @@ namespace albezo
                                     // 加载活动的图片抠点背景图片
                                     using (var objOffFileStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"\data\pic\" + txtactivity_BackgroundImage.Text, FileMode.Open, FileAccess.Read))
                                     {
-                                        pbxitem_BackgroundImage.BackgroundImage = Image.FromStream(objOffFileStream);
+                                        pbxitem_BackgroundImage.BackgroundImage = new Bitmap(Image.FromStream(objOffFileStream));
                                         objOffFileStream.Close();
                                         objOffFileStream.Dispose();
                                     }
@@ -127,7 +127,7 @@ namespace albezo
                                 // 加载活动的图片背景图片
                                 using (var objOffFileStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"\data\pic\" + txtactivity_BackgroundImage.Text, FileMode.Open, FileAccess.Read))
                                 {
-                                    pbxitem_BackgroundImage.BackgroundImage = Image.FromStream(objOffFileStream);
+                                    pbxitem_BackgroundImage.BackgroundImage = new Bitmap(Image.FromStream(objOffFileStream));
                                     objOffFileStream.Close();
                                     objOffFileStream.Dispose();
                                 }
@@ -165,7 +165,7 @@ namespace albezo
                         // 加载奖项的图片抠点背景图片
                         using (var objOffFileStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"\data\pic\" + txtprogram_BackgroundImage.Text, FileMode.Open, FileAccess.Read))
                         {
-                            pbxitem_BackgroundImage.BackgroundImage = Image.FromStream(objOffFileStream);
+                            pbxitem_BackgroundImage.BackgroundImage = new Bitmap(Image.FromStream(objOffFileStream));
                             objOffFileStream.Close();
                             objOffFileStream.Dispose();
                         }
@@ -180,7 +180,7 @@ namespace albezo
                                 // 加载活动的图片抠点背景图片
                                 using (var objOffFileStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"\data\pic\" + txtactivity_BackgroundImage.Text, FileMode.Open, FileAccess.Read))
                                 {
-                                    pbxitem_BackgroundImage.BackgroundImage = Image.FromStream(objOffFileStream);
+                                    pbxitem_BackgroundImage.BackgroundImage = new Bitmap(Image.FromStream(objOffFileStream));
                                     objOffFileStream.Close();
                                     objOffFileStream.Dispose();
                                 }
@@ -217,7 +217,7 @@ namespace albezo
                             // 加载活动的图片抠点背景图片
                             using (var objOffFileStream = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"\data\pic\" + txtactivity_BackgroundImage.Text, FileMode.Open, FileAccess.Read))
                             {
-                                pbxitem_BackgroundImage.BackgroundImage = Image.FromStream(objOffFileStream);
+                                pbxitem_BackgroundImage.BackgroundImage = new Bitmap(Image.FromStream(objOffFileStream));
                                 objOffFileStream.Close();
                                 objOffFileStream.Dispose();
                             }

@@ -443,9 +443,9 @@ namespace albezo
                 {
                     using (FileStream streamImage = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "\\alg/face/80_90/" + user_No + "\\headIcon.bmp", FileMode.Open, FileAccess.Read))
                     {
-                        pbxFaceShow.Image = Image.FromStream(streamImage);
+                        pbxFaceShow.Image = new Bitmap(Image.FromStream(streamImage));
                         streamImage.Position = 0;
-                        pbxFaceShowBig.Image = Image.FromStream(streamImage);
+                        pbxFaceShowBig.Image = new Bitmap(Image.FromStream(streamImage));
                         streamImage.Close();
                         streamImage.Dispose();
                     }
@@ -454,9 +454,9 @@ namespace albezo
                 {
                     using (FileStream streamImage = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "alg/face/user-photo.bmp", FileMode.Open, FileAccess.Read))
                     {
-                        pbxFaceShow.Image = Image.FromStream(streamImage);
+                        pbxFaceShow.Image = new Bitmap(Image.FromStream(streamImage));
                         streamImage.Position = 0;
-                        pbxFaceShowBig.Image = Image.FromStream(streamImage);
+                        pbxFaceShowBig.Image = new Bitmap(Image.FromStream(streamImage));
                         streamImage.Close();
                         streamImage.Dispose();
                     }

@@ -572,7 +572,7 @@ namespace albezo
                     {
                         using (System.IO.FileStream bmpHead = new System.IO.FileStream(AppDomain.CurrentDomain.BaseDirectory + "2.jpg", System.IO.FileMode.Open, System.IO.FileAccess.Read))
                         {
-                            pb.Image = Image.FromStream(bmpHead);
+                            pb.Image = new Bitmap(Image.FromStream(bmpHead));
                             bmpHead.Close();
                             bmpHead.Dispose();
                         }

@@ -364,7 +364,7 @@ namespace albezo
             {
                 using (FileStream fsPic = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"\image\nophoto.jpg", FileMode.Open, FileAccess.Read))
                 {
-                    pbxprize_Pic.Image = Image.FromStream(fsPic);
+                    pbxprize_Pic.Image = new Bitmap(Image.FromStream(fsPic));
                     fsPic.Close();
                     fsPic.Dispose();
                 }
@@ -374,7 +374,7 @@ namespace albezo
             {
                 using (FileStream fsPic = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"PicImages\" + piceFile, FileMode.Open, FileAccess.Read))
                 {
-                    pbxprize_PicSmall.Image = Image.FromStream(fsPic);
+                    pbxprize_PicSmall.Image = new Bitmap(Image.FromStream(fsPic));
                     fsPic.Close();
                     fsPic.Dispose();
                 }
@@ -383,7 +383,7 @@ namespace albezo
             {
                 using (FileStream fsPic = new FileStream(AppDomain.CurrentDomain.BaseDirectory + @"\image\nophoto.jpg", FileMode.Open, FileAccess.Read))
                 {
-                    pbxprize_PicSmall.Image = Image.FromStream(fsPic);
+                    pbxprize_PicSmall.Image = new Bitmap(Image.FromStream(fsPic));
                     fsPic.Close();
                     fsPic.Dispose();
                 }

@@ -63,7 +63,7 @@ namespace albezo
 					{
 						using (FileStream fs = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "home\\images\\" + activity_BackgroundImage, FileMode.Open, FileAccess.Read))
 						{
-							BackgroundImage = Image.FromStream(fs);
+							BackgroundImage = new Bitmap(Image.FromStream(fs));
 							panel1.BackgroundImage = new Bitmap(BackgroundImage);
 							fs.Close();
 							fs.Dispose();
@@ -217,7 +217,7 @@ namespace albezo
 						}
 						using (FileStream fs = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "home\\images\\" + program_CongratulationsImage, FileMode.Open, FileAccess.Read))
 						{
-							pbxCongratulationsPic.Image = Image.FromStream(fs);
+							pbxCongratulationsPic.Image = new Bitmap(Image.FromStream(fs));
 							pbxCongratulationsPic.SizeMode = PictureBoxSizeMode.StretchImage;
 							fs.Close();
 							fs.Dispose();
@@ -245,7 +245,7 @@ namespace albezo
 				{
 					using (FileStream fs = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "home\\images\\" + program_BackgroundImage, FileMode.Open, FileAccess.Read))
 					{
-						BackgroundImage = Image.FromStream(fs);
+						BackgroundImage = new Bitmap(Image.FromStream(fs));
 						panel1.BackgroundImage = new Bitmap(BackgroundImage);
 						fs.Close();
 						fs.Dispose();
@@ -257,7 +257,7 @@ namespace albezo
 					{
 						using (FileStream fs = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "home\\images\\" + activity_BackgroundImage, FileMode.Open, FileAccess.Read))
 						{
-							BackgroundImage = Image.FromStream(fs);
+							BackgroundImage = new Bitmap(Image.FromStream(fs));
 							panel1.BackgroundImage = new Bitmap(BackgroundImage);
 							fs.Close();
 							fs.Dispose();
