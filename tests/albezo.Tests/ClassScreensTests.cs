@@ -83,6 +83,9 @@ namespace albezo.Tests
                     AddClass(driver, form, "测试分类乙", null);
                     AddClass(driver, form, "测试分类甲一", Guid("测试分类甲"));
                     Assert.Equal(Guid("测试分类甲"), Classes("Class_Title='测试分类甲一'").Rows[0]["Class_Ptr"].ToString());
+                    // a child is one level below its parent, and its path is its parent's path without the parent twice
+                    Assert.Equal(int.Parse(Classes("Class_Title='测试分类甲'").Rows[0]["Class_Level"].ToString()) + 1, int.Parse(Classes("Class_Title='测试分类甲一'").Rows[0]["Class_Level"].ToString()));
+                    Assert.Equal(Guid("测试分类甲"), Classes("Class_Title='测试分类甲一'").Rows[0]["Path_Guid"].ToString());
 
                     TreeView tree = FormDriver.Find<TreeView>(form, "trvClass");
                     Assert.Equal("测试分类甲", Node(tree, "测试分类甲一").Parent.Text);

@@ -207,6 +207,9 @@ namespace albezo.Tests
                     BatchAdd(driver, form, "8", "11", "");
                     Assert.StartsWith("批量添加完成!", driver.Messages.Single());
                     Assert.Equal(new[] { "PT008", "PT009", "PT010", "PT011" }, UserNos("PT%"));
+                    Set(form, "txtStepNum", "2");
+                    BatchAdd(driver, form, "13", "17", "");
+                    Assert.Equal(new[] { "PT008", "PT009", "PT010", "PT011", "PT013", "PT015", "PT017" }, UserNos("PT%"));
                     Assert.Equal(new[] { Category }, Rows("select distinct class_Guid from userTable where user_No like 'PT%'").Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
                     Assert.True(FormDriver.WaitFor(() => GridRow(form, "PT011") != null));
                 }
@@ -654,7 +657,8 @@ namespace albezo.Tests
                 try
                 {
                     Seed();
-                    Run("insert into userTable(class_Guid,user_No,user_Name) values('" + Category + "','PT701','测试导出')");
+                    Run("insert into userTable(class_Guid,user_No,user_Name) values('" + Category + "','PT701','测试,导出')");
+                    File.WriteAllText(path + ".csv", "旧内容\r\n");
                     driver.Agree = true;
                     frmUserManage form = Open();
                     for (int type = 1; type <= 3; type++)
@@ -670,7 +674,9 @@ namespace albezo.Tests
                         Assert.Equal(ext == ".xls" ? typeof(HSSFWorkbook) : typeof(NPOI.XSSF.UserModel.XSSFWorkbook), book.GetType());
                         Assert.Contains("PT701", Enumerable.Range(0, book.GetSheetAt(0).LastRowNum + 1).Select(r => book.GetSheetAt(0).GetRow(r).GetCell(0).ToString()));
                     }
-                    Assert.Contains(File.ReadAllLines(path + ".csv"), line => line.StartsWith("PT701,PT701,测试导出,"));
+                    // a value with a comma is quoted, and the file is written anew
+                    Assert.Contains(File.ReadAllLines(path + ".csv"), line => line.StartsWith("PT701,PT701,\"测试,导出\","));
+                    Assert.DoesNotContain("旧内容", File.ReadAllLines(path + ".csv"));
                 }
                 finally
                 {

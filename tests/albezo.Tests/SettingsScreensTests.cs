@@ -90,6 +90,17 @@ namespace albezo.Tests
                     next.Show();
                     Application.DoEvents();
                     Assert.Equal("开机登录：已开启", FormDriver.Find<Label>(next, "lblLoginOpenMsg").Text);
+
+                    // switched on, another operator who closes the administrator's login does not get the system settings
+                    sys.Close();
+                    next.Close();
+                    common.setLoginuser_No = "1001";
+                    bool opened = false;
+                    driver.Agree = true;
+                    driver.WhenShown<frmLogin>(login => login.Close());
+                    driver.WhenShown<frmSetSys>(shown => { opened = true; shown.Close(); });
+                    units.OpenfrmSysTools(2);
+                    Assert.False(opened);
                 }
                 finally
                 {
