@@ -17,31 +17,31 @@ namespace albezo
             {
                 if (this.lbxItem.SelectedItems.Count > 0)
                 {
-                    string str = units.SafeSqlLiteral(this.txtitem_Guid.Text.ToString());
-                    string str2 = this.txtprogram_Guid.Text.ToString();
+                    string item_Guid = units.SafeSqlLiteral(this.txtitem_Guid.Text.ToString());
+                    string program_Guid = this.txtprogram_Guid.Text.ToString();
                     if (MessageBox.Show(LangHelper.GetValue(this.Langt, "msg49_2"), LangHelper.GetValue(this.Langt, "msg1_7"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     {
                         this.sbSQL = new StringBuilder("delete from NetLotteryPrize where");
-                        this.sbSQL.Append(" item_Guid='" + str + "'");
+                        this.sbSQL.Append(" item_Guid='" + item_Guid + "'");
                         this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
                         this.sbSQL = new StringBuilder("delete from TItem where");
-                        this.sbSQL.Append(" item_Guid='" + str + "'");
+                        this.sbSQL.Append(" item_Guid='" + item_Guid + "'");
                         if (this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString()) > 0)
                         {
                             this.sbSQL = new StringBuilder("delete from NetLotteryItemGet where");
-                            this.sbSQL.Append(" item_Guid='" + str + "'");
+                            this.sbSQL.Append(" item_Guid='" + item_Guid + "'");
                             this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
                             this.sbSQL = new StringBuilder("delete from NetLotteryItemUser where");
-                            this.sbSQL.Append(" item_Guid='" + str + "'");
+                            this.sbSQL.Append(" item_Guid='" + item_Guid + "'");
                             this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
                             this.sbSQL = new StringBuilder("delete from NetLotteryOpen where");
-                            this.sbSQL.Append(" item_Guid='" + str + "'");
+                            this.sbSQL.Append(" item_Guid='" + item_Guid + "'");
                             this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
                             this.sbSQL = new StringBuilder("delete from NetLotteryPrizeLimit where");
-                            this.sbSQL.Append(" item_Guid='" + str + "'");
+                            this.sbSQL.Append(" item_Guid='" + item_Guid + "'");
                             this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
                             this.sbSQL = new StringBuilder("delete from NetLotteryPrizeUser where");
-                            this.sbSQL.Append(" item_Guid='" + str + "'");
+                            this.sbSQL.Append(" item_Guid='" + item_Guid + "'");
                             this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
                             this.txtitem_Guid.Text = "";
                             this.txtprize_Guid.Text = "";
@@ -83,24 +83,24 @@ namespace albezo
             {
                 if (MessageBox.Show(LangHelper.GetValue(this.Langt, "msg49_18"), LangHelper.GetValue(this.Langt, "msg1_8"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
-                    string str = units.SafeSqlLiteral(this.txtprogram_Guid.Text.ToString());
+                    string program_Guid = units.SafeSqlLiteral(this.txtprogram_Guid.Text.ToString());
                     this.sbSQL = new StringBuilder("delete from TItem where");
-                    this.sbSQL.Append(" program_Guid='" + str + "'");
+                    this.sbSQL.Append(" program_Guid='" + program_Guid + "'");
                     this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
                     this.sbSQL = new StringBuilder("delete from NetLotteryItemUser where");
-                    this.sbSQL.Append(" program_Guid='" + str + "'");
+                    this.sbSQL.Append(" program_Guid='" + program_Guid + "'");
                     this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
                     this.sbSQL = new StringBuilder("delete from NetLotteryPrizeGet where");
-                    this.sbSQL.Append(" program_Guid='" + str + "'");
+                    this.sbSQL.Append(" program_Guid='" + program_Guid + "'");
                     this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
                     this.sbSQL = new StringBuilder("delete from NetLotteryPrizeLimit where");
-                    this.sbSQL.Append(" program_Guid='" + str + "'");
+                    this.sbSQL.Append(" program_Guid='" + program_Guid + "'");
                     this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
                     this.sbSQL = new StringBuilder("delete from NetLotteryPrizeUser where");
-                    this.sbSQL.Append(" program_Guid='" + str + "'");
+                    this.sbSQL.Append(" program_Guid='" + program_Guid + "'");
                     this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
                     this.sbSQL = new StringBuilder("update NetLotteryProgram  set program_IsActivity=0");
-                    this.sbSQL.Append(" where program_Guid='" + str + "'");
+                    this.sbSQL.Append(" where program_Guid='" + program_Guid + "'");
                     this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
                     this.lbxItem.Items.Clear();
                     this.lbxPrize.Items.Clear();
@@ -222,12 +222,12 @@ namespace albezo
         {
             try
             {
-                string str = this.lbxPrize.SelectedItem.ToString();
-                string str2 = units.SafeSqlLiteral(this.txtitem_Guid.Text.ToString());
-                string str3 = "select prize_Guid,prize_Title,prize_Num,prize_EveryNum,prize_PicPath from NetLotteryPrize";
-                str3 = str3 + " where prize_Title='" + units.SafeSqlLiteral(str) + "' And item_Guid='" + str2 + "'";
-                DataTable table = this.MyHelper.ExecuteDataTable(str3);
-                string str4 = this.txtprize_Guid.Text.ToString();
+                string prize_Title = this.lbxPrize.SelectedItem.ToString();
+                string item_Guid = units.SafeSqlLiteral(this.txtitem_Guid.Text.ToString());
+                string selectText = "select prize_Guid,prize_Title,prize_Num,prize_EveryNum,prize_PicPath from NetLotteryPrize";
+                selectText = selectText + " where prize_Title='" + units.SafeSqlLiteral(prize_Title) + "' And item_Guid='" + item_Guid + "'";
+                DataTable table = this.MyHelper.ExecuteDataTable(selectText);
+                string prize_Guid = this.txtprize_Guid.Text.ToString();
                 this.txtprize_Guid.Text = table.Rows[0]["prize_Guid"].ToString();
                 this.txtprize_Title.Text = table.Rows[0]["prize_Title"].ToString();
                 this.txtprize_Num.Text = table.Rows[0]["prize_Num"].ToString();
@@ -265,135 +265,135 @@ namespace albezo
         {
             try
             {
-                string str = units.SafeSqlLiteral(this.txtitem_Guid.Text.ToString());
-                if (str.Length == 0)
+                string item_Guid = units.SafeSqlLiteral(this.txtitem_Guid.Text.ToString());
+                if (item_Guid.Length == 0)
                 {
                     MessageBox.Show(LangHelper.GetValue(this.Langt, "msg49_27"));
                     this.lbxItem.Focus();
                 }
                 else
                 {
-                    string str2 = units.SafeSqlLiteral(this.txtprize_Guid.Text.ToString());
-                    string str3 = units.SafeSqlLiteral(this.txtprize_Title.Text);
-                    int num = 0;
+                    string prize_Guid = units.SafeSqlLiteral(this.txtprize_Guid.Text.ToString());
+                    string prize_Title = units.SafeSqlLiteral(this.txtprize_Title.Text);
+                    int item_PlaceNum = 0;
                     try
                     {
-                        num = int.Parse(this.txtitem_PlaceNum.Text.ToString());
+                        item_PlaceNum = int.Parse(this.txtitem_PlaceNum.Text.ToString());
                     }
                     catch
                     {
                         MessageBox.Show(LangHelper.GetValue(this.Langt, "msg49_28"));
                         return;
                     }
-                    int num2 = 0;
+                    int prize_Num = 0;
                     try
                     {
-                        num2 = (this.txtprize_Num.Text.ToString() == "") ? num : int.Parse(this.txtprize_Num.Text.ToString());
+                        prize_Num = (this.txtprize_Num.Text.ToString() == "") ? item_PlaceNum : int.Parse(this.txtprize_Num.Text.ToString());
                     }
                     catch
                     {
-                        num2 = num;
+                        prize_Num = item_PlaceNum;
                     }
-                    int num3 = 1;
+                    int prize_EveryNum = 1;
                     try
                     {
-                        num3 = int.Parse(this.txtprize_EveryNum.Text.ToString());
+                        prize_EveryNum = int.Parse(this.txtprize_EveryNum.Text.ToString());
                     }
                     catch
                     {
                         this.txtprize_EveryNum.Text = "1";
                     }
-                    string str4 = units.SafeSqlLiteral(this.txtprize_PicPath.Text.ToString());
-                    string str5 = this.txtPrizePlaceNum.Text.ToString();
-                    if (str.Length == 0)
+                    string prize_PicPath = units.SafeSqlLiteral(this.txtprize_PicPath.Text.ToString());
+                    string prizePlaceNum = this.txtPrizePlaceNum.Text.ToString();
+                    if (item_Guid.Length == 0)
                     {
                         MessageBox.Show(LangHelper.GetValue(this.Langt, "msg49_29"));
                         this.lbxItem.Focus();
                     }
-                    else if (str3.Length == 0)
+                    else if (prize_Title.Length == 0)
                     {
                         MessageBox.Show(LangHelper.GetValue(this.Langt, "msg49_30"));
                         this.txtprize_Title.Focus();
                     }
-                    else if (num2 <= 0)
+                    else if (prize_Num <= 0)
                     {
                         MessageBox.Show(LangHelper.GetValue(this.Langt, "msg49_31"));
                         this.txtprize_Num.Focus();
                     }
-                    else if (num3 <= 0)
+                    else if (prize_EveryNum <= 0)
                     {
                         MessageBox.Show(LangHelper.GetValue(this.Langt, "msg49_32"));
                         this.txtprize_EveryNum.Focus();
                     }
-                    else if (num3 > num2)
+                    else if (prize_EveryNum > prize_Num)
                     {
                         MessageBox.Show(LangHelper.GetValue(this.Langt, "msg49_33"));
                         this.txtprize_EveryNum.Focus();
                     }
                     else
                     {
-                        int num4 = 0;
+                        int item_EveryTurn = 0;
                         try
                         {
-                            num4 = int.Parse(this.txtitem_EveryTurn.Text.ToString());
+                            item_EveryTurn = int.Parse(this.txtitem_EveryTurn.Text.ToString());
                         }
                         catch
                         {
                         }
-                        int num5 = num2 / num3;
-                        int num6 = num2 % num3;
-                        if (num6 > 0)
+                        int prize_Rounds = prize_Num / prize_EveryNum;
+                        int prize_RoundsRest = prize_Num % prize_EveryNum;
+                        if (prize_RoundsRest > 0)
                         {
                             MessageBox.Show(LangHelper.GetValue(this.Langt, "msg49_34"));
                             this.txtprize_Num.Text = "";
                         }
                         else
                         {
-                            if ((num4 > 0) && (num5 > 0))
+                            if ((item_EveryTurn > 0) && (prize_Rounds > 0))
                             {
-                                int num7 = num5 / num4;
-                                int num8 = num5 % num4;
-                                if ((num7 == 0) || (num8 > 0))
+                                int item_Rounds = prize_Rounds / item_EveryTurn;
+                                int item_RoundsRest = prize_Rounds % item_EveryTurn;
+                                if ((item_Rounds == 0) || (item_RoundsRest > 0))
                                 {
                                     MessageBox.Show(LangHelper.GetValue(this.Langt, "msg49_35"));
                                     return;
                                 }
                             }
-                            if (str2.Length == 0)
+                            if (prize_Guid.Length == 0)
                             {
                                 this.sbSQL = new StringBuilder("select prize_Guid,prize_Title from NetLotteryPrize where prize_Title='");
-                                this.sbSQL.Append(str3 + "' And item_Guid='" + str + "'");
+                                this.sbSQL.Append(prize_Title + "' And item_Guid='" + item_Guid + "'");
                                 if (this.MyHelper.ExecuteDataTable(this.sbSQL.ToString()).Rows.Count > 0)
                                 {
                                     MessageBox.Show(LangHelper.GetValue(this.Langt, "msg49_36"));
                                     this.txtprize_Title.Focus();
                                     return;
                                 }
-                                int num9 = 1;
-                                this.sbSQL = new StringBuilder("select top 1 prize_ButtonID from NetLotteryPrize where item_Guid='" + str + "' order by prize_ButtonID desc");
-                                DataTable table2 = this.MyHelper.ExecuteDataTable(this.sbSQL.ToString());
-                                if (table2.Rows.Count == 1)
+                                int prize_ButtonID = 1;
+                                this.sbSQL = new StringBuilder("select top 1 prize_ButtonID from NetLotteryPrize where item_Guid='" + item_Guid + "' order by prize_ButtonID desc");
+                                DataTable buttonTable = this.MyHelper.ExecuteDataTable(this.sbSQL.ToString());
+                                if (buttonTable.Rows.Count == 1)
                                 {
                                     try
                                     {
-                                        num9 = int.Parse(table2.Rows[0]["prize_ButtonID"].ToString()) + 1;
+                                        prize_ButtonID = int.Parse(buttonTable.Rows[0]["prize_ButtonID"].ToString()) + 1;
                                     }
                                     catch
                                     {
-                                        num9 = 1;
+                                        prize_ButtonID = 1;
                                     }
                                 }
-                                str2 = units.GetNewGuid();
+                                prize_Guid = units.GetNewGuid();
                                 this.sbSQL = new StringBuilder("insert into NetLotteryPrize");
                                 this.sbSQL.Append("(prize_Guid,item_Guid,prize_Title,prize_Num, prize_EveryNum, prize_PicPath, prize_ButtonID )");
                                 this.sbSQL.Append("  values('");
-                                this.sbSQL.Append(str2 + "','" + str + "','" + str3 + "'");
-                                this.sbSQL.Append(",'" + num2.ToString() + "','" + num3.ToString() + "','" + str4 + "'," + num9.ToString() + ")");
+                                this.sbSQL.Append(prize_Guid + "','" + item_Guid + "','" + prize_Title + "'");
+                                this.sbSQL.Append(",'" + prize_Num.ToString() + "','" + prize_EveryNum.ToString() + "','" + prize_PicPath + "'," + prize_ButtonID.ToString() + ")");
                                 if (this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString()) > 0)
                                 {
                                     this.lbxPrize.SelectedIndex = -1; //mono 的 Items.Insert(0) 不移动选中项
-                                    this.lbxPrize.Items.Insert(0, str3);
-                                    this.lbxPrize.SelectedItem = str3;
+                                    this.lbxPrize.Items.Insert(0, prize_Title);
+                                    this.lbxPrize.SelectedItem = prize_Title;
                                     try
                                     {
                                         ((frmLottery)base.Owner).item_SelectedIndexChanged();
@@ -411,7 +411,7 @@ namespace albezo
                             else
                             {
                                 this.sbSQL = new StringBuilder("select prize_Guid,prize_Title from NetLotteryPrize where prize_Title='");
-                                this.sbSQL.Append(str3 + "' And item_Guid='" + str + "' And prize_Guid<>'" + str2 + "'");
+                                this.sbSQL.Append(prize_Title + "' And item_Guid='" + item_Guid + "' And prize_Guid<>'" + prize_Guid + "'");
                                 if (this.MyHelper.ExecuteDataTable(this.sbSQL.ToString()).Rows.Count > 0)
                                 {
                                     MessageBox.Show(LangHelper.GetValue(this.Langt, "msg49_39"));
@@ -419,18 +419,18 @@ namespace albezo
                                     return;
                                 }
                                 this.sbSQL = new StringBuilder("update  NetLotteryPrize set");
-                                this.sbSQL.Append(" item_Guid='" + str + "'");
-                                this.sbSQL.Append(",prize_Title='" + str3 + "'");
-                                this.sbSQL.Append(",prize_Num='" + num2.ToString() + "'");
-                                this.sbSQL.Append(",prize_EveryNum='" + num3.ToString() + "'");
-                                this.sbSQL.Append(",prize_PicPath='" + str4 + "'");
-                                this.sbSQL.Append(" where prize_Guid='" + str2 + "'");
+                                this.sbSQL.Append(" item_Guid='" + item_Guid + "'");
+                                this.sbSQL.Append(",prize_Title='" + prize_Title + "'");
+                                this.sbSQL.Append(",prize_Num='" + prize_Num.ToString() + "'");
+                                this.sbSQL.Append(",prize_EveryNum='" + prize_EveryNum.ToString() + "'");
+                                this.sbSQL.Append(",prize_PicPath='" + prize_PicPath + "'");
+                                this.sbSQL.Append(" where prize_Guid='" + prize_Guid + "'");
                                 if (this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString()) > 0)
                                 {
                                     int selectedIndex = this.lbxPrize.SelectedIndex;
                                     this.lbxPrize.Items.RemoveAt(selectedIndex);
-                                    this.lbxPrize.Items.Insert(selectedIndex, str3);
-                                    this.lbxPrize.SelectedItem = str3;
+                                    this.lbxPrize.Items.Insert(selectedIndex, prize_Title);
+                                    this.lbxPrize.SelectedItem = prize_Title;
                                     try
                                     {
                                         ((frmLottery)base.Owner).item_SelectedIndexChanged();

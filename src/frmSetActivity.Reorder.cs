@@ -28,9 +28,9 @@ namespace albezo
             }
             else if (_info_Guid != "")
             {
-                string str = "";
-                string str2 = "";
-                int num = 0;
+                string info_Name = "";
+                string parent_Guid = "";
+                int info_Number = 0;
                 this.sbSQL = new StringBuilder(@"select * from tbSetLottery_" + _info + @" where 1=1");
                 if (!string.IsNullOrEmpty(_infoparent))
                 {
@@ -42,49 +42,49 @@ namespace albezo
                 {
                     if (!string.IsNullOrEmpty(_infoparent))
                     {
-                        str2 = table.Rows[0][_infoparent + @"_Guid"].ToString();
+                        parent_Guid = table.Rows[0][_infoparent + @"_Guid"].ToString();
                     }
-                    num = int.Parse(table.Rows[0][_info + @"_number"].ToString());
-                    str = table.Rows[0][_info + @"_name"].ToString();
+                    info_Number = int.Parse(table.Rows[0][_info + @"_number"].ToString());
+                    info_Name = table.Rows[0][_info + @"_name"].ToString();
                 }
                 else
                 {
                     MessageBox.Show(LangHelper.GetValue(this.Langt, "没有找到选择的信息"));
                     return;
                 }
-                int num2 = 0;
-                int num3 = 1;
+                int info_Index = 0;
+                int info_Count = 1;
                 this.sbSQL = new StringBuilder(@"select * from tbSetLottery_" + _info + @" with (nolock) where 1=1");
                 if (!string.IsNullOrEmpty(_infoparent))
                 {
-                    this.sbSQL.Append(@" and " + _infoparent + @"_Guid=""" + SqlValue(str2) + @"""");
+                    this.sbSQL.Append(@" and " + _infoparent + @"_Guid=""" + SqlValue(parent_Guid) + @"""");
                 }
                 this.sbSQL.Append("  and " + _info + @"_visible=1 order by " + _info + @"_number");
                 table = this.MyHelper.ExecuteDataTable(this.sbSQL.ToString());
-                num3 = table.Rows.Count;
-                string[] strArray = new string[num3];
-                int[] numArray = new int[num3];
+                info_Count = table.Rows.Count;
+                string[] info_Guids = new string[info_Count];
+                int[] info_Numbers = new int[info_Count];
                 if (table.Rows.Count > 0)
                 {
                     for (int i = 0; i < table.Rows.Count; i++)
                     {
-                        strArray[i] = table.Rows[i][_info + @"_Guid"].ToString();
-                        numArray[i] = int.Parse(table.Rows[i][_info + @"_number"].ToString());
-                        if (_info_Guid == strArray[i])
+                        info_Guids[i] = table.Rows[i][_info + @"_Guid"].ToString();
+                        info_Numbers[i] = int.Parse(table.Rows[i][_info + @"_number"].ToString());
+                        if (_info_Guid == info_Guids[i])
                         {
-                            num2 = i;
+                            info_Index = i;
                         }
                     }
                 }
-                if (num3 == 0)
+                if (info_Count == 0)
                 {
                     MessageBox.Show(LangHelper.GetValue(this.Langt, "当前只有唯一一个项目，不需要排序"));
                     return;
                 }
-                int num5 = numArray[0];
-                int num6 = numArray[num3 - 1];
-                string str4 = strArray[0];
-                if ((num5 == num) && (num6 == num))
+                int first_Number = info_Numbers[0];
+                int last_Number = info_Numbers[info_Count - 1];
+                string first_Guid = info_Guids[0];
+                if ((first_Number == info_Number) && (last_Number == info_Number))
                 {
                     MessageBox.Show(LangHelper.GetValue(this.Langt, "当前只有唯一一个项目，不需要排序"));
                 }
@@ -92,7 +92,7 @@ namespace albezo
                 {
                     if (moveType == @"up")
                     {
-                        if ((num5 == num) && (num6 != num))
+                        if ((first_Number == info_Number) && (last_Number != info_Number))
                         {
                             MessageBox.Show(LangHelper.GetValue(this.Langt, "当前是最小数字的项目，不能再向上移动"));
                             return;
@@ -100,7 +100,7 @@ namespace albezo
                     }
                     if (moveType == @"down")
                     {
-                        if ((num5 != num) && (num6 == num))
+                        if ((first_Number != info_Number) && (last_Number == info_Number))
                         {
                             MessageBox.Show(LangHelper.GetValue(this.Langt, "当前是最大数字的项目，不能再向下移动"));
                             return;
@@ -111,15 +111,15 @@ namespace albezo
                         this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + _info + @"_number+1 where 1=1");
                         if (!string.IsNullOrEmpty(_infoparent))
                         {
-                            this.sbSQL.Append(@" and " + _infoparent + @"_Guid=""" + SqlValue(str2) + @"""");
+                            this.sbSQL.Append(@" and " + _infoparent + @"_Guid=""" + SqlValue(parent_Guid) + @"""");
                         }
-                        this.sbSQL.Append(@" and " + _info + @"_number<" + num.ToString() + @" and " + _info + @"_number>=" + num5.ToString());
+                        this.sbSQL.Append(@" and " + _info + @"_number<" + info_Number.ToString() + @" and " + _info + @"_number>=" + first_Number.ToString());
                         this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
-                        this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + _info + @"_number+" + (num5 - num).ToString() + @" where " + _info + @"_Guid=""" + SqlValue(_info_Guid) + @"""");
+                        this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + _info + @"_number+" + (first_Number - info_Number).ToString() + @" where " + _info + @"_Guid=""" + SqlValue(_info_Guid) + @"""");
                         this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
-                        _lbxinfo.Items.Remove(str);
-                        _lbxinfo.Items.Insert(0, str);
-                        _lbxinfo.SelectedItem = str;
+                        _lbxinfo.Items.Remove(info_Name);
+                        _lbxinfo.Items.Insert(0, info_Name);
+                        _lbxinfo.SelectedItem = info_Name;
                         try
                         {
                             frmLottery owner = (frmLottery) this.Owner;
@@ -135,19 +135,19 @@ namespace albezo
                         this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + _info + @"_number-1 where 1=1");
                         if (!string.IsNullOrEmpty(_infoparent))
                         {
-                            this.sbSQL.Append(@" and " + _infoparent + @"_Guid=""" + SqlValue(str2) + @"""");
+                            this.sbSQL.Append(@" and " + _infoparent + @"_Guid=""" + SqlValue(parent_Guid) + @"""");
                         }
-                        this.sbSQL.Append(@" and " + _info + @"_number>" + num.ToString() + @" and " + _info + @"_number<=" + num6.ToString());
+                        this.sbSQL.Append(@" and " + _info + @"_number>" + info_Number.ToString() + @" and " + _info + @"_number<=" + last_Number.ToString());
                         this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
-                        this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + _info + @"_number+" + (num6 - num).ToString() + @" where " + _info + @"_Guid=""" + SqlValue(_info_Guid) + @"""");
+                        this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + _info + @"_number+" + (last_Number - info_Number).ToString() + @" where " + _info + @"_Guid=""" + SqlValue(_info_Guid) + @"""");
                         this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
-                        _lbxinfo.Items.Remove(str);
-                        _lbxinfo.Items.Insert(num3 - 1, str);
-                        _lbxinfo.SelectedItem = str;
+                        _lbxinfo.Items.Remove(info_Name);
+                        _lbxinfo.Items.Insert(info_Count - 1, info_Name);
+                        _lbxinfo.SelectedItem = info_Name;
                         try
                         {
-                            frmLottery lottery2 = (frmLottery) this.Owner;
-                            lottery2.toLotteryMode();
+                            frmLottery owner = (frmLottery) this.Owner;
+                            owner.toLotteryMode();
                         }
                         catch
                         {
@@ -156,24 +156,24 @@ namespace albezo
                     }
                     else if ((moveType == @"up") && (moveStepNum > 0))
                     {
-                        if ((num2 - moveStepNum) < 0)
+                        if ((info_Index - moveStepNum) < 0)
                         {
                             MessageBox.Show(LangHelper.GetValue(this.Langt, "移动的位置超出总数范围"));
                         }
                         else
                         {
-                            this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + num.ToString() + @" where 1=1");
+                            this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + info_Number.ToString() + @" where 1=1");
                             if (!string.IsNullOrEmpty(_infoparent))
                             {
-                                this.sbSQL.Append(@" and " + _infoparent + @"_Guid=""" + SqlValue(str2) + @"""");
+                                this.sbSQL.Append(@" and " + _infoparent + @"_Guid=""" + SqlValue(parent_Guid) + @"""");
                             }
-                            this.sbSQL.Append(@" and " + _info + @"_number=" + numArray[num2 - moveStepNum].ToString());
+                            this.sbSQL.Append(@" and " + _info + @"_number=" + info_Numbers[info_Index - moveStepNum].ToString());
                             this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
-                            this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + numArray[num2 - moveStepNum].ToString() + @" where " + _info + @"_Guid=""" + SqlValue(_info_Guid) + @"""");
+                            this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + info_Numbers[info_Index - moveStepNum].ToString() + @" where " + _info + @"_Guid=""" + SqlValue(_info_Guid) + @"""");
                             this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
-                            _lbxinfo.Items.Remove(str);
-                            _lbxinfo.Items.Insert(num2 - moveStepNum, str);
-                            _lbxinfo.SelectedItem = str;
+                            _lbxinfo.Items.Remove(info_Name);
+                            _lbxinfo.Items.Insert(info_Index - moveStepNum, info_Name);
+                            _lbxinfo.SelectedItem = info_Name;
                             try
                             {
                                 frmLottery lottery3 = (frmLottery) this.Owner;
@@ -187,24 +187,24 @@ namespace albezo
                     }
                     else if ((moveType == @"down") && (moveStepNum > 0))
                     {
-                        if ((num2 + moveStepNum) >= num3)
+                        if ((info_Index + moveStepNum) >= info_Count)
                         {
                             MessageBox.Show(LangHelper.GetValue(this.Langt, "移动的位置超出总数范围"));
                         }
                         else
                         {
-                            this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + num.ToString() + @" where 1=1");
+                            this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + info_Number.ToString() + @" where 1=1");
                             if (!string.IsNullOrEmpty(_infoparent))
                             {
-                                this.sbSQL.Append(@" and " + _infoparent + @"_Guid=""" + SqlValue(str2) + @"""");
+                                this.sbSQL.Append(@" and " + _infoparent + @"_Guid=""" + SqlValue(parent_Guid) + @"""");
                             }
-                            this.sbSQL.Append(@" and " + _info + @"_number=" + numArray[num2 + moveStepNum].ToString());
+                            this.sbSQL.Append(@" and " + _info + @"_number=" + info_Numbers[info_Index + moveStepNum].ToString());
                             this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
-                            this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + numArray[num2 + moveStepNum].ToString() + @" where " + _info + @"_Guid=""" + SqlValue(_info_Guid) + @"""");
+                            this.sbSQL = new StringBuilder(@"update tbSetLottery_" + _info + @" set " + _info + @"_number=" + info_Numbers[info_Index + moveStepNum].ToString() + @" where " + _info + @"_Guid=""" + SqlValue(_info_Guid) + @"""");
                             this.MyHelper.ExecuteNonQuery(this.sbSQL.ToString());
-                            _lbxinfo.Items.Remove(str);
-                            _lbxinfo.Items.Insert(num2 + moveStepNum, str);
-                            _lbxinfo.SelectedItem = str;
+                            _lbxinfo.Items.Remove(info_Name);
+                            _lbxinfo.Items.Insert(info_Index + moveStepNum, info_Name);
+                            _lbxinfo.SelectedItem = info_Name;
                             try
                             {
                                 frmLottery lottery4 = (frmLottery) this.Owner;

@@ -19,21 +19,21 @@ namespace albezo
 		{
 			try
 			{
-				string text = "";
-				string text2 = "";
+				string msg = "";
+				string msg1 = "";
 				if (this.chbIsDelPhoto.Checked)
 				{
-					text2 = string.Concat(new string[]
+					msg1 = string.Concat(new string[]
 					{
 						LangHelper.GetValue(this.Langt, "msg000157"),
 						this.dgvUser.Rows.Count.ToString(),
 						LangHelper.GetValue(this.Langt, "task000079")
 					});
 				}
-				string text3 = "";
+				string msg2 = "";
 				if (this.chbIsDelPhotoOnly.Checked)
 				{
-					text3 = string.Concat(new string[]
+					msg2 = string.Concat(new string[]
 					{
 						LangHelper.GetValue(this.Langt, "msg000158"),
 						this.dgvUser.Rows.Count.ToString(),
@@ -42,54 +42,54 @@ namespace albezo
 				}
 				if (!this.chbIsDelPhoto.Checked && !this.chbIsDelPhotoOnly.Checked)
 				{
-					text = string.Concat(new string[]
+					msg = string.Concat(new string[]
 					{
 						LangHelper.GetValue(this.Langt, "msg000157"),
 						this.dgvUser.Rows.Count.ToString(),
 						LangHelper.GetValue(this.Langt, "task000083")
 					});
 				}
-				if (MessageBox.Show(string.Format(LangHelper.GetValue(this.Langt, "panel000018"), text + text2 + text3), LangHelper.GetValue(this.Langt, "su000138"), MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.OK)
+				if (MessageBox.Show(string.Format(LangHelper.GetValue(this.Langt, "panel000018"), msg + msg1 + msg2), LangHelper.GetValue(this.Langt, "su000138"), MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.OK)
 				{
-					int num = 0;
-					int num2 = 0;
-					string text4 = "";
+					int Deleted = 0;
+					int Error = 0;
+					string Error_UserNo = "";
 					for (int i = 0; i < this.dgvUser.Rows.Count; i++)
 					{
-						string text5 = this.dgvUser.Rows[i].Cells[LangHelper.GetValue(this.Langt, "UserID")].Value.ToString();
+						string user_No = this.dgvUser.Rows[i].Cells[LangHelper.GetValue(this.Langt, "UserID")].Value.ToString();
 						if (!this.chbIsDelPhotoOnly.Checked)
 						{
 							this.sbSQL = new StringBuilder("delete from userTable where user_No='");
-							this.sbSQL.Append(text5.Replace("'", "''") + "'");
+							this.sbSQL.Append(user_No.Replace("'", "''") + "'");
 							if (MyHelper.ExecuteNonQuery(this.sbSQL.ToString()) > 0)
 							{
-								num++;
+								Deleted++;
 							}
 							else
 							{
-								if (num2 == 0)
+								if (Error == 0)
 								{
-									text4 = text5;
+									Error_UserNo = user_No;
 								}
 								else
 								{
-									text4 = text4 + "," + text5;
+									Error_UserNo = Error_UserNo + "," + user_No;
 								}
-								num2++;
+								Error++;
 							}
 						}
 						if (this.chbIsDelPhoto.Checked || this.chbIsDelPhotoOnly.Checked)
 						{
-							this.DelUserPhoto(text5);
+							this.DelUserPhoto(user_No);
 						}
 					}
-					if (num2 > 0)
+					if (Error > 0)
 					{
-						MessageBox.Show(string.Format(LangHelper.GetValue(this.Langt, "panel000019"), num, num2, text4));
+						MessageBox.Show(string.Format(LangHelper.GetValue(this.Langt, "panel000019"), Deleted, Error, Error_UserNo));
 					}
 					else
 					{
-						MessageBox.Show(string.Format(LangHelper.GetValue(this.Langt, "panel000020"), num));
+						MessageBox.Show(string.Format(LangHelper.GetValue(this.Langt, "panel000020"), Deleted));
 					}
 					this.pager1.PageCurrent = 1;
 					this.pager1.Bind();
@@ -103,22 +103,22 @@ namespace albezo
 
 		private void btnDeleteAll_Click(object sender, EventArgs e)
 		{
-			string text = "";
-			string text2 = "";
+			string msg = "";
+			string msg1 = "";
 			if (this.chbIsDelPhoto.Checked)
 			{
-				text2 = LangHelper.GetValue(this.Langt, "task000085");
+				msg1 = LangHelper.GetValue(this.Langt, "task000085");
 			}
-			string text3 = "";
+			string msg2 = "";
 			if (this.chbIsDelPhotoOnly.Checked)
 			{
-				text3 = LangHelper.GetValue(this.Langt, "task000087");
+				msg2 = LangHelper.GetValue(this.Langt, "task000087");
 			}
 			if (!this.chbIsDelPhoto.Checked && !this.chbIsDelPhotoOnly.Checked)
 			{
-				text = LangHelper.GetValue(this.Langt, "panel000157");
+				msg = LangHelper.GetValue(this.Langt, "panel000157");
 			}
-			if (MessageBox.Show(string.Format(LangHelper.GetValue(this.Langt, "panel000018"), text + text2 + text3), LangHelper.GetValue(this.Langt, "su000138"), MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.OK)
+			if (MessageBox.Show(string.Format(LangHelper.GetValue(this.Langt, "panel000018"), msg + msg1 + msg2), LangHelper.GetValue(this.Langt, "su000138"), MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.OK)
 			{
 				if (!this.chbIsDelPhotoOnly.Checked)
 				{
@@ -154,12 +154,12 @@ namespace albezo
 				}
 				if (this.chbIsDelPhoto.Checked || this.chbIsDelPhotoOnly.Checked)
 				{
-					string text4 = AppDomain.CurrentDomain.BaseDirectory + "\\FacePhoto";
-					string text5 = AppDomain.CurrentDomain.BaseDirectory + "\\FaceData";
-					string text6 = AppDomain.CurrentDomain.BaseDirectory + "\\FaceAlgorithm\\register_face";
-					if (Directory.Exists(text4))
+					string photoDir = AppDomain.CurrentDomain.BaseDirectory + "\\FacePhoto";
+					string faceDataDir = AppDomain.CurrentDomain.BaseDirectory + "\\FaceData";
+					string registerFaceDir = AppDomain.CurrentDomain.BaseDirectory + "\\FaceAlgorithm\\register_face";
+					if (Directory.Exists(photoDir))
 					{
-						string[] files = Directory.GetFiles(text4);
+						string[] files = Directory.GetFiles(photoDir);
 						for (int i = 0; i < files.Length; i++)
 						{
 							try
@@ -171,9 +171,9 @@ namespace albezo
 							}
 						}
 					}
-					if (Directory.Exists(text5))
+					if (Directory.Exists(faceDataDir))
 					{
-						string[] files2 = Directory.GetFiles(text5);
+						string[] files2 = Directory.GetFiles(faceDataDir);
 						for (int j = 0; j < files2.Length; j++)
 						{
 							try
@@ -185,9 +185,9 @@ namespace albezo
 							}
 						}
 					}
-					if (Directory.Exists(text6))
+					if (Directory.Exists(registerFaceDir))
 					{
-						string[] files3 = Directory.GetFiles(text6);
+						string[] files3 = Directory.GetFiles(registerFaceDir);
 						for (int k = 0; k < files3.Length; k++)
 						{
 							try
@@ -246,7 +246,7 @@ namespace albezo
 
 		private void btnExportAll_Click(object sender, EventArgs e)
 		{
-			string text = string.Concat(new string[]
+			string sql = string.Concat(new string[]
 			{
 				"select user.user_Nos '",
 				LangHelper.GetValue(this.Langt, "my0000190"),
@@ -270,7 +270,7 @@ namespace albezo
 				LangHelper.GetValue(this.Langt, "my0000207"),
 				"' from (select user_No as user_Nos,user_No as user_Guid,user_Name as user_Names,user_Dept as user_Depts,user_Post as user_Posts,user_Company as user_Companys,user_IDCard as user_IDCards,user_Mobile as user_Mobiles,user_Phone as user_Phones,user_Email as user_Emails,class_Guid from userTable) user left join _albezo_cls_CLSFirst class on user.class_Guid=class.Class_Guid"
 			});
-			DataTable dataTable = MyHelper.ExecuteDataTable(text);
+			DataTable dataTable = MyHelper.ExecuteDataTable(sql);
 			if (dataTable.Rows.Count == 0)
 			{
 				MessageBox.Show(LangHelper.GetValue(this.Langt, "msg000150"));
@@ -289,51 +289,51 @@ namespace albezo
 
 		private string QueryCondition()
 		{
-			string text = "";
+			string condition = "";
 			if (this.txtclass_Guids.Text != "")
 			{
 				if (this.txtclass_Guids.Tag != null)
 				{
-					text = text + " and u.class_Guid in('" + this.txtclass_Guids.Tag.ToString() + "')";
+					condition = condition + " and u.class_Guid in('" + this.txtclass_Guids.Tag.ToString() + "')";
 				}
 			}
 			if (this.txtuser_Nos.Text != "")
 			{
-				text = text + " and u.user_No like '%" + this.txtuser_Nos.Text.Replace("'", "''") + "%'";
+				condition = condition + " and u.user_No like '%" + this.txtuser_Nos.Text.Replace("'", "''") + "%'";
 			}
 			if (this.txtuser_Names.Text != "")
 			{
-				text = text + " and u.user_Name like '%" + this.txtuser_Names.Text.Replace("'", "''") + "%'";
+				condition = condition + " and u.user_Name like '%" + this.txtuser_Names.Text.Replace("'", "''") + "%'";
 			}
 			if (this.txtuser_Depts.Text != "")
 			{
-				text = text + " and u.user_Dept like '%" + this.txtuser_Depts.Text.Replace("'", "''") + "%'";
+				condition = condition + " and u.user_Dept like '%" + this.txtuser_Depts.Text.Replace("'", "''") + "%'";
 			}
 			if (this.txtuser_Posts.Text != "")
 			{
-				text = text + " and u.user_Post like '%" + this.txtuser_Posts.Text.Replace("'", "''") + "%'";
+				condition = condition + " and u.user_Post like '%" + this.txtuser_Posts.Text.Replace("'", "''") + "%'";
 			}
 			if (this.txtuser_Companys.Text != "")
 			{
-				text = text + " and u.user_Company like '%" + this.txtuser_Companys.Text.Replace("'", "''") + "%'";
+				condition = condition + " and u.user_Company like '%" + this.txtuser_Companys.Text.Replace("'", "''") + "%'";
 			}
 			if (this.txtuser_IDCards.Text != "")
 			{
-				text = text + " and u.user_IDCard like '%" + this.txtuser_IDCards.Text.Replace("'", "''") + "%'";
+				condition = condition + " and u.user_IDCard like '%" + this.txtuser_IDCards.Text.Replace("'", "''") + "%'";
 			}
 			if (this.txtuser_Mobiles.Text != "")
 			{
-				text = text + " and u.user_Mobile like '%" + this.txtuser_Mobiles.Text.Replace("'", "''") + "%'";
+				condition = condition + " and u.user_Mobile like '%" + this.txtuser_Mobiles.Text.Replace("'", "''") + "%'";
 			}
 			if (this.txtuser_Phones.Text != "")
 			{
-				text = text + " and u.user_Phone like '%" + this.txtuser_Phones.Text.Replace("'", "''") + "%'";
+				condition = condition + " and u.user_Phone like '%" + this.txtuser_Phones.Text.Replace("'", "''") + "%'";
 			}
 			if (this.txtuser_Emails.Text != "")
 			{
-				text = text + " and u.user_Email like '%" + this.txtuser_Emails.Text.Replace("'", "''") + "%'";
+				condition = condition + " and u.user_Email like '%" + this.txtuser_Emails.Text.Replace("'", "''") + "%'";
 			}
-			return text;
+			return condition;
 		}
 
 		private void btnSearchAll_Click(object sender, EventArgs e)
