@@ -200,7 +200,6 @@ namespace albezo
                 {
                     toolStripStatusLabel1.Text = LangHelper.GetValue(Langt, "ALBEZOFormFrmImportInfo_31") + j.ToString() + LangHelper.GetValue(Langt, "ALBEZOFormFrmImportInfo_32") + dtImport.Columns.Count.ToString() + LangHelper.GetValue(Langt, "ALBEZOFormFrmImportInfo_33");
 
-                    string sd = dtImport.Rows[0][j].ToString();
                     dgvExcelColumn.Rows.Add(new object[] { dtImport.Rows[0][j].ToString() });
 
                     DataGridViewComboBoxCell cell = ((DataGridViewComboBoxCell)dgvExcelColumn.Rows[j].Cells["e_SysColumnName"]);
@@ -396,7 +395,6 @@ namespace albezo
                     }
                     dtu.Rows.Add(row);
                 }
-                dtselect = new DataTable();
                 dtselect = dtu;
                 toolStripStatusLabel1.Text = LangHelper.GetValue(Langt, "ALBEZOFormFrmImportInfo_42") + length.ToString() + LangHelper.GetValue(Langt, "ALBEZOFormFrmImportInfo_43");
 
@@ -513,7 +511,6 @@ namespace albezo
                     }
                     rowIndex++;
                 }
-                dtselect = new DataTable();
                 dtselect = dtTxtImport;
                 if (chbIsNotMustSysColumns.Checked || sysColNotNullInfo == 0)
                 {
