@@ -597,7 +597,7 @@ namespace albezo
                     '','1',
                     GETDATE(),GETDATE(),
                     '" + activity_Guid + @"','" + program_Guid + @"',
-                '（可设置姓名，性别，头像_工号必须是9位）',1,
+                '（可设置姓名，性别，头像_工号必须是9位）',
                 100,0,0 ,0 ,
                 '楷体,28,Regular,GraphicsUnit.Point,134','楷体,30,Regular,GraphicsUnit.Point,134','宋体,20,Regular,GraphicsUnit.Point,134','楷体,28,Regular,GraphicsUnit.Point,134',
                 'Black','Black','Black','Black',
@@ -622,60 +622,9 @@ namespace albezo
             }
             else
             {
-                string item_Guid_new = units.GetNewGuid();
-                sbSQL = new StringBuilder( "INSERT INTO dbo.T_ITEM" );
-                sbSQL.Append( @"( item_Guid ,
-                              item_Name ,
-                              item_NameH2 ,
-                              item_OrderItems ,
-                              item_IsRolling ,
-                              item_IsUnique ,
-                              item_IsShare ,
-                              item_IsBackgroundShare ,
-                              item_IsBackground ,
-                              item_BackgroundImage ,
-                              item_AllowRepeat ,
-                              item_CreateDate ,
-                              item_UpdateDate ,
-                              activity_Guid ,
-                              program_Guid ,
-                              item_Notes ,
-                              item_PrintCount,
-                              item_IsRolling2,item_isWin,item_IsFilter,");
-
-                sbSQL.Append("item_SigninFont,item_AwardsFont,item_NotesFont,item_PrizeQuantityFont,");
-
-                sbSQL.Append("item_SigninFontColor,item_AwardsFontColor,item_NotesFontColor,item_PrizeQuantityFontColor,");
-
-                sbSQL.Append("item_SigninString,item_AwardsString,item_NotesString,item_PrizeQuantityString,");
-
-                sbSQL.Append("item_SigninX,item_AwardsX,item_NotesX,item_PrizeQuantityX,");
-
-                sbSQL.Append(" item_SigninY,item_AwardsY,item_NotesY,item_PrizeQuantityY,");
-
-                sbSQL.Append(" item_PrizeQuantity,item_PrizeQuantityHaveSent,");
-
-                sbSQL.Append("  item_MainpartHeight ,");
-                sbSQL.Append("  item_MainpartFontSet)");
-
-                sbSQL.Append( @"VALUES  ('" + item_Guid_new + @"','演示奖项',
-                    '中奖',
-                    1,
-                    0,1,0,0,0,
-                    '','1',
-                    GETDATE(),GETDATE(),
-                    '" + activity_Guid + @"','" + program_Guid + @"',
-                '（可设置姓名，性别，头像_工号必须是9位）',1,
-                100,0,0 ,0 ,
-                '楷体,28,Regular,GraphicsUnit.Point,134','楷体,30,Regular,GraphicsUnit.Point,134','宋体,20,Regular,GraphicsUnit.Point,134','楷体,28,Regular,GraphicsUnit.Point,134',
-                'Black','Black','Black','Black',
-                '签到区','中奖区','备注区','要抽取{n}人',
-                100,200,300,706 ,
-                50,577,484,484,
-                0,0," );
-                sbSQL.Append("'" + mainpartHeight.ToString() + "'" + ",");
-
-                sbSQL.Append("'" + units.SafeSqlLiteral( mainpartFontSet ) + "')");
+                //节目还没有奖项记录：为节目的第一个项目新建一条，记下主要信息的字体与高度
+                sbSQL = new StringBuilder( "INSERT INTO dbo.T_PRIZE(program_Guid,item_Guid,prize_MainpartFontSet,prize_MainpartHeight)" );
+                sbSQL.Append( " SELECT TOP 1 program_Guid,item_Guid,'" + units.SafeSqlLiteral( mainpartFontSet ) + "'," + mainpartHeight.ToString() + " FROM dbo.T_ITEM WHERE program_Guid='" + program_Guid + "'" );
                 MyHelper.ExecuteNonQuery( sbSQL.ToString() );
             }
             MessageBox.Show( LangHelper.GetValue(Langt, "适应字号成功") );

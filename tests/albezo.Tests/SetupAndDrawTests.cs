@@ -798,6 +798,33 @@ namespace albezo.Tests
         }
 
         [Fact]
+        public void TheAutomaticMainpartFontSizeGivesTheProgramOneItemAndOnePrizeRecordHoldingTheSize()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                try
+                {
+                    Seed();
+                    frmSetActivity setup = OpenSetup();
+                    Select(setup, "lbxProgram", "设置抽奖方案");
+                    driver.Agree = true;
+                    Click(setup, 1, "btnbprogram_IsAutoMainpartFontSize");
+                    Click(setup, 1, "btnbprogram_IsAutoMainpartFontSize");
+                    Assert.Equal(2, driver.Messages.Count(m => m.Contains("适应字号成功")));
+                    string[] items = Column("select item_Guid from T_ITEM where program_Guid='" + P + "'");
+                    Assert.Single(items);
+                    Assert.Equal(new[] { items[0] + ",220" }, Column("select item_Guid||','||prize_MainpartHeight from T_PRIZE where program_Guid='" + P + "'"));
+                }
+                finally
+                {
+                    Run("delete from T_ITEM where program_Guid like '20000000-%'");
+                    Run("delete from T_PRIZE where program_Guid like '20000000-%'");
+                    Unseed();
+                }
+            }
+        }
+
+        [Fact]
         public void CopyingAnItemAddsItWithItsPrizesAfterTheOthers()
         {
             using (FormDriver driver = new FormDriver())
